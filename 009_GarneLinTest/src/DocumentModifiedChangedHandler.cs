@@ -1,0 +1,4 @@
+namespace GarneLin.Test
+{
+    public delegate void DocumentModifiedChangedHandler(object doc, bool modifiedValue);
+}

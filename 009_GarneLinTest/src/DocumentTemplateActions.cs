@@ -1,0 +1,7 @@
+namespace GarneLin.Test
+{
+    public interface DocumentTemplateActions
+    {
+        void OnFileCopy(TestFile testFile, string fromPath, string toPath, bool isMove);
+    }
+}

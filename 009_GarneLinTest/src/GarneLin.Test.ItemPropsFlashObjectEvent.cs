@@ -1,0 +1,4 @@
+namespace GarneLin.Test
+{
+    public delegate void ItemPropsFlashObject(string objName, int locatorInd);
+}

@@ -1,0 +1,6 @@
+namespace GarneLin.Editor
+{
+    public delegate void ActivateWarningViewEvent();
+    public delegate void SelectEventHandler(string name, int x, int y);
+    public delegate void WarningEvent(string line);
+}

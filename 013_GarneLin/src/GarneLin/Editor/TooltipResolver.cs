@@ -1,0 +1,7 @@
+namespace GarneLin.Editor
+{
+    public interface TooltipResolver
+    {
+        string Resolve(string context);
+    }
+}
