@@ -10,7 +10,6 @@ using GarneLin.Branding;
 using GarneLin.Editor;
 
 using AltaTra;
-using AltaTra.Util;
 using AltaTra.IO;
 
 using log4net;
@@ -236,7 +235,7 @@ namespace GarneLin
                     }
                 }
 
-                if (null == CurrentTest && null != loadMruData && loadMruData.Length > 0 && Settings.LoadLastTestOnStartup)
+                if (null == CurrentTest && null != loadMruData && loadMruData.Length > 0 && Util.Settings.LoadLastTestOnStartup)
                 {
                     CurrentTest = Test.Test.Load(loadMruData);
                 }
@@ -246,7 +245,7 @@ namespace GarneLin
                     CreateDefaultTest();
                 }
 
-                if (Settings.ShowStartPageOnStartup)
+                if (Util.Settings.ShowStartPageOnStartup)
                 {
                     ShowStartPage();                    
                 }
@@ -392,7 +391,7 @@ namespace GarneLin
             {
                 // Builds mk:@MSITStore:<chm under EnginePath>::/<topic> for the start page
                 // browser.
-                string htmlHelpUrl = @"mk:@MSITStore:" + Path.Combine(EnginePath, Path.Combine(Settings.StudioHelpPath, Brand.S("PathToHelpChm"))) + @"::/" + path;
+                string htmlHelpUrl = @"mk:@MSITStore:" + Path.Combine(EnginePath, Path.Combine(Util.Settings.StudioHelpPath, Brand.S("PathToHelpChm"))) + @"::/" + path;
                 try
                 {
                     startPage.Navigate(htmlHelpUrl);
@@ -411,7 +410,7 @@ namespace GarneLin
             {
                 try {
                     // Unlike OnOpenTopic, the chm path is not combined with EnginePath here.
-                    Help.ShowHelp((Control)this, Path.Combine(Settings.StudioHelpPath, Brand.S("PathToHelpChm")), HelpNavigator.Topic, path);
+                    Help.ShowHelp((Control)this, Path.Combine(Util.Settings.StudioHelpPath, Brand.S("PathToHelpChm")), HelpNavigator.Topic, path);
                 }
                 catch (Exception ex)
                 {

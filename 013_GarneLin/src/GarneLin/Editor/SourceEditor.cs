@@ -9,7 +9,6 @@ using System.Diagnostics;
 using log4net;
 
 using AltaTra;
-using AltaTra.Util;
 
 namespace GarneLin.Editor
 {
@@ -989,7 +988,7 @@ namespace GarneLin.Editor
             {
                 // With AutoReloadModifiedFiles set, the file reloads without a prompt. Reloading
                 // replaces the buffer, so any unsaved edits in this editor are lost.
-                if (Settings.AutoReloadModifiedFiles || (MessageBox.Show(this, "File has been changed: " + FileCaption + "\nReload?", "SeS IDE", MessageBoxButtons.YesNo) == DialogResult.Yes))
+                if (Util.Settings.AutoReloadModifiedFiles || (MessageBox.Show(this, "File has been changed: " + FileCaption + "\nReload?", "SeS IDE", MessageBoxButtons.YesNo) == DialogResult.Yes))
                 {
                     ReloadFile();
                 }
