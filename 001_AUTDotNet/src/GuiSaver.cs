@@ -187,7 +187,7 @@ namespace AUTDotNet
                FindBounds(xml, child, ctrl, parent);
             }
 
-            PropertyInfo prop = ctrl.GetType().GetProperty("Items", BindingFlags.GetProperty);
+            PropertyInfo prop = ctrl.GetType().GetProperty("Items");
 
             if (prop != null)
             {
