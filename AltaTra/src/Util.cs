@@ -41,8 +41,7 @@ namespace AltaTra
 		{
 			get
 			{
-				string binPath = Path.GetDirectoryName(typeof(Util).Assembly.Location);
-				return Path.GetFullPath(Path.Combine(Path.Combine(binPath, ".."), "Engine"));
+				return Path.GetFullPath(Path.Combine(Path.Combine(BinPath, ".."), "Engine"));
 			}
 		}
 
@@ -109,6 +108,14 @@ namespace AltaTra
 			if (value.StartsWith("wildcard:"))
 				return new Regex(Regex.Escape(value.Substring("wildcard:".Length)).Replace(@"\*", ".*").Replace(@"\?", "."));
 			return new Regex(Regex.Escape(value));
+		}
+
+		/// <summary>
+		/// The IDE's folder: where this assembly was loaded from (its CodeBase, even when shadow-copied).
+		/// </summary>
+		internal static string BinPath
+		{
+			get { return Path.GetDirectoryName(new Uri(typeof(Util).Assembly.CodeBase).LocalPath); }
 		}
 
 		internal static Dictionary<string, string> ReadKeys(string path)

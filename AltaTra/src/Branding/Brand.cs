@@ -15,7 +15,7 @@ namespace GarneLin.Branding
 
 		private static string Folder
 		{
-			get { return Path.Combine(Path.GetDirectoryName(typeof(Brand).Assembly.Location), "Branding"); }
+			get { return Path.Combine(AltaTra.Util.BinPath, "Branding"); }
 		}
 
 		public static string S(string key)
