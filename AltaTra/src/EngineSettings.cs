@@ -15,7 +15,7 @@ namespace AltaTra
 	{
 		private static EngineSettings instance;
 
-		public static string DefaultMethodology = "";
+		public static string DefaultMethodology = "Basic";
 		public static List<string> knownMethodologies = new List<string>();
 
 		private Dictionary<string, string> values = new Dictionary<string, string>();
