@@ -252,7 +252,7 @@ namespace GarneLin.Test.JSON
 
     public static JsonObject InvokeSeSHelper(JsonObject data)
     {
-			Type comType = Type.GetTypeFromProgID("SeSHelper");
+			Type comType = typeof(SeS.SeSHelper);
 			if (comType != null)
 			{
 				object ob = Activator.CreateInstance(comType);

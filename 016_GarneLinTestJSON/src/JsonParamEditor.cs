@@ -123,7 +123,7 @@ namespace GarneLin.Test.JSON
                 UltraTreeNode paramRootNode = ultraTree.Nodes.Add("Params");
                 foreach (SeSJsonTreeItem child in paramItem.Children)
                 {
-                    if (!child.IsArray && child.Children.Count == 0 && !child.IsParamValue(out paramTagType))
+                    if (!child.IsArray && child.Children.Count == 0 && !child.IsParamValue(ref paramTagType))
                     {
                         UltraTreeNode cn = paramRootNode.Nodes.Add(child.IdName + ":" + child.GetValue());
                         string ptag = "param:" + child.IdName;

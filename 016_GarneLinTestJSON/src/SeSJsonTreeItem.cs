@@ -11,8 +11,6 @@ using NetServ.Net.Json;
 
 using Infragistics.Win.UltraWinTree;
 
-using GarneLin.Dialogs;
-using GarneLin.Test.JSON.Editor;
 
 namespace GarneLin.Test.JSON
 {
