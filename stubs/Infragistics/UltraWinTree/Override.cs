@@ -8,18 +8,22 @@ namespace Infragistics.Win.UltraWinTree
     {
         private readonly Appearance nodeAppearance = new Appearance();
         private SortType sort;
+        private NodeStyle nodeStyle;
+        private EditorWithText editor;
+        private ShowEditorButtons showEditorButtons;
 
-        internal event EventHandler SortChanged;
+        // Raised when a setting that changes how nodes show or sort is set.
+        internal event EventHandler Changed;
 
         public CellClickAction CellClickAction { get; set; }
         public int ColumnSetIndex { get; set; } = -1;
-        public EditorWithText Editor { get; set; }
+        public EditorWithText Editor { get { return editor; } set { editor = value; OnChanged(); } }
         public DefaultableBoolean LabelEdit { get; set; }
         public Appearance NodeAppearance { get { return nodeAppearance; } }
-        public NodeStyle NodeStyle { get; set; }
+        public NodeStyle NodeStyle { get { return nodeStyle; } set { nodeStyle = value; OnChanged(); } }
         public DefaultableBoolean ReserveCheckBoxSpace { get; set; }
         public DefaultableBoolean ShowColumns { get; set; }
-        public ShowEditorButtons ShowEditorButtons { get; set; }
+        public ShowEditorButtons ShowEditorButtons { get { return showEditorButtons; } set { showEditorButtons = value; OnChanged(); } }
 
         public SortType Sort
         {
@@ -27,9 +31,14 @@ namespace Infragistics.Win.UltraWinTree
             set
             {
                 sort = value;
-                if (SortChanged != null)
-                    SortChanged(this, EventArgs.Empty);
+                OnChanged();
             }
+        }
+
+        private void OnChanged()
+        {
+            if (Changed != null)
+                Changed(this, EventArgs.Empty);
         }
     }
 

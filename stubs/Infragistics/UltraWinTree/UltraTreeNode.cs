@@ -28,6 +28,7 @@ namespace Infragistics.Win.UltraWinTree
             cells = new UltraTreeNodeCellsCollection(this);
             leftImages = new ImagesCollection(this);
             rightImages = new ImagesCollection(this);
+            nodeOverride.Changed += delegate { UpdateDisplay(); };
         }
 
         public UltraTreeNode(string key, string text) : this()
@@ -67,6 +68,9 @@ namespace Infragistics.Win.UltraWinTree
         public UltraTree Control { get { return parentCollection == null ? null : parentCollection.Tree; } }
 
         public int Level { get { return Parent == null ? 0 : Parent.Level + 1; } }
+
+        // Expanded was asked for, possibly before the node had children or a tree to show them in.
+        internal bool WantsExpanded { get { return expanded; } }
 
         internal TreeNodesCollection ParentCollection
         {
@@ -247,7 +251,7 @@ namespace Infragistics.Win.UltraWinTree
         internal TreeNodesCollection(UltraTree tree)
         {
             this.tree = tree;
-            nodesOverride.SortChanged += delegate { Sort(); };
+            nodesOverride.Changed += delegate { Sort(); };
         }
 
         internal TreeNodesCollection(UltraTreeNode ownerNode) : this((UltraTree)null)
@@ -296,7 +300,11 @@ namespace Infragistics.Win.UltraWinTree
             item.ParentCollection = this;
             NativeNodes.Insert(index, item.Native);
             if (Tree != null)
+            {
                 item.OnAttached();
+                if (ownerNode != null && ownerNode.WantsExpanded)
+                    ownerNode.Native.Expand();
+            }
             if (!sorting && nodesOverride.Sort == SortType.Ascending)
                 Sort();
         }
