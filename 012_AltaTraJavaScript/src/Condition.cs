@@ -452,9 +452,9 @@ namespace AltaTra.JavaScript
                     {
                         // An error node from the parser is rethrown. IsDifficult then catches it
                         // and marks the condition difficult.
-                        if ((back) is Antlr.Runtime.CommonErrorNode)
+                        if ((back) is Antlr.Runtime.Tree.CommonErrorNode)
                         {
-                            Antlr.Runtime.CommonErrorNode error = (Antlr.Runtime.CommonErrorNode)(back);
+                            Antlr.Runtime.Tree.CommonErrorNode error = (Antlr.Runtime.Tree.CommonErrorNode)(back);
                             throw error.trappedException;
                         }
                     }
@@ -484,9 +484,9 @@ namespace AltaTra.JavaScript
                     }
                     else
                     {
-                        if ((back) is Antlr.Runtime.CommonErrorNode)
+                        if ((back) is Antlr.Runtime.Tree.CommonErrorNode)
                         {
-                            Antlr.Runtime.CommonErrorNode error = (Antlr.Runtime.CommonErrorNode)(back);
+                            Antlr.Runtime.Tree.CommonErrorNode error = (Antlr.Runtime.Tree.CommonErrorNode)(back);
                             throw error.trappedException;
                         }
                         else

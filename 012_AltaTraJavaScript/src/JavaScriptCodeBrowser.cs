@@ -22,10 +22,10 @@ namespace AltaTra.JavaScript
         private const int COMMENT = 146;
         private const int VAR_DECL = 28;
         private const int STRING = 149;
-        private const int DECIMAL_LITERAL = 159;
+        private const int DECIMAL_LITERAL = 156;
         private const int DOUBLE = 161;
         private const int FLOAT = 44;
-        private const int HEX_LITERAL = 160;
+        private const int HEX_LITERAL = 159;
         private const int JSARRAY = 112;
         private const int TRUE = 5;
         private const int FALSE = 6;
@@ -143,7 +143,7 @@ namespace AltaTra.JavaScript
         internal static string GetPostComment(int index, CommonTokenStream cts)
         {
             index++;
-            while (cts.Get(index).Type != Token.EOF)
+            while (cts.Get(index).Type != TokenTypes.EndOfFile)
             {
                 IToken t = cts.Get(index);
                 if (t.Channel != 99)

@@ -12,7 +12,8 @@ namespace AltaTra.JavaScript
 		FIELD,
 		CLASS,
 		ARGUMENT,
-		ALL
+		ALL,
+		LOCAL
 	}
 
 }

@@ -435,7 +435,7 @@ namespace AltaTra.JavaScript
                 }
 
                 Stack<Region> regions = new Stack<Region>();
-                for (int i = 0; i < cts.Size(); i++)
+                for (int i = 0; i < cts.Count; i++)
                 {
                     IToken t = cts.Get(i);
                     if (t.Type == TokenMultiLineComment)
@@ -722,7 +722,7 @@ namespace AltaTra.JavaScript
                         wrapper.Errors.Add(new ErrorInfo(ex.Message, "", -1));
                     }
                 }
-                for (int i = 0; i < cts.Size(); i++)
+                for (int i = 0; i < cts.Count; i++)
                 {
                     IToken t = cts.Get(i);
                     if (t.Type == TokenMultiLineComment)

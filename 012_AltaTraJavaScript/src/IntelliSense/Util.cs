@@ -35,6 +35,14 @@ namespace AltaTra.JavaScript.IntelliSense
 
 	#region HTML Help Include File
 
+	public struct RECT
+	{
+		public int left;
+		public int top;
+		public int right;
+		public int bottom;
+	}
+
 	public struct HH_LAST_ERROR
 	{
 		public int cbStruct;
