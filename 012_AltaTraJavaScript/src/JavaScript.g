@@ -62,6 +62,14 @@ tokens
 		}
 	}
 
+	internal JavaScriptParser.ParseErrorEventHandler OnLexerError;
+
+	public override void DisplayRecognitionError(string[] tokenNames, RecognitionException e)
+	{
+		if (OnLexerError != null)
+			OnLexerError(e);
+	}
+
 	public override IToken NextToken()
 	{
 		IToken result = base.NextToken();
@@ -75,6 +83,21 @@ tokens
 {
 	public delegate void ParseErrorEventHandler(RecognitionException e);
 	public event ParseErrorEventHandler OnParserError;
+	private JavaScriptLexer lexer;
+
+	partial void OnCreated()
+	{
+		lexer = input.TokenSource as JavaScriptLexer;
+		if (lexer != null)
+			lexer.OnLexerError = delegate(RecognitionException e) { DisplayRecognitionError(TokenNames, e); };
+	}
+
+	public override string GetErrorMessage(RecognitionException e, string[] tokenNames)
+	{
+		if (e.Token == null && lexer != null)
+			return lexer.GetErrorMessage(e, lexer.TokenNames);
+		return base.GetErrorMessage(e, tokenNames);
+	}
 
 	public override void DisplayRecognitionError(string[] tokenNames, RecognitionException e)
 	{
@@ -99,7 +122,11 @@ tokens
 // Parser
 
 public program returns [object dummy]
-	: ({ input.LA(1) != EOF }?=> sourceElement)* EOF!
+	: ({ input.LA(1) != EOF }?=> (sourceElement | strayToken!))* EOF!
+	;
+
+strayToken
+	: { ReportError(new UnwantedTokenException(EOF, input)); } (RBRACE | RPAREN | RBRACK)
 	;
 
 sourceElement
