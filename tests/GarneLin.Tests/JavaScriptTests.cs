@@ -56,7 +56,7 @@ namespace GarneLin.Tests
             JavaScriptWrapper js = Parse("browse.js");
             JavaScriptCodeBrowser cb = JavaScriptWrapper.CodeBrowser;
             Assert.NotNull(cb.GetGlobalFunctions("").Find("Add"));
-            Assert.NotNull(cb.GetGlobalVars("").Find("count"));
+            Assert.Equal("Number", cb.GetGlobalVars("").Find("count").Node.ReturnType);
             ParsedObjectInfoList inAdd = cb.GetContextVarsAndFunctions("", js.FilePath, 6, "");
             Assert.NotNull(inAdd.Find("a"));
             Assert.NotNull(inAdd.Find("count"));
