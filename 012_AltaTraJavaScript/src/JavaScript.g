@@ -1,3 +1,4 @@
+// JavaScript as the test scripts use it (ECMAScript 3). Token types are pinned by JavaScript.tokens: the code compares node types with those numbers.
 grammar JavaScript;
 
 options
