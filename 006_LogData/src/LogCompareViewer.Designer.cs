@@ -143,6 +143,9 @@ namespace LogData
             this.logUltraGrid.Name = "logUltraGrid";
             this.logUltraGrid.Size = new System.Drawing.Size(758, 177);
             this.logUltraGrid.TabIndex = 12;
+            this.logUltraGrid.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.logUltraGrid_InitializeRow);
+            this.logUltraGrid.BeforeEnterEditMode += new System.ComponentModel.CancelEventHandler(this.logUltraGrid_BeforeEnterEditMode);
+            this.logUltraGrid.AfterExitEditMode += new System.EventHandler(this.logUltraGrid_AfterExitEditMode);
             // 
             // ultraDataSourceLog
             // 
@@ -164,6 +167,7 @@ namespace LogData
             this.ultraButtonResetLayout.Size = new System.Drawing.Size(47, 23);
             this.ultraButtonResetLayout.TabIndex = 18;
             this.ultraButtonResetLayout.Text = "Reset";
+            this.ultraButtonResetLayout.Click += new System.EventHandler(this.ultraButtonResetLayout_Click);
             // 
             // ultraButtonSaveLayout
             // 
@@ -173,6 +177,7 @@ namespace LogData
             this.ultraButtonSaveLayout.Size = new System.Drawing.Size(46, 23);
             this.ultraButtonSaveLayout.TabIndex = 17;
             this.ultraButtonSaveLayout.Text = "Save";
+            this.ultraButtonSaveLayout.Click += new System.EventHandler(this.ultraButtonSaveLayout_Click);
             // 
             // ultraButtonLoadLayout
             // 
@@ -182,6 +187,7 @@ namespace LogData
             this.ultraButtonLoadLayout.Size = new System.Drawing.Size(47, 23);
             this.ultraButtonLoadLayout.TabIndex = 16;
             this.ultraButtonLoadLayout.Text = "Load";
+            this.ultraButtonLoadLayout.Click += new System.EventHandler(this.ultraButtonLoadLayout_Click);
             // 
             // openFileDialog
             // 
@@ -225,6 +231,7 @@ namespace LogData
             this.ultraButtonMergeCells.Size = new System.Drawing.Size(160, 23);
             this.ultraButtonMergeCells.TabIndex = 14;
             this.ultraButtonMergeCells.Text = "Merge Cells...";
+            this.ultraButtonMergeCells.Click += new System.EventHandler(this.ultraButtonMergeCells_Click);
             // 
             // ultraButtonExport
             // 
@@ -234,6 +241,7 @@ namespace LogData
             this.ultraButtonExport.Size = new System.Drawing.Size(160, 23);
             this.ultraButtonExport.TabIndex = 13;
             this.ultraButtonExport.Text = "Export to Excel...";
+            this.ultraButtonExport.Click += new System.EventHandler(this.ultraButtonExport_Click);
             // 
             // ultraButtonShowComparison
             // 
@@ -243,6 +251,7 @@ namespace LogData
             this.ultraButtonShowComparison.Size = new System.Drawing.Size(160, 23);
             this.ultraButtonShowComparison.TabIndex = 12;
             this.ultraButtonShowComparison.Text = "Show Comparison Grid";
+            this.ultraButtonShowComparison.Click += new System.EventHandler(this.ultraButtonShowComparison_Click);
             // 
             // ultraButtonChoosePath
             // 
@@ -251,6 +260,7 @@ namespace LogData
             this.ultraButtonChoosePath.Size = new System.Drawing.Size(29, 21);
             this.ultraButtonChoosePath.TabIndex = 11;
             this.ultraButtonChoosePath.Text = "...";
+            this.ultraButtonChoosePath.Click += new System.EventHandler(this.ultraButtonChoosePath_Click);
             // 
             // ultraComboEditorPath
             // 
@@ -269,6 +279,7 @@ namespace LogData
             this.ultraButtonShowGrid.Size = new System.Drawing.Size(160, 23);
             this.ultraButtonShowGrid.TabIndex = 9;
             this.ultraButtonShowGrid.Text = "Show Data";
+            this.ultraButtonShowGrid.Click += new System.EventHandler(this.ultraButtonShowGrid_Click);
             // 
             // ultraButtonAddLog
             // 
@@ -278,6 +289,7 @@ namespace LogData
             this.ultraButtonAddLog.Size = new System.Drawing.Size(160, 23);
             this.ultraButtonAddLog.TabIndex = 7;
             this.ultraButtonAddLog.Text = "Add";
+            this.ultraButtonAddLog.Click += new System.EventHandler(this.ultraButtonAddLog_Click);
             // 
             // ultraListView
             // 
@@ -294,6 +306,7 @@ namespace LogData
             this.ultraListView.TabIndex = 6;
             this.ultraListView.View = Infragistics.Win.UltraWinListView.UltraListViewStyle.Details;
             this.ultraListView.ViewSettingsDetails.FullRowSelect = true;
+            this.ultraListView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ultraListView_KeyDown);
             // 
             // ultraButtonSetColumns
             // 
@@ -303,6 +316,7 @@ namespace LogData
             this.ultraButtonSetColumns.Size = new System.Drawing.Size(160, 23);
             this.ultraButtonSetColumns.TabIndex = 4;
             this.ultraButtonSetColumns.Text = "Set Columns...";
+            this.ultraButtonSetColumns.Click += new System.EventHandler(this.ultraButtonSetColumns_Click);
             // 
             // ultraExpandableGroupBoxLogFiles
             // 
@@ -332,6 +346,7 @@ namespace LogData
             this.Controls.Add(this.logUltraGrid);
             this.Controls.Add(this.panelButtons);
             this.Name = "LogCompareViewer";
+            this.Load += new System.EventHandler(this.LogViewerForm_Load);
             this.Size = new System.Drawing.Size(758, 430);
             ((System.ComponentModel.ISupportInitialize)(this.logUltraGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ultraDataSourceLog)).EndInit();

@@ -29,8 +29,8 @@ namespace LogData
         /// </summary>
         public enum ReportLayoutType
         {
-            LTPlain,
-            LTNested
+            Plain,
+            Hierarchical
         }
         Task activeTask = null;
          bool wasSummaryDeleted = false;
@@ -363,7 +363,7 @@ namespace LogData
             #endregion
         }
 
-        private ReportLayoutType reportLayout = ReportLayoutType.LTPlain;
+        private ReportLayoutType reportLayout = ReportLayoutType.Plain;
         public ReportLayoutType ReportLayout
         {
             get
@@ -628,7 +628,7 @@ namespace LogData
                 if (loadedSession.entries.Count<1000)
                 {
                     this.activeTask = null;
-                    if (reportLayout == ReportLayoutType.LTNested)
+                    if (reportLayout == ReportLayoutType.Hierarchical)
                     {
                         ShowSessionGridHierarchical();
                     }
@@ -640,7 +640,7 @@ namespace LogData
                 else { 
                     
                 LogGridTask loadGridTask = new LogGridTask(this, this.waitTaskDialog);
-                    if (reportLayout == ReportLayoutType.LTNested)
+                    if (reportLayout == ReportLayoutType.Hierarchical)
                     {
                         loadGridTask.job = ShowSessionGridHierarchical;
                     }
@@ -678,7 +678,7 @@ namespace LogData
                 logUltraGrid.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
                 LoadLayout(CurrentLayout);
 
-                if (reportLayout == ReportLayoutType.LTNested)
+                if (reportLayout == ReportLayoutType.Hierarchical)
                 {
                     logUltraGrid.Rows.ExpandAll(false);
                 }
@@ -996,7 +996,7 @@ namespace LogData
                    
                 e.Row.Appearance.ForeColor = c2;
             }
-            else if (e.Row.Band.Key.IndexOf("Data") == 0)
+            else if (e.Row.Band.Key.IndexOf("#") == 0)
             {
                 int imageInd = e.Row.Band.Columns.IndexOf("Image");
 
@@ -1375,7 +1375,7 @@ namespace LogData
                 {
                     return;
                 }
-            if (cell.Band.Key.IndexOf("Data") == 0)
+            if (cell.Band.Key.IndexOf("#") == 0)
             {
                 if (cell.Column.Key == "Link")
                 {

@@ -14,6 +14,17 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell Cell { get; private set; }
     }
 
+    // What is selected in a grid.
+    public class Selected
+    {
+        internal Selected(System.Collections.Generic.List<UltraGridRow> rows)
+        {
+            Rows = rows.AsReadOnly();
+        }
+
+        public System.Collections.Generic.IList<UltraGridRow> Rows { get; private set; }
+    }
+
     public class SummaryValueUIElement : UIElement
     {
         public SummaryValueUIElement(UIElement parent, Rectangle rect, SummaryValue summaryValue) : base(parent, rect, summaryValue)

@@ -59,6 +59,7 @@ namespace Infragistics.Win.UltraWinGrid
         public RowScrollRegion ActiveRowScrollRegion { get { return rowScrollRegion; } }
         public UltraGridCell ActiveCell { get; private set; }
         public IUIElementDrawFilter DrawFilter { get; set; }
+        public Selected Selected { get { return new Selected(SelectedRows()); } }
 
         public object DataSource
         {
@@ -83,6 +84,25 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal DataGridView View { get { return view; } }
+
+        // The rows of the selected cells, in display order.
+        private List<UltraGridRow> SelectedRows()
+        {
+            List<UltraGridRow> l = new List<UltraGridRow>();
+            for (int i = 0; i < view.Rows.Count; i++)
+            {
+                UltraGridRow r = shown[i] as UltraGridRow;
+                if (r == null)
+                    continue;
+                foreach (DataGridViewCell c in view.Rows[i].Cells)
+                    if (c.Selected)
+                    {
+                        l.Add(r);
+                        break;
+                    }
+            }
+            return l;
+        }
 
         public void BeginUpdate()
         {
