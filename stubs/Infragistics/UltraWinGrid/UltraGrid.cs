@@ -213,17 +213,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void AddFilterRow(UltraGridBand b0)
         {
-            DataGridViewRow dr = new DataGridViewRow();
-            dr.CreateCells(view);
             List<UltraGridColumn> cols = b0.Columns.Visible();
+            DataGridViewRow dr = NewRow(i => false);
             for (int i = 0; i < cols.Count; i++)
             {
-                if (IsImage(cols[i].DataType))
-                {
-                    dr.Cells[i] = new DataGridViewTextBoxCell();
-                    dr.Cells[i].ReadOnly = true;
-                }
                 dr.Cells[i].Value = DisplayLayout.GetFilter(cols[i]);
+                dr.Cells[i].ReadOnly = IsImage(cols[i].DataType);
             }
             dr.DefaultCellStyle.BackColor = Color.LightYellow;
             dr.HeaderCell.Value = "\u2207";
@@ -267,18 +262,14 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void AddRow(UltraGridRow r, int level)
         {
-            DataGridViewRow dr = new DataGridViewRow();
-            dr.CreateCells(view);
             List<UltraGridColumn> cols = r.Band.Columns.Visible();
+            DataGridViewRow dr = NewRow(i => i < cols.Count ? IsImage(cols[i].DataType) || r.GetCellValue(cols[i]) is Image : view.Columns[i] is DataGridViewImageColumn);
             for (int i = 0; i < cols.Count && i < view.Columns.Count; i++)
             {
                 UltraGridColumn c = cols[i];
                 object value = r.GetCellValue(c);
-                bool image = value is Image;
-                if (image != view.Columns[i] is DataGridViewImageColumn)
-                    dr.Cells[i] = image ? (DataGridViewCell)new DataGridViewImageCell() : new DataGridViewTextBoxCell();
-                dr.Cells[i].Style.NullValue = null;
-                dr.Cells[i].Value = image ? value : (IsImage(c.DataType) ? null : c.FormatValue(value));
+                bool image = dr.Cells[i] is DataGridViewImageCell;
+                dr.Cells[i].Value = image ? value as Image : (object)c.FormatValue(value);
                 if (r.Band.Index != 0 && c.HasCellAppearance)
                     Apply(c.CellAppearance, dr.Cells[i].Style);
                 if (r.Cells.HasCell(c) && r.Cells[c].HasAppearance)
@@ -310,11 +301,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private DataGridViewRow AddTextRow(string text, int level, Appearance appearance)
         {
-            DataGridViewRow dr = new DataGridViewRow();
-            dr.CreateCells(view);
-            for (int i = 0; i < view.Columns.Count; i++)
-                if (view.Columns[i] is DataGridViewImageColumn)
-                    dr.Cells[i] = new DataGridViewTextBoxCell();
+            DataGridViewRow dr = NewRow(i => false);
             dr.Cells[0].Value = text;
             dr.Cells[0].Style.Padding = new Padding(level * 16, 0, 0, 0);
             dr.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
@@ -322,6 +309,19 @@ namespace Infragistics.Win.UltraWinGrid
                 Apply(appearance, dr.DefaultCellStyle);
             dr.ReadOnly = true;
             Add(dr, text);
+            return dr;
+        }
+
+        // A row whose cells are image or text cells as asked, whatever the column type.
+        private DataGridViewRow NewRow(Func<int, bool> imageCell)
+        {
+            DataGridViewRow dr = new DataGridViewRow();
+            for (int i = 0; i < view.Columns.Count; i++)
+            {
+                DataGridViewCell cell = imageCell(i) ? (DataGridViewCell)new DataGridViewImageCell() : new DataGridViewTextBoxCell();
+                cell.Style.NullValue = null;
+                dr.Cells.Add(cell);
+            }
             return dr;
         }
 
