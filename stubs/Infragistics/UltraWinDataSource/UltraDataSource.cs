@@ -185,7 +185,7 @@ namespace Infragistics.Win.UltraWinDataSource
         // Counts changes, so a grid knows when to initialize its row again.
         internal int Version { get; private set; }
 
-        // An unset cell reads as DBNull, as a data table's does.
+        // An unset or null cell reads as DBNull, as a data table's does.
         public object this[int index]
         {
             get { return GetCellValue(Band.Columns[index]); }
@@ -214,7 +214,9 @@ namespace Infragistics.Win.UltraWinDataSource
 
         private static object Convert(object value, Type type)
         {
-            if (value == null || value is DBNull || type == null || type.IsInstanceOfType(value))
+            if (value == null)
+                return DBNull.Value;
+            if (value is DBNull || type == null || type.IsInstanceOfType(value))
                 return value;
             if (type == typeof(string))
                 return value.ToString();

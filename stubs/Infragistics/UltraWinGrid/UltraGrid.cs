@@ -37,7 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.AllowUserToDeleteRows = false;
             view.AllowUserToResizeRows = false;
             view.AutoGenerateColumns = false;
-            view.RowHeadersWidth = 48;
+            view.RowHeadersWidth = 60;
             view.BackgroundColor = SystemColors.Window;
             view.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
             view.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); };
@@ -276,9 +276,7 @@ namespace Infragistics.Win.UltraWinGrid
                     Apply(r.Cells[c].Appearance, dr.Cells[i].Style);
                 dr.Cells[i].ReadOnly = c.CellActivation != Activation.AllowEdit;
             }
-            if (level > 0)
-                dr.Cells[0].Style.Padding = new Padding(level * 16, 0, 0, 0);
-            dr.HeaderCell.Value = r.HasChildren() ? (r.Expanded ? "\u2212" : "+") : "";
+            dr.HeaderCell.Value = new string(' ', level * 3) + (r.HasChildren() ? (r.Expanded ? "\u2212" : "+") : level > 0 ? "\u00b7" : "");
             if (DisplayLayout.Override.RowAppearance != null)
                 Apply(DisplayLayout.Override.RowAppearance, dr.DefaultCellStyle);
             if (r.HasAppearance)
@@ -303,7 +301,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataGridViewRow dr = NewRow(i => false);
             dr.Cells[0].Value = text;
-            dr.Cells[0].Style.Padding = new Padding(level * 16, 0, 0, 0);
+            dr.HeaderCell.Value = new string(' ', level * 3);
             dr.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
             if (appearance != null)
                 Apply(appearance, dr.DefaultCellStyle);
