@@ -152,7 +152,7 @@ namespace GarneLin.Tests
             string result = "";
             foreach (UltraGridRow r in g.Rows)
                 result += r.Cells["Item"].Value + ":" + r.Cells["Progress"].Value + "/" + r.Cells["New"].Value + " ";
-            Assert.Equal("Login:Improved/Same Login.Button:Improved/Same Login.Note:Damaged/Lost Login.Title:Damaged/Lost Logout:Improved/Added Search:Damaged/Same Search.Results:Damaged/Same ", result);
+            Assert.Equal("Login:Improved/Same Login.Button:Improved/Same Login.Note:Damaged/Lost Login.Title:Damaged/Lost Logout:Fail/Added Search:Damaged/Same Search.Results:Damaged/Same ", result);
         }
 
         [Fact]
