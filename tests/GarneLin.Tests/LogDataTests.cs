@@ -12,10 +12,10 @@ namespace GarneLin.Tests
 {
     public class LogDataTests : IDisposable
     {
-        const string Log1 =
+        static readonly string Log1 =
             "<log type=\"Session\" name=\"Run1\" at=\"2026-12-14 10:00:00\"/>\n" +
             "<log type=\"Test\" name=\"Login\" at=\"2026-12-14 10:00:01\"/>\n" +
-            "<log type=\"Assert\" name=\"Title\" status=\"Pass\" comment=\"title ok\" at=\"2026-12-14 10:00:02\"/>\n" +
+            "<log type=\"Assert\" name=\"Title\" status=\"Pass\" comment=\"title ok\" at=\"2026-12-14 10:00:02\"><data type=\"image\">" + Png() + "</data></log>\n" +
             "<log type=\"Assert\" name=\"Button\" status=\"Fail\" comment=\"button missing\" at=\"2026-12-14 10:00:03\"/>\n" +
             "<log type=\"Message\" name=\"Note\" at=\"2026-12-14 10:00:04\"><data type=\"link\" text=\"Docs\" url=\"http://localhost/docs\"/></log>\n" +
             "<log type=\"Test\" closed=\"1\" status=\"Pass\"/>\n" +
@@ -30,6 +30,16 @@ namespace GarneLin.Tests
             "<log type=\"Assert\" name=\"Results\" status=\"Fail\" at=\"2026-12-15 10:00:07\"/>\n" +
             "<log type=\"Test\" closed=\"1\" status=\"Pass\"/>\n" +
             "<log type=\"Test\" name=\"Logout\" at=\"2026-12-15 10:00:08\"/>\n";
+
+        static string Png()
+        {
+            using (Bitmap b = new Bitmap(20, 12))
+            using (MemoryStream m = new MemoryStream())
+            {
+                b.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+                return Convert.ToBase64String(m.ToArray());
+            }
+        }
 
         readonly string dir = Path.Combine(Path.GetTempPath(), "logdata" + Guid.NewGuid().ToString("N"));
         readonly Form form = new Form();
@@ -128,7 +138,9 @@ namespace GarneLin.Tests
             Field<Infragistics.Win.UltraWinGrid.ExcelExport.UltraGridExcelExporter>(v, "ultraGridExcelExporter").Export(v.logUltraGrid, file);
             using (FileStream f = File.OpenRead(file))
             {
-                NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(f).GetSheetAt(0);
+                HSSFWorkbook book = new HSSFWorkbook(f);
+                NPOI.SS.UserModel.ISheet sheet = book.GetSheetAt(0);
+                Assert.Single(book.GetAllPictures());
                 Assert.Equal("Name", sheet.GetRow(0).GetCell(1).StringCellValue);
                 Assert.Equal("Login", sheet.GetRow(1).GetCell(1).StringCellValue);
                 Assert.Equal("Fail", sheet.GetRow(1).GetCell(5).StringCellValue);
