@@ -263,18 +263,19 @@ namespace Infragistics.Win.UltraWinGrid
         private void AddRow(UltraGridRow r, int level)
         {
             List<UltraGridColumn> cols = r.Band.Columns.Visible();
-            DataGridViewRow dr = NewRow(i => i < cols.Count ? IsImage(cols[i].DataType) || r.GetCellValue(cols[i]) is Image : view.Columns[i] is DataGridViewImageColumn);
-            for (int i = 0; i < cols.Count && i < view.Columns.Count; i++)
+            int o = Offset(r.Band);
+            DataGridViewRow dr = NewRow(i => i - o >= 0 && i - o < cols.Count && r.GetCellValue(cols[i - o]) is Image);
+            for (int i = 0; i < cols.Count && i + o < view.Columns.Count; i++)
             {
                 UltraGridColumn c = cols[i];
+                DataGridViewCell cell = dr.Cells[i + o];
                 object value = r.GetCellValue(c);
-                bool image = dr.Cells[i] is DataGridViewImageCell;
-                dr.Cells[i].Value = image ? value as Image : (object)c.FormatValue(value);
+                cell.Value = cell is DataGridViewImageCell ? value as Image : (object)c.FormatValue(value);
                 if (r.Band.Index != 0 && c.HasCellAppearance)
-                    Apply(c.CellAppearance, dr.Cells[i].Style);
+                    Apply(c.CellAppearance, cell.Style);
                 if (r.Cells.HasCell(c) && r.Cells[c].HasAppearance)
-                    Apply(r.Cells[c].Appearance, dr.Cells[i].Style);
-                dr.Cells[i].ReadOnly = c.CellActivation != Activation.AllowEdit;
+                    Apply(r.Cells[c].Appearance, cell.Style);
+                cell.ReadOnly = c.CellActivation != Activation.AllowEdit;
             }
             dr.HeaderCell.Value = new string(' ', level * 3) + (r.HasChildren() ? (r.Expanded ? "\u2212" : "+") : level > 0 ? "\u00b7" : "");
             if (DisplayLayout.Override.RowAppearance != null)
@@ -291,8 +292,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataGridViewRow dr = AddTextRow(null, level, null);
             List<UltraGridColumn> cols = band.Columns.Visible();
-            for (int i = 0; i < cols.Count && i < view.Columns.Count; i++)
-                dr.Cells[i].Value = cols[i].Header.Caption;
+            for (int i = 0; i < cols.Count && i + Offset(band) < view.Columns.Count; i++)
+                dr.Cells[i + Offset(band)].Value = cols[i].Header.Caption;
             dr.DefaultCellStyle.BackColor = SystemColors.Control;
             shown[shown.Count - 1] = band;
         }
@@ -310,7 +311,16 @@ namespace Infragistics.Win.UltraWinGrid
             return dr;
         }
 
-        // A row whose cells are image or text cells as asked, whatever the column type.
+        // A child band of other columns than the top band starts right of the top band's leading image column.
+        private int Offset(UltraGridBand band)
+        {
+            if (band.Index == 0 || !(view.Columns.Count > 1 && view.Columns[0] is DataGridViewImageColumn))
+                return 0;
+            List<UltraGridColumn> cols = band.Columns.Visible();
+            return cols.Count > 0 && cols[0].Key == ((UltraGridColumn)view.Columns[0].Tag).Key ? 0 : 1;
+        }
+
+        // A row whose cells are image or text cells as asked, whatever the column type (an empty image cell would show a broken image).
         private DataGridViewRow NewRow(Func<int, bool> imageCell)
         {
             DataGridViewRow dr = new DataGridViewRow();
@@ -375,7 +385,8 @@ namespace Infragistics.Win.UltraWinGrid
             if (r == null)
                 return null;
             List<UltraGridColumn> cols = r.Band.Columns.Visible();
-            return columnIndex < cols.Count ? r.Cells[cols[columnIndex]] : null;
+            columnIndex -= Offset(r.Band);
+            return columnIndex >= 0 && columnIndex < cols.Count ? r.Cells[cols[columnIndex]] : null;
         }
 
         private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
