@@ -106,6 +106,18 @@ namespace Infragistics.Win.UltraWinGrid
             return false;
         }
 
+        // Whether to offer expanding: child rows are loaded (and InitializeRow fired) only once expanded, unless the layout asks to check on display.
+        internal bool MayHaveChildren()
+        {
+            List<RowsCollection> children = ChildRowsCollections();
+            if (Expanded || Band.Resolve(o => o.ExpansionIndicator, ShowExpansionIndicator.Default) == ShowExpansionIndicator.CheckOnDisplay)
+                return HasChildren();
+            foreach (RowsCollection rc in children)
+                if (!rc.Loaded || rc.Count > 0)
+                    return true;
+            return false;
+        }
+
         public void Delete(bool displayPrompt)
         {
             UltraDataRow dr = ListObject as UltraDataRow;
@@ -233,6 +245,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band { get; private set; }
         public UltraGridRow ParentRow { get; private set; }
         public int Count { get { Sync(); return rows.Count; } }
+        internal bool Loaded { get { return syncedVersion == layout.RowsVersion; } }
         public UltraGridRow this[int index] { get { Sync(); return rows[index]; } }
         public SummaryValuesCollection SummaryValues { get { return new SummaryValuesCollection(this); } }
 

@@ -277,7 +277,7 @@ namespace Infragistics.Win.UltraWinGrid
                     Apply(r.Cells[c].Appearance, cell.Style);
                 cell.ReadOnly = c.CellActivation != Activation.AllowEdit;
             }
-            dr.HeaderCell.Value = new string(' ', level * 3) + (r.HasChildren() ? (r.Expanded ? "\u2212" : "+") : level > 0 ? "\u00b7" : "");
+            dr.HeaderCell.Value = new string(' ', level * 3) + (r.MayHaveChildren() ? (r.Expanded ? "\u2212" : "+") : level > 0 ? "\u00b7" : "");
             if (DisplayLayout.Override.RowAppearance != null)
                 Apply(DisplayLayout.Override.RowAppearance, dr.DefaultCellStyle);
             if (r.HasAppearance)
@@ -454,7 +454,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void ToggleExpanded(int rowIndex)
         {
             UltraGridRow r = rowIndex >= 0 && rowIndex < shown.Count ? shown[rowIndex] as UltraGridRow : null;
-            if (r == null || !r.HasChildren())
+            if (r == null || !r.MayHaveChildren())
                 return;
             r.Expanded = !r.Expanded;
             OnLayoutChanged();
