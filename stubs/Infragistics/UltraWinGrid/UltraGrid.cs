@@ -163,6 +163,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (updating > 0 || refreshing)
                 return;
             refreshing = true;
+            object current = view.CurrentCell == null || view.CurrentCell.RowIndex >= shown.Count ? null : shown[view.CurrentCell.RowIndex];
             try
             {
                 view.Rows.Clear();
@@ -199,6 +200,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (DisplayLayout.Override.MergedCellStyle == MergedCellStyle.Always)
                     MergeCells(b0);
                 UpdateFooter();
+                if (current != null)
+                    ScrollTo(shown.IndexOf(current));
             }
             finally
             {
@@ -484,13 +487,15 @@ namespace Infragistics.Win.UltraWinGrid
                 ScrollTo(shown.IndexOf(row));
         }
 
+        // Mono's DataGridView scrolls on screen only when the current cell moves, so the row's first cell becomes current.
         private void ScrollTo(int index)
         {
-            if (index < 0 || index >= view.Rows.Count || view.Rows[index].Frozen)
+            if (!view.IsHandleCreated || index < 0 || index >= view.Rows.Count || view.Rows[index].Frozen)
                 return;
             try
             {
                 view.FirstDisplayedScrollingRowIndex = index;
+                view.CurrentCell = view.Rows[index].Cells[0];
             }
             catch (InvalidOperationException)
             {
