@@ -304,7 +304,7 @@ namespace Infragistics.Win.UltraWinGrid
         private DataGridViewRow AddTextRow(string text, int level, Appearance appearance)
         {
             DataGridViewRow dr = NewRow(i => false);
-            dr.Cells[0].Value = text;
+            dr.Cells[view.Columns.Count > 1 && view.Columns[0] is DataGridViewImageColumn ? 1 : 0].Value = text;
             dr.HeaderCell.Value = new string(' ', level * 3);
             dr.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
             if (appearance != null)

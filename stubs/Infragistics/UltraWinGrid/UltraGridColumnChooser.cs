@@ -32,6 +32,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        // Keeps its own size when hosted in a drop-down.
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Size proposedSize)
+        {
+            return Size;
+        }
+
         private void List_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             ((Item)list.Items[e.Index]).Column.Hidden = e.NewValue != CheckState.Checked;
