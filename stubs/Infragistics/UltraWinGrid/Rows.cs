@@ -322,7 +322,9 @@ namespace Infragistics.Win.UltraWinGrid
             List<UltraGridColumn> by = new List<UltraGridColumn>(Band.SortedColumns);
             if (by.Count == 0)
                 return;
-            List<UltraGridRow> order = new List<UltraGridRow>(list);
+            Dictionary<UltraGridRow, int> order = new Dictionary<UltraGridRow, int>();
+            for (int i = 0; i < list.Count; i++)
+                order[list[i]] = i;
             list.Sort((a, b) =>
             {
                 foreach (UltraGridColumn c in by)
@@ -331,7 +333,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (r != 0)
                         return Band.SortedColumns.IsDescending(c) ? -r : r;
                 }
-                return order.IndexOf(a).CompareTo(order.IndexOf(b));
+                return order[a].CompareTo(order[b]);
             });
         }
 
