@@ -217,7 +217,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void AddFilterRow(UltraGridBand b0)
         {
             List<UltraGridColumn> cols = b0.Columns.Visible();
-            DataGridViewRow dr = NewRow(i => false);
+            DataGridViewRow dr = NewRow(i => null);
             for (int i = 0; i < cols.Count; i++)
             {
                 dr.Cells[i].Value = DisplayLayout.GetFilter(cols[i]);
@@ -267,13 +267,18 @@ namespace Infragistics.Win.UltraWinGrid
         {
             List<UltraGridColumn> cols = r.Band.Columns.Visible();
             int o = Offset(r.Band);
-            DataGridViewRow dr = NewRow(i => i - o >= 0 && i - o < cols.Count && r.GetCellValue(cols[i - o]) is Image);
+            DataGridViewRow dr = NewRow(i => i - o >= 0 && i - o < cols.Count ? CellFor(r, cols[i - o]) : null);
             for (int i = 0; i < cols.Count && i + o < view.Columns.Count; i++)
             {
                 UltraGridColumn c = cols[i];
                 DataGridViewCell cell = dr.Cells[i + o];
                 object value = r.GetCellValue(c);
-                cell.Value = cell is DataGridViewImageCell ? value as Image : (object)c.FormatValue(value);
+                if (cell is DataGridViewImageCell)
+                    cell.Value = value as Image;
+                else if (cell is DataGridViewCheckBoxCell)
+                    cell.Value = "True".Equals("" + value, StringComparison.OrdinalIgnoreCase);
+                else
+                    cell.Value = c.FormatValue(value);
                 if (r.Band.Index != 0 && c.HasCellAppearance)
                     Apply(c.CellAppearance, cell.Style);
                 if (r.Cells.HasCell(c) && r.Cells[c].HasAppearance)
@@ -303,7 +308,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private DataGridViewRow AddTextRow(string text, int level, Appearance appearance)
         {
-            DataGridViewRow dr = NewRow(i => false);
+            DataGridViewRow dr = NewRow(i => null);
             dr.Cells[view.Columns.Count > 1 && view.Columns[0] is DataGridViewImageColumn ? 1 : 0].Value = text;
             dr.HeaderCell.Value = new string(' ', level * 3);
             dr.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
@@ -323,13 +328,34 @@ namespace Infragistics.Win.UltraWinGrid
             return cols.Count > 0 && cols[0].Key == ((UltraGridColumn)view.Columns[0].Tag).Key ? 0 : 1;
         }
 
-        // A row whose cells are image or text cells as asked, whatever the column type (an empty image cell would show a broken image).
-        private DataGridViewRow NewRow(Func<int, bool> imageCell)
+        // The cell kind a value and its style (cell's, else column's) ask for: image, check box, drop-down list, link or text.
+        private static DataGridViewCell CellFor(UltraGridRow r, UltraGridColumn c)
+        {
+            if (r.GetCellValue(c) is Image)
+                return new DataGridViewImageCell();
+            UltraGridCell uc = r.Cells.HasCell(c) ? r.Cells[c] : null;
+            ColumnStyle style = uc != null && uc.Style != ColumnStyle.Default ? uc.Style : c.Style;
+            if (style == ColumnStyle.CheckBox)
+                return new DataGridViewCheckBoxCell();
+            if (style == ColumnStyle.URL)
+                return new DataGridViewLinkCell();
+            if (style != ColumnStyle.DropDownList || uc == null || uc.ValueList == null)
+                return null;
+            DataGridViewComboBoxCell combo = new DataGridViewComboBoxCell();
+            foreach (ValueListItem item in uc.ValueList.ValueListItems)
+                combo.Items.Add(item.DisplayText);
+            if (!combo.Items.Contains(uc.Text))
+                combo.Items.Add(uc.Text);
+            return combo;
+        }
+
+        // A row of the given cells, text cells elsewhere, whatever the column type (an empty image cell would show a broken image).
+        private DataGridViewRow NewRow(Func<int, DataGridViewCell> make)
         {
             DataGridViewRow dr = new DataGridViewRow();
             for (int i = 0; i < view.Columns.Count; i++)
             {
-                DataGridViewCell cell = imageCell(i) ? (DataGridViewCell)new DataGridViewImageCell() : new DataGridViewTextBoxCell();
+                DataGridViewCell cell = make(i) ?? new DataGridViewTextBoxCell();
                 cell.Style.NullValue = null;
                 dr.Cells.Add(cell);
             }
