@@ -43,6 +43,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); };
             view.CellBeginEdit += View_CellBeginEdit;
             view.CellEndEdit += View_CellEndEdit;
+            view.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             view.CurrentCellChanged += delegate { ActiveCell = view.CurrentCell == null ? null : CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex); };
             view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
             view.RowHeaderMouseClick += View_RowHeaderMouseClick;
