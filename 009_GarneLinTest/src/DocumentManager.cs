@@ -191,8 +191,8 @@ namespace GarneLin.Test
                     if (de != null)
                     {
                         de.Open(MainForm, pf);
-                        helpProvider.SetHelpNavigator(de, HelpNavigator.KeywordIndex);
-                        helpProvider.SetShowHelp(de, true);
+                        helpProvider.SetHelpNavigator((Control)de, HelpNavigator.KeywordIndex);
+                        helpProvider.SetShowHelp((Control)de, true);
                         RegisterDocument(de);
                     }
                     return de;

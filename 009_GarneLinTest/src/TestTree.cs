@@ -164,7 +164,7 @@ namespace GarneLin.Test
             node.Nodes.Clear();
             // The expanded state comes from the user settings, keyed by the group's tree path, and
             // is false when none is stored. It is set here while the node has no children yet.
-            node.Expanded = (bool)DocumentManager.CurrentTest.UserSettings["TestTree"].Get(group.GetGroupTreePath(), false);
+            node.Expanded = (bool)DocumentManager.CurrentTest.UserSettings.D("TestTree").Get(group.GetGroupTreePath(), false);
             // This sorts the model's own group list in place, so indices that AddGroup returns
             // later refer to the sorted order.
             group.Groups.Sort((grp1, grp2) => grp1.Name.CompareTo(grp2.Name));
@@ -450,10 +450,10 @@ namespace GarneLin.Test
             e.TreeNode.LeftImages.Clear();
             e.TreeNode.LeftImages.Add(1);
             if (e.TreeNode.Tag is TestGroup)
-                DocumentManager.CurrentTest.UserSettings["TestTree"][(e.TreeNode.Tag as TestGroup).GetGroupTreePath()] = true;
+                DocumentManager.CurrentTest.UserSettings.D("TestTree")[(e.TreeNode.Tag as TestGroup).GetGroupTreePath()] = true;
             else
                 if (e.TreeNode.Tag is Test)
-                    DocumentManager.CurrentTest.UserSettings["TestTree"][(e.TreeNode.Tag as Test).TestFiles.GetGroupTreePath()] = true;
+                    DocumentManager.CurrentTest.UserSettings.D("TestTree")[(e.TreeNode.Tag as Test).TestFiles.GetGroupTreePath()] = true;
         }
 
         private void ultraTree_AfterCollapse(object sender, NodeEventArgs e)
@@ -466,10 +466,10 @@ namespace GarneLin.Test
             e.TreeNode.LeftImages.Add(0);
 
             if (e.TreeNode.Tag is TestGroup)
-                DocumentManager.CurrentTest.UserSettings["TestTree"][(e.TreeNode.Tag as TestGroup).GetGroupTreePath()] = false;
+                DocumentManager.CurrentTest.UserSettings.D("TestTree")[(e.TreeNode.Tag as TestGroup).GetGroupTreePath()] = false;
             else
                 if (e.TreeNode.Tag is Test)
-                    DocumentManager.CurrentTest.UserSettings["TestTree"][(e.TreeNode.Tag as Test).TestFiles.GetGroupTreePath()] = false;
+                    DocumentManager.CurrentTest.UserSettings.D("TestTree")[(e.TreeNode.Tag as Test).TestFiles.GetGroupTreePath()] = false;
         }
         #endregion
         #region Drag And Drop
