@@ -8,12 +8,9 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using System.Reflection;
 using Infragistics.Win;
-using GarneLin.JavaScript.JSObject;
-using GarneLin.JavaScript.JSOM;
 using NetServ.Net.Json;
 using System.IO;
 using log4net;
-using GarneLin.JavaScript;
 
 namespace GarneLin.Test
 {
