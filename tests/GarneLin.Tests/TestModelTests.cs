@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AltaTra;
+using GarneLin.Test;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+using TestDoc = GarneLin.Test.Test;
+
+namespace GarneLin.Tests
+{
+    public class TestModelTests
+    {
+        static TestModelTests()
+        {
+            EngineSettings.DefaultMethodology = "Basic";
+            if (DocumentManager.DefaultTemplate == null)
+                DocumentManager.DefaultTemplate = DocumentManager.RegisterTemplate(new DocumentTemplate("Other Files", "Any file", ".*", typeof(Form), ResourceContainerForm.GetImage("Default")));
+        }
+
+        static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "garnelin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        static TestDoc NewTest(string folder)
+        {
+            TestDoc t = TestDoc.GetDefault();
+            Assert.True(t.Save(folder));
+            return t;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Click(ContextMenuStrip menu, string tag)
+        {
+            menu.Items.Cast<ToolStripItem>().First(i => "" + i.Tag == tag).PerformClick();
+        }
+
+        [Fact]
+        public void DefaultTestIsSavedWithItsFiles()
+        {
+            TestDoc t = TestDoc.GetDefault();
+            string name = Path.GetFileName(t.TestFolder);
+            Assert.True(File.Exists(Path.Combine(t.TestFolder, name + ".sstest")));
+            Assert.Equal(name + ".js", t.ScriptPath);
+            Assert.Equal(name + ".objects.js", t.ObjectsPath);
+            TestGroup scripts = t.TestFiles.Groups.Single(g => g.Name == "Scripts");
+            Assert.Equal(new[] { name + ".js", name + ".user.js", name + ".objects.js" }, scripts.TestFiles.Select(f => f.Path));
+            Assert.All(t.GetFilesList(false), f => Assert.True(File.Exists(f), f));
+            Assert.Same(scripts.TestFiles[0], t.GetScriptFile());
+        }
+
+        [Fact]
+        public void SavedTestLoadsBackWithFilesAndSettings()
+        {
+            string dir = TempDir();
+            TestDoc t = NewTest(Path.Combine(dir, "Login"));
+            t.CommandInterval = 250;
+            t.TestParams.Add(new TestParam { Name = "User", Variable = "g_user", DefaultValue = "bob" });
+            t.TestFiles.FindOrCreateGroup("Data").AddFile(Path.Combine(t.TestFolder, "data.csv"));
+            Assert.True(t.Save(t.TestPath));
+
+            TestDoc loaded = TestDoc.Load(Path.Combine(dir, "Login"));
+            Assert.Equal(t.TestPath, loaded.TestPath);
+            Assert.Equal("Login.js", loaded.ScriptPath);
+            Assert.Equal(250u, loaded.CommandInterval);
+            Assert.Equal("bob", loaded.TestParams.GetParamByVariableName("g_user").DefaultValue);
+            Assert.Equal(t.GetFilesList(false), loaded.GetFilesList(false));
+            Assert.Same(loaded, loaded.TestFiles.FindFile("data.csv", false).GetTest());
+            Assert.Contains("\"-eval:g_user='bob'\"", loaded.GetCommonCommandLineParams());
+        }
+
+        [Fact]
+        public void SaveAsMovesNewTestAndRenamesItsFiles()
+        {
+            string dir = TempDir();
+            TestDoc t = TestDoc.GetDefault();
+            string oldFolder = t.TestFolder;
+            Assert.True(t.Save(Path.Combine(dir, "Login")));
+            Assert.False(Directory.Exists(oldFolder));
+            Assert.Equal(Path.Combine(dir, "Login", "Login.sstest"), t.TestPath);
+            Assert.Equal("Login.js", t.ScriptPath);
+            Assert.Equal("Login.user.js", t.UserFunctionsPath);
+            Assert.Equal("Login.objects.js", t.ObjectsPath);
+            Assert.Equal(new[] { "Login.js", "Login.user.js", "Login.objects.js" }, t.TestFiles.Groups[0].TestFiles.Select(f => f.Path));
+            Assert.All(t.GetFilesList(false), f => Assert.True(File.Exists(f), f));
+
+            Assert.True(t.Save(Path.Combine(dir, "Copy")));
+            Assert.True(File.Exists(Path.Combine(dir, "Login", "Login.js")));
+            Assert.True(File.Exists(Path.Combine(dir, "Copy", "Login.js")));
+        }
+
+        [Fact]
+        public void SubTestIsCreatedWithParentObjects()
+        {
+            string dir = TempDir();
+            TestDoc main = NewTest(Path.Combine(dir, "Main"));
+            using (CreateDependentTestForm form = new CreateDependentTestForm())
+            {
+                form.ContainingTest = main;
+                form.Show();
+                form.Controls.Find("ultraTextEditorTestName", true)[0].Text = "Sub";
+                ((CheckBox)form.Controls.Find("ultraCheckEditorOwnObjects", true)[0]).Checked = false;
+                ((IButtonControl)form.Controls.Find("ultraButtonCreate", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                TestDoc sub = form.NewTest;
+                Assert.Equal(Path.Combine(dir, "Main", "Sub", "Sub.sstest"), sub.TestPath);
+                Assert.Equal(Path.Combine(dir, "Main", "Main.objects.js"), Path.GetFullPath(sub.GetObjectsPath()));
+                Assert.Equal(new[] { "Sub.js", "Sub.user.js" }, sub.TestFiles.Groups[0].TestFiles.Select(f => f.Path));
+                Assert.True(File.Exists(sub.GetScriptPath()));
+
+                main.TestFiles.AddFile(sub.TestPath);
+                Assert.True(main.TestFiles.FindFile(@"Sub\Sub.sstest", false).Tag is TestDoc);
+                Assert.Contains(sub.GetScriptPath(), main.GetFilesList(true));
+            }
+        }
+
+        [Fact]
+        public void TestTreeAddsAndRemovesGroupsAndFiles()
+        {
+            string dir = TempDir();
+            TestDoc t = NewTest(Path.Combine(dir, "Tree"));
+            using (Form host = new Form())
+            {
+                TestTree tree = new TestTree();
+                host.Controls.Add(tree);
+                host.Show();
+                Methodology.CurrentTest = t;
+                UltraTree ultraTree = Field<UltraTree>(tree, "ultraTree");
+                UltraTreeNode root = ultraTree.Nodes[0];
+                Assert.Same(t.TestFiles, root.Tag);
+
+                root.Selected = true;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    PromptForString prompt = Application.OpenForms.OfType<PromptForString>().FirstOrDefault();
+                    if (prompt == null) return;
+                    timer.Stop();
+                    prompt.Controls.Find("textBoxPrompt", true)[0].Text = "Data";
+                    prompt.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                Click(Field<ContextMenuStrip>(tree, "contextMenuStripGroup"), "NewGroup");
+                TestGroup data = t.TestFiles.Groups.Single(g => g.Name == "Data");
+                UltraTreeNode dataNode = root.Nodes.Cast<UltraTreeNode>().Single(n => n.Tag == data);
+
+                string csv = Path.Combine(t.TestFolder, "data.csv");
+                File.WriteAllText(csv, "a,b");
+                Assert.True(tree.AddFilesToGroup(dataNode, new[] { csv }));
+                Assert.Equal("data.csv", data.TestFiles.Single().Path);
+                Assert.Equal("data.csv", dataNode.Nodes[0].Text);
+                Assert.True(t.IsModified);
+
+                dataNode.Nodes[0].Selected = true;
+                Click(Field<ContextMenuStrip>(tree, "contextMenuStripFile"), "DeleteFile");
+                Assert.Empty(data.TestFiles);
+                Assert.True(File.Exists(csv));
+
+                dataNode.Selected = true;
+                Assert.Equal(1, data.Delete());
+                Assert.Null(t.TestFiles.FindOrCreateGroup("Scripts").FindFile(csv, false));
+            }
+        }
+    }
+}
