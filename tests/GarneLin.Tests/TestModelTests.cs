@@ -42,7 +42,22 @@ namespace GarneLin.Tests
 
         static void Click(ContextMenuStrip menu, string tag)
         {
-            menu.Items.Cast<ToolStripItem>().First(i => "" + i.Tag == tag).PerformClick();
+            ToolStripItem item = menu.Items.Cast<ToolStripItem>().First(i => "" + i.Tag == tag);
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(item) });
+        }
+
+        static void Answer(string formType, Action<Form> fill, DialogResult result)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == formType);
+                if (f == null) return;
+                timer.Stop();
+                fill(f);
+                f.DialogResult = result;
+            };
+            timer.Start();
         }
 
         [Fact]
@@ -96,7 +111,7 @@ namespace GarneLin.Tests
 
             Assert.True(t.Save(Path.Combine(dir, "Copy")));
             Assert.True(File.Exists(Path.Combine(dir, "Login", "Login.js")));
-            Assert.True(File.Exists(Path.Combine(dir, "Copy", "Login.js")));
+            Assert.True(File.Exists(Path.Combine(dir, "Copy", "Copy.js")));
         }
 
         [Fact]
@@ -140,16 +155,7 @@ namespace GarneLin.Tests
                 Assert.Same(t.TestFiles, root.Tag);
 
                 root.Selected = true;
-                Timer timer = new Timer { Interval = 50 };
-                timer.Tick += delegate
-                {
-                    PromptForString prompt = Application.OpenForms.OfType<PromptForString>().FirstOrDefault();
-                    if (prompt == null) return;
-                    timer.Stop();
-                    prompt.Controls.Find("textBoxPrompt", true)[0].Text = "Data";
-                    prompt.DialogResult = DialogResult.OK;
-                };
-                timer.Start();
+                Answer("PromptForString", f => f.Controls.Find("textBoxPrompt", true)[0].Text = "Data", DialogResult.OK);
                 Click(Field<ContextMenuStrip>(tree, "contextMenuStripGroup"), "NewGroup");
                 TestGroup data = t.TestFiles.Groups.Single(g => g.Name == "Data");
                 UltraTreeNode dataNode = root.Nodes.Cast<UltraTreeNode>().Single(n => n.Tag == data);
@@ -167,8 +173,10 @@ namespace GarneLin.Tests
                 Assert.True(File.Exists(csv));
 
                 dataNode.Selected = true;
-                Assert.Equal(1, data.Delete());
-                Assert.Null(t.TestFiles.FindOrCreateGroup("Scripts").FindFile(csv, false));
+                Answer("MessageBoxForm", f => { }, DialogResult.Yes);
+                Click(Field<ContextMenuStrip>(tree, "contextMenuStripGroup"), "DeleteGroup");
+                Assert.DoesNotContain(data, t.TestFiles.Groups);
+                Assert.DoesNotContain(dataNode, root.Nodes.Cast<UltraTreeNode>());
             }
         }
     }
