@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -177,6 +178,37 @@ namespace GarneLin.Tests
                 Click(Field<ContextMenuStrip>(tree, "contextMenuStripGroup"), "DeleteGroup");
                 Assert.DoesNotContain(data, t.TestFiles.Groups);
                 Assert.DoesNotContain(dataNode, root.Nodes.Cast<UltraTreeNode>());
+                Methodology.OnCurrentTestChanged -= (Methodology.OnCurrentTestChangedEvent)Delegate.CreateDelegate(typeof(Methodology.OnCurrentTestChangedEvent), tree, "Methodology_OnCurrentTestChanged");
+            }
+        }
+
+        [Fact]
+        public void ObjectTreeShowsObjectsAndPropertyEditReachesFile()
+        {
+            string dir = TempDir();
+            TestDoc t = NewTest(Path.Combine(dir, "Objs"));
+            File.WriteAllText(t.GetObjectsPath(), "saved_script_objects={\"btnOk\":{\"object_name\":\"OK\",\"object_flavor\":\"Button\",\"window_name\":\"Login\"}};");
+            Methodology.CurrentTest = t;
+            using (Form host = new Form())
+            {
+                ObjectTree tree = new ObjectTree();
+                TestItemProperties props = new TestItemProperties();
+                tree.ItemSelected += props.ShowObject;
+                host.Controls.Add(tree);
+                host.Controls.Add(props);
+                host.Show();
+                tree.LoadFrom(t.ReloadRepository());
+
+                UltraTreeNode root = Field<UltraTree>(tree, "ultraTree").Nodes[0];
+                UltraTreeNode window = root.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Login");
+                Assert.Equal("OK", window.Nodes[0].Text);
+                window.Nodes[0].Selected = true;
+
+                PropertyGrid grid = Field<PropertyGrid>(props, "propertyGrid");
+                PropertyDescriptor name = TypeDescriptor.GetProperties(grid.SelectedObject)["object_name"];
+                Assert.Equal("OK", name.GetValue(grid.SelectedObject));
+                name.SetValue(grid.SelectedObject, "Cancel");
+                Assert.Contains("\"object_name\": \"Cancel\"", File.ReadAllText(t.GetObjectsPath()).Replace("\":\"", "\": \""));
             }
         }
     }
