@@ -116,6 +116,23 @@ namespace GarneLin.Tests
         }
 
         [Fact]
+        public void NewTestDialogCreatesTestInChosenFolder()
+        {
+            string dir = TempDir();
+            using (CreateTestForm form = new CreateTestForm())
+            {
+                form.Show();
+                form.Controls.Find("ultraTextEditorFolder", true)[0].Text = dir;
+                form.Controls.Find("ultraTextEditorTestName", true)[0].Text = "Checkout";
+                ((IButtonControl)form.Controls.Find("ultraButtonCreate", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(Path.Combine(dir, "Checkout", "Checkout.sstest"), form.NewTest.TestPath);
+                Assert.Equal("Basic", form.NewTest.Methodology);
+                Assert.True(File.Exists(form.NewTest.GetScriptPath()));
+            }
+        }
+
+        [Fact]
         public void SubTestIsCreatedWithParentObjects()
         {
             string dir = TempDir();
@@ -188,6 +205,7 @@ namespace GarneLin.Tests
             string dir = TempDir();
             TestDoc t = NewTest(Path.Combine(dir, "Objs"));
             File.WriteAllText(t.GetObjectsPath(), "saved_script_objects={\"btnOk\":{\"object_name\":\"OK\",\"object_flavor\":\"Button\",\"window_name\":\"Login\"}};");
+            File.WriteAllText(t.MetadataPath, "{\"btnOk\":{\"actions\":{\"DoClick\":{\"params\":[{\"name\":\"x\",\"type\":\"num\"}]}},\"properties\":{\"Text\":{\"readOnly\":true}}}}");
             Methodology.CurrentTest = t;
             using (Form host = new Form())
             {
@@ -202,6 +220,7 @@ namespace GarneLin.Tests
                 UltraTreeNode root = Field<UltraTree>(tree, "ultraTree").Nodes[0];
                 UltraTreeNode window = root.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Login");
                 Assert.Equal("OK", window.Nodes[0].Text);
+                Assert.Equal(new[] { "SeS('btnOk').DoClick(0);", "SeS('btnOk').GetText()" }, t.Repository.FindObject("btnOk").Items.Select(i => i.SourceCode));
                 window.Nodes[0].Selected = true;
 
                 PropertyGrid grid = Field<PropertyGrid>(props, "propertyGrid");
