@@ -385,35 +385,5 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                 this.et(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/Document_Delet" +
-            "e", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void Document_Delete(int attachmentId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool attachmentIdSpecified) {
-            this.Invoke("Document_Delete", new object[] {
-                        attachmentId,
-                        attachmentIdSpecified});
-        }
-        
-        /// <remarks/>
-        public void Document_DeleteAsync(int attachmentId, bool attachmentIdSpecified) {
-            this.Document_DeleteAsync(attachmentId, attachmentIdSpecified, null);
-        }
-        
-        /// <remarks/>
-        public void Document_DeleteAsync(int attachmentId, bool attachmentIdSpecified, object userState) {
-            if ((this.Document_DeleteOperationCompleted == null)) {
-                this.Document_DeleteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDocument_DeleteOperationCompleted);
-            }
-            this.InvokeAsync("Document_Delete", new object[] {
-                        attachmentId,
-                        attachmentIdSpecified}, this.Document_DeleteOperationCompleted, userState);
-        }
-        private void OnDocument_DeleteOperationCompleted(object arg) {
-            if ((this.eu != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eu(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
     }
 }

@@ -111,7 +111,7 @@ namespace GarneLin.ElsaLix {
                 // "src\a".
                 row.Cells[FILE_NAME_COLUMN].Value = fv.fileName.Substring(fv.fileName.LastIndexOf('\\') + 1);
                 row.Cells[PATH_COLUMN].Value = fv.fileName.Substring(0, fv.fileName.LastIndexOf('\\'));
-                row.Cells[ACTION_COLUMN].Style = ColumnStyle.URL;
+                row.Cells[ACTION_COLUMN].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                 row.Cells[ACTION_COLUMN].Value = "Upload";
                 row.Tag = fv;
             }
@@ -127,7 +127,7 @@ namespace GarneLin.ElsaLix {
                     UltraGridRow match = GetRowByFileVersion(file);
                     //If the file is also listed for upload, let the user choose the action
                     if (match != null) {
-                        match.Cells[ACTION_COLUMN].Style = ColumnStyle.DropDownList;
+                        match.Cells[ACTION_COLUMN].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                         match.Cells[ACTION_COLUMN].ValueList = valueList;
                         match.Cells[ACTION_COLUMN].Appearance.BackColor = Color.Firebrick;
                         match.Cells[ACTION_COLUMN].Appearance.BackColorAlpha = Alpha.Opaque;
@@ -139,7 +139,7 @@ namespace GarneLin.ElsaLix {
                          row.Cells[SELECTED_COLUMN].Value = "True";
                         row.Cells[FILE_NAME_COLUMN].Value = file.fileName.Substring(file.fileName.LastIndexOf('\\') + 1);
                         row.Cells[PATH_COLUMN].Value = file.fileName.Substring(0, file.fileName.LastIndexOf('\\'));
-                        row.Cells[ACTION_COLUMN].Style = ColumnStyle.URL;
+                        row.Cells[ACTION_COLUMN].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                         row.Cells[ACTION_COLUMN].Value = "Download";
                         row.Tag = file;
                     }

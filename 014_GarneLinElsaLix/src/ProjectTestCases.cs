@@ -222,7 +222,7 @@ namespace GarneLin.ElsaLix
             // Setup projects tree
             //   tree columns
             UltraTreeColumnSet columnSet = this.ultraTreeTestCases.ColumnSettings.RootColumnSet;
-            this.ultraTreeTestCases.Override.CellClickAction = CellClickAction.EditCell;
+            this.ultraTreeTestCases.Override.CellClickAction = Infragistics.Win.UltraWinTree.CellClickAction.EditCell;
             // Column keys X, Name, ID and FileUrl are the cell keys read throughout this class;
             // the check box column stays hidden unless multiSelect is set.
             this.checkBoxColumn = columnSet.Columns.Add("X");

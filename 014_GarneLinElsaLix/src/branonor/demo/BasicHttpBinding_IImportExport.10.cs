@@ -32,14 +32,14 @@ namespace GarneLin.ElsaLix.branonor.demo {
         private void OnIncident_UpdateOperationCompleted(object arg) {
             // When dz is null the completion is dropped. The error, cancellation flag and
             // userState of the call go nowhere, and nothing is thrown to the caller.
-            if ((this.dz != null)) {
+            if ((this.Incident_UpdateCompleted != null)) {
                 // The cast holds because InvokeAsync always hands its callback an
                 // InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A void operation has no Results, so plain AsyncCompletedEventArgs carries
                 // everything. A server fault or transport failure arrives here in Error instead of
                 // being thrown.
-                this.dz(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Incident_UpdateCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -77,9 +77,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// the one above.
         /// </summary>
         private void OnIncident_DeleteOperationCompleted(object arg) {
-            if ((this.ea != null)) {
+            if ((this.Incident_DeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ea(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Incident_DeleteCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -113,11 +113,11 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnCustomProperty_AddCustomListOperationCompleted(object arg) {
-            if ((this.eb != null)) {
+            if ((this.CustomProperty_AddCustomListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // These event args receive the whole results array, so a typed result is available
                 // only when Error is null and Cancelled is false.
-                this.eb(this, new CustomProperty_AddCustomListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CustomProperty_AddCustomListCompleted(this, new CustomProperty_AddCustomListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -148,9 +148,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// returned value is discarded.
         /// </summary>
         private void OnCustomProperty_AddCustomListValueOperationCompleted(object arg) {
-            if ((this.ec != null)) {
+            if ((this.CustomProperty_AddCustomListValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ec(this, new CustomProperty_AddCustomListValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CustomProperty_AddCustomListValueCompleted(this, new CustomProperty_AddCustomListValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -187,9 +187,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// Results is never seen.
         /// </summary>
         private void OnProject_CreateOperationCompleted(object arg) {
-            if ((this.ed != null)) {
+            if ((this.Project_CreateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ed(this, new Project_CreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Project_CreateCompleted(this, new Project_CreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -215,11 +215,11 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnProject_DeleteOperationCompleted(object arg) {
-            if ((this.ee != null)) {
+            if ((this.Project_DeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Project_Delete returns nothing, so only Error, Cancelled and UserState are
                 // passed on.
-                this.ee(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Project_DeleteCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -256,9 +256,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// array from the call.
         /// </summary>
         private void OnProject_RetrieveOperationCompleted(object arg) {
-            if ((this.ef != null)) {
+            if ((this.Project_RetrieveCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ef(this, new Project_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Project_RetrieveCompleted(this, new Project_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -296,9 +296,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// discarded.
         /// </summary>
         private void OnProject_RetrieveByIdOperationCompleted(object arg) {
-            if ((this.eg != null)) {
+            if ((this.Project_RetrieveByIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eg(this, new Project_RetrieveByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Project_RetrieveByIdCompleted(this, new Project_RetrieveByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -334,9 +334,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// memberships are discarded.
         /// </summary>
         private void OnProject_RetrieveUserMembershipOperationCompleted(object arg) {
-            if ((this.eh != null)) {
+            if ((this.Project_RetrieveUserMembershipCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eh(this, new Project_RetrieveUserMembershipCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Project_RetrieveUserMembershipCompleted(this, new Project_RetrieveUserMembershipCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -376,9 +376,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// the result is discarded.
         /// </summary>
         private void OnCustomProperty_RetrieveForArtifactTypeOperationCompleted(object arg) {
-            if ((this.ei != null)) {
+            if ((this.CustomProperty_RetrieveForArtifactTypeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ei(this, new CustomProperty_RetrieveForArtifactTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CustomProperty_RetrieveForArtifactTypeCompleted(this, new CustomProperty_RetrieveForArtifactTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -427,9 +427,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// nothing, so only status is passed on.
         /// </summary>
         private void OnDataMapping_AddArtifactMappingsOperationCompleted(object arg) {
-            if ((this.ej != null)) {
+            if ((this.DataMapping_AddArtifactMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ej(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_AddArtifactMappingsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -464,9 +464,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// from the call is lost.
         /// </summary>
         private void OnDataMapping_AddUserMappingsOperationCompleted(object arg) {
-            if ((this.ek != null)) {
+            if ((this.DataMapping_AddUserMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ek(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_AddUserMappingsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -511,9 +511,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// failure goes unreported.
         /// </summary>
         private void OnDataMapping_RemoveArtifactMappingsOperationCompleted(object arg) {
-            if ((this.el != null)) {
+            if ((this.DataMapping_RemoveArtifactMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.el(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RemoveArtifactMappingsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

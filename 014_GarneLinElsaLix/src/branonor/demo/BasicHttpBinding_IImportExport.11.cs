@@ -26,13 +26,13 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// </summary>
         private void OnDataMapping_RetrieveArtifactMappingsOperationCompleted(object arg) {
             // When em is null the result and any error of the call are dropped without notice.
-            if ((this.em != null)) {
+            if ((this.DataMapping_RetrieveArtifactMappingsCompleted != null)) {
                 // The cast relies on the base class always handing this callback an
                 // InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A failure is passed on in Error instead of being thrown, because no caller is
                 // waiting on this thread to catch it.
-                this.em(this, new DataMapping_RetrieveArtifactMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveArtifactMappingsCompleted(this, new DataMapping_RetrieveArtifactMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -84,9 +84,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDataMapping_RetrieveCustomPropertyMappingOperationCompleted(object arg) {
             // When en is null the mapping result is discarded.
-            if ((this.en != null)) {
+            if ((this.DataMapping_RetrieveCustomPropertyMappingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.en(this, new DataMapping_RetrieveCustomPropertyMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveCustomPropertyMappingCompleted(this, new DataMapping_RetrieveCustomPropertyMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -132,9 +132,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDataMapping_RetrieveCustomPropertyValueMappingsOperationCompleted(object arg) {
             // When eo is null the completion is ignored.
-            if ((this.eo != null)) {
+            if ((this.DataMapping_RetrieveCustomPropertyValueMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eo(this, new DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveCustomPropertyValueMappingsCompleted(this, new DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -174,9 +174,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDataMapping_RetrieveFieldValueMappingsOperationCompleted(object arg) {
             // When ep is null the completion is ignored.
-            if ((this.ep != null)) {
+            if ((this.DataMapping_RetrieveFieldValueMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ep(this, new DataMapping_RetrieveFieldValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveFieldValueMappingsCompleted(this, new DataMapping_RetrieveFieldValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -213,9 +213,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDataMapping_RetrieveProjectMappingsOperationCompleted(object arg) {
             // When eq is null the completion is ignored.
-            if ((this.eq != null)) {
+            if ((this.DataMapping_RetrieveProjectMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eq(this, new DataMapping_RetrieveProjectMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveProjectMappingsCompleted(this, new DataMapping_RetrieveProjectMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -251,9 +251,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDataMapping_RetrieveUserMappingsOperationCompleted(object arg) {
             // When er is null the completion is ignored.
-            if ((this.er != null)) {
+            if ((this.DataMapping_RetrieveUserMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.er(this, new DataMapping_RetrieveUserMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveUserMappingsCompleted(this, new DataMapping_RetrieveUserMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -289,9 +289,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDocument_OpenFileOperationCompleted(object arg) {
             // When es is null the downloaded bytes are discarded.
-            if ((this.es != null)) {
+            if ((this.Document_OpenFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.es(this, new Document_OpenFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_OpenFileCompleted(this, new Document_OpenFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -327,9 +327,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDocument_AddFileOperationCompleted(object arg) {
             // When et is null the added document is discarded.
-            if ((this.et != null)) {
+            if ((this.Document_AddFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.et(this, new Document_AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddFileCompleted(this, new Document_AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -360,9 +360,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDocument_AddUrlOperationCompleted(object arg) {
             // When eu is null the completion is ignored.
-            if ((this.eu != null)) {
+            if ((this.Document_AddUrlCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eu(this, new Document_AddUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddUrlCompleted(this, new Document_AddUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -401,9 +401,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDocument_AddFileVersionOperationCompleted(object arg) {
             // When ev is null the completion is ignored.
-            if ((this.ev != null)) {
+            if ((this.Document_AddFileVersionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ev(this, new Document_AddFileVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddFileVersionCompleted(this, new Document_AddFileVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -440,9 +440,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDocument_AddUrlVersionOperationCompleted(object arg) {
             // When ew is null the completion is ignored.
-            if ((this.ew != null)) {
+            if ((this.Document_AddUrlVersionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ew(this, new Document_AddUrlVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddUrlVersionCompleted(this, new Document_AddUrlVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -483,11 +483,11 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         private void OnDocument_DeleteFromArtifactOperationCompleted(object arg) {
             // When ex is null any error from the call goes unnoticed.
-            if ((this.ex != null)) {
+            if ((this.Document_DeleteFromArtifactCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // With no return value, plain AsyncCompletedEventArgs is enough; handlers must
                 // check Error themselves to learn whether the removal failed.
-                this.ex(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_DeleteFromArtifactCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -70,11 +70,11 @@ namespace GarneLin.ElsaLix.branonor.demo {
         private void OnTestCase_RetrieveByReleaseIdOperationCompleted(object arg) {
             // When bk is null the completion is dropped, Error included, so a failed call ends
             // with no notice.
-            if ((this.bk != null)) {
+            if ((this.TestCase_RetrieveByReleaseIdCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed on unchanged. The handler
                 // gets the same state object that was given to the asynchronous call.
-                this.bk(this, new TestCase_RetrieveByReleaseIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveByReleaseIdCompleted(this, new TestCase_RetrieveByReleaseIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -106,9 +106,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When bl is null the completion is dropped, Error included.
         /// </summary>
         private void OnTestCase_RetrieveByTestSetIdOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.TestCase_RetrieveByTestSetIdCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.bl(this, new TestCase_RetrieveByTestSetIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveByTestSetIdCompleted(this, new TestCase_RetrieveByTestSetIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -139,9 +139,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When bm is null the completion is dropped, Error included.
         /// </summary>
         private void OnTestCase_RetrieveForOwnerOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.TestCase_RetrieveForOwnerCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.bm(this, new TestCase_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveForOwnerCompleted(this, new TestCase_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -173,9 +173,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When bn is null the completion is dropped, Error included.
         /// </summary>
         private void OnTestCase_RetrieveByFolderOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.TestCase_RetrieveByFolderCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.bn(this, new TestCase_RetrieveByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveByFolderCompleted(this, new TestCase_RetrieveByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -203,9 +203,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// null, even that is dropped.
         /// </summary>
         private void OnTestCase_UpdateOperationCompleted(object arg) {
-            if ((this.bo != null)) {
+            if ((this.TestCase_UpdateCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.bo(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_UpdateCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -234,9 +234,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// outcome is dropped.
         /// </summary>
         private void OnTestCase_DeleteOperationCompleted(object arg) {
-            if ((this.bp != null)) {
+            if ((this.TestCase_DeleteCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.bp(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_DeleteCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +274,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When bq is null, the created runs in the response are dropped unseen.
         /// </summary>
         private void OnTestRun_CreateFromTestCasesOperationCompleted(object arg) {
-            if ((this.bq != null)) {
+            if ((this.TestRun_CreateFromTestCasesCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.bq(this, new TestRun_CreateFromTestCasesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateFromTestCasesCompleted(this, new TestRun_CreateFromTestCasesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When br is null, the created runs in the response are dropped unseen.
         /// </summary>
         private void OnTestRun_CreateFromTestSetOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.TestRun_CreateFromTestSetCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.br(this, new TestRun_CreateFromTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateFromTestSetCompleted(this, new TestRun_CreateFromTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -345,9 +345,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When bs is null, the created runs in the response are dropped unseen.
         /// </summary>
         private void OnTestRun_CreateForAutomationHostOperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.TestRun_CreateForAutomationHostCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.bs(this, new TestRun_CreateForAutomationHostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateForAutomationHostCompleted(this, new TestRun_CreateForAutomationHostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -391,9 +391,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When bt is null, the created runs in the response are dropped unseen.
         /// </summary>
         private void OnTestRun_CreateForAutomatedTestSetOperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.TestRun_CreateForAutomatedTestSetCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.bt(this, new TestRun_CreateForAutomatedTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateForAutomatedTestSetCompleted(this, new TestRun_CreateForAutomatedTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -422,9 +422,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When bu is null, the recorded run in the response is dropped unseen.
         /// </summary>
         private void OnTestRun_RecordAutomated1OperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.TestRun_RecordAutomated1Completed != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
-                this.bu(this, new TestRun_RecordAutomated1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_RecordAutomated1Completed(this, new TestRun_RecordAutomated1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -6,11 +6,6 @@ namespace GarneLin.ElsaLix.branonor.demo {
     using System.ComponentModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_IImportExport", Namespace="http://www.branonor.com/ElsaLix/Services/v3.0/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RemoteArtifact))]
     public partial class BasicHttpBinding_IImportExport : System.Web.Services.Protocols.SoapHttpClientProtocol {
         void OnRelease_AddTestMapping2OperationCompleted(object arg) {
             if ((this.Release_AddTestMapping2Completed != null)) {

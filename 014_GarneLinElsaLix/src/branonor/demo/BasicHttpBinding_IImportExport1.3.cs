@@ -7,11 +7,6 @@ namespace GarneLin.ElsaLix.branonor.demo {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_IImportExport1", Namespace="http://www.branonor.com/ElsaLix/Services/v3.0/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RemoteArtifact))]
     public partial class BasicHttpBinding_IImportExport1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

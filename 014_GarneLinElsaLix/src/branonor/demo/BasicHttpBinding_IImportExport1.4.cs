@@ -58,11 +58,11 @@ namespace GarneLin.ElsaLix.branonor.demo {
         private void OnTestRun_SaveOperationCompleted(object arg) {
             // While ga is null nothing is raised, and the results and any Error of this call are
             // not passed on anywhere.
-            if ((this.ga != null)) {
+            if ((this.TestRun_SaveCompleted != null)) {
                 // This cast holds because InvokeAsync always hands its completion callback an
                 // InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ga(this, new TestRun_SaveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_SaveCompleted(this, new TestRun_SaveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -100,11 +100,11 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnTestSet_AddTestMappingOperationCompleted(object arg) {
-            if ((this.gb != null)) {
+            if ((this.TestSet_AddTestMappingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // This operation returns nothing, so plain AsyncCompletedEventArgs are raised.
                 // Receivers can only inspect Error, Cancelled and UserState.
-                this.gb(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_AddTestMappingCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -142,9 +142,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When gc is null the created test set and any Error are not passed on anywhere.
         /// </summary>
         private void OnTestSet_CreateOperationCompleted(object arg) {
-            if ((this.gc != null)) {
+            if ((this.TestSet_CreateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gc(this, new TestSet_CreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_CreateCompleted(this, new TestSet_CreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -179,9 +179,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When gd is null the result of the folder creation is not passed on anywhere.
         /// </summary>
         private void OnTestSet_CreateFolderOperationCompleted(object arg) {
-            if ((this.gd != null)) {
+            if ((this.TestSet_CreateFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gd(this, new TestSet_CreateFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_CreateFolderCompleted(this, new TestSet_CreateFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -211,9 +211,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// anywhere.
         /// </summary>
         private void OnTestSet_RemoveTestMappingOperationCompleted(object arg) {
-            if ((this.ge != null)) {
+            if ((this.TestSet_RemoveTestMappingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ge(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RemoveTestMappingCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -250,9 +250,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When gf is null the retrieved mappings are not passed on anywhere.
         /// </summary>
         private void OnTestSet_RetrieveTestCaseMappingOperationCompleted(object arg) {
-            if ((this.gf != null)) {
+            if ((this.TestSet_RetrieveTestCaseMappingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gf(this, new TestSet_RetrieveTestCaseMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RetrieveTestCaseMappingCompleted(this, new TestSet_RetrieveTestCaseMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -296,9 +296,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When gg is null the retrieved page of test sets is not passed on anywhere.
         /// </summary>
         private void OnTestSet_RetrieveOperationCompleted(object arg) {
-            if ((this.gg != null)) {
+            if ((this.TestSet_RetrieveCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gg(this, new TestSet_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RetrieveCompleted(this, new TestSet_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -333,9 +333,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When gh is null the retrieved test set is not passed on anywhere.
         /// </summary>
         private void OnTestSet_RetrieveByIdOperationCompleted(object arg) {
-            if ((this.gh != null)) {
+            if ((this.TestSet_RetrieveByIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gh(this, new TestSet_RetrieveByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RetrieveByIdCompleted(this, new TestSet_RetrieveByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -367,9 +367,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When gi is null the retrieved test sets are not passed on anywhere.
         /// </summary>
         private void OnTestSet_RetrieveForOwnerOperationCompleted(object arg) {
-            if ((this.gi != null)) {
+            if ((this.TestSet_RetrieveForOwnerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gi(this, new TestSet_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RetrieveForOwnerCompleted(this, new TestSet_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -398,9 +398,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// anywhere.
         /// </summary>
         private void OnTestSet_UpdateOperationCompleted(object arg) {
-            if ((this.gj != null)) {
+            if ((this.TestSet_UpdateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_UpdateCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -431,9 +431,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// anywhere.
         /// </summary>
         private void OnTestSet_DeleteOperationCompleted(object arg) {
-            if ((this.gk != null)) {
+            if ((this.TestSet_DeleteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gk(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_DeleteCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -469,9 +469,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// When gl is null the added step and any Error are not passed on anywhere.
         /// </summary>
         private void OnTestCase_AddStepOperationCompleted(object arg) {
-            if ((this.gl != null)) {
+            if ((this.TestCase_AddStepCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gl(this, new TestCase_AddStepCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_AddStepCompleted(this, new TestCase_AddStepCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -500,5 +500,12 @@ namespace GarneLin.ElsaLix.branonor.demo {
             this.InvokeAsync("Release_AddTestMapping2", new object[] {
                         remoteReleaseTestCaseMappings}, this.Release_AddTestMapping2OperationCompleted, userState);
         }
+        
+        private void OnRelease_AddTestMapping2OperationCompleted(object arg) {
+            if ((this.Release_AddTestMapping2Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.Release_AddTestMapping2Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

@@ -7,12 +7,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
     using System.Xml.Serialization;
 
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(RemoteArtifact))]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_IImportExport1", Namespace="http://www.branonor.com/ElsaLix/Services/v3.0/")]
-    public partial class BasicHttpBinding_IImportExport1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    public partial class BasicHttpBinding_IImportExport : System.Web.Services.Protocols.SoapHttpClientProtocol {
         public void Incident_CreateAsync(RemoteIncident remoteIncident, object userState) {
             if ((this.Incident_CreateOperationCompleted == null)) {
                 this.Incident_CreateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnIncident_CreateOperationCompleted);
@@ -27,6 +22,9 @@ namespace GarneLin.ElsaLix.branonor.demo {
                 this.Incident_CreateCompleted(this, new Incident_CreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+    }
+    
+    public partial class BasicHttpBinding_IImportExport1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/Incident_Retrieve", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlArray(IsNullable=true)]

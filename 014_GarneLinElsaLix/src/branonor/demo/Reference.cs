@@ -1,4 +1,4 @@
-namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
+namespace GarneLin.ElsaLix.branonor.demo {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]

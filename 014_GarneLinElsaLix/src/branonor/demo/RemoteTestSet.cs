@@ -1,4 +1,4 @@
-namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
+namespace GarneLin.ElsaLix.branonor.demo {
     using System.Xml.Serialization;
 
     /// <remarks/>
