@@ -160,7 +160,7 @@ namespace ElsaLixServer
 				case "Document_AddFile":
 					XElement doc = request.Element(Svc + "remoteDocument");
 					item = new XElement("document", new XAttribute("id", NextId("document")), new XAttribute("name", Field(doc, "FilenameOrUrl")),
-						new XAttribute("folder", Field(doc, "ProjectAttachmentFolderId")), new XAttribute("version", "1"),
+						new XAttribute("folder", Field(doc, "ProjectAttachmentFolderId") ?? (string)project.Element("folder").Attribute("id")), new XAttribute("version", "1"),
 						new XElement("version", new XAttribute("number", "1"), new XAttribute("date", DateTime.UtcNow.ToString("o")), Arg(request, "binaryData")));
 					project.Add(item);
 					return Result(op, Document(null, item));

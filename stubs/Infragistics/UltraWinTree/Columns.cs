@@ -12,7 +12,13 @@ namespace Infragistics.Win.UltraWinTree
         public LayoutSizing AllowCellSizing { get; set; }
         public AutoFitColumns AutoFitColumns { get; set; }
         public UltraTreeColumnSetsCollection ColumnSets { get { return columnSets; } }
-        public UltraTreeColumnSet RootColumnSet { get; set; }
+        internal UltraTreeColumnSet rootColumnSet;
+
+        public UltraTreeColumnSet RootColumnSet
+        {
+            get { return rootColumnSet ?? (rootColumnSet = new UltraTreeColumnSet()); }
+            set { rootColumnSet = value; }
+        }
         public TipStyleCell TipStyleCell { get; set; }
     }
 

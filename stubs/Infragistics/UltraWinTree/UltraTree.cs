@@ -130,7 +130,7 @@ namespace Infragistics.Win.UltraWinTree
             foreach (Override o in node.ResolutionChain())
                 if (o.ColumnSetIndex >= 0 && o.ColumnSetIndex < columnSettings.ColumnSets.Count)
                     return columnSettings.ColumnSets[o.ColumnSetIndex];
-            return columnSettings.RootColumnSet;
+            return columnSettings.rootColumnSet;
         }
 
         // Images are list indices, or pictures added to the tree's image list on first use.

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using AltaTra;
+using GarneLin.ElsaLix;
+using GarneLin.ElsaLix.branonor.demo;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+using TestDoc = GarneLin.Test.Test;
+
+namespace GarneLin.Tests
+{
+    // The repository dialogs of 014 against the stand-in server (stubs/ElsaLixServer), started
+    // fresh for each test on a free loopback port.
+    public class RepositoryTests : IDisposable
+    {
+        const string User = "administrator", Password = "PleaseChange";
+        readonly ElsaLixServer.Server server;
+        readonly string url, dir, oldDataPath;
+
+        public RepositoryTests()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            server = new ElsaLixServer.Server("http://localhost:" + port + "/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Store.xml"));
+            server.Start();
+            url = "http://localhost:" + port + "/Services/v3_0/ImportExport.svc";
+            dir = Path.Combine(Path.GetTempPath(), "garnelin-repo-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            oldDataPath = Util.Settings.StudioDataPath;
+            Util.Settings.StudioDataPath = dir;
+            SpiraHelper.Disconnect();
+        }
+
+        public void Dispose()
+        {
+            SpiraHelper.Disconnect();
+            Util.Settings.StudioDataPath = oldDataPath;
+            server.Stop();
+        }
+
+        // Answers the dialogs the code opens, in order: each step waits for a visible form of its
+        // type and runs posted; message boxes are read and closed.
+        class Dialogs : IDisposable
+        {
+            public readonly List<string> Messages = new List<string>();
+            readonly Queue<KeyValuePair<string, Action<Form>>> steps = new Queue<KeyValuePair<string, Action<Form>>>();
+            readonly Timer timer = new Timer { Interval = 150 };
+
+            public Dialogs()
+            {
+                timer.Tick += delegate
+                {
+                    List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                    Form box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        Messages.Add(MessageText(box));
+                        box.Close();
+                        return;
+                    }
+                    if (steps.Count == 0 || open.Count == 0 || open.Last().GetType().Name != steps.Peek().Key)
+                        return;
+                    Form target = open.Last();
+                    Action<Form> step = steps.Dequeue().Value;
+                    Shot(target.GetType().Name);
+                    target.BeginInvoke((MethodInvoker)delegate { step(target); });
+                };
+                timer.Start();
+            }
+
+            public Dialogs On(string formType, Action<Form> step)
+            {
+                steps.Enqueue(new KeyValuePair<string, Action<Form>>(formType, step));
+                return this;
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                Assert.Empty(steps);
+            }
+        }
+
+        static string MessageText(Form box)
+        {
+            foreach (FieldInfo fi in box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (fi.FieldType == typeof(string) && (string)fi.GetValue(box) != box.Text)
+                    return (string)fi.GetValue(box);
+            return box.Text;
+        }
+
+        // REPO_SHOTS=<folder> keeps a screenshot of each dialog as the test answers it.
+        static void Shot(string name)
+        {
+            string folder = Environment.GetEnvironmentVariable("REPO_SHOTS");
+            if (folder != null)
+                System.Diagnostics.Process.Start("import", "-window root " + Path.Combine(folder, name + "-" + DateTime.Now.Ticks + ".png")).WaitForExit();
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        static void Click(Form form, string button)
+        {
+            Find<Button>(form, button).PerformClick();
+        }
+
+        void SaveConnection(string repositoryPath)
+        {
+            new SpiraConfig { SpiraServer = url, SpiraUser = User, SpiraPassword = Password, DefaultRepositoryPath = repositoryPath }.Save();
+        }
+
+        [Fact]
+        public void SettingsDialogRefusesWrongPasswordAndAcceptsRightOne()
+        {
+            Action<Form, string> fill = (f, password) =>
+            {
+                Find<Control>(f, "ultraTextEditorURL").Text = url;
+                Find<Control>(f, "ultraTextEditorUserName").Text = User;
+                Find<Control>(f, "ultraTextEditorPassword").Text = password;
+                Find<Control>(f, "ultraTextEditorDefaultRepPath").Text = Path.Combine(dir, "Repository");
+                Click(f, "ultraButtonTest");
+            };
+            using (Dialogs dialogs = new Dialogs()
+                .On("SpiraSettings", f => fill(f, "wrong"))
+                .On("SpiraSettings", f => fill(f, Password))
+                .On("SpiraSettings", f => Click(f, "ultraButtonConnect")))
+            {
+                Assert.Equal(DialogResult.OK, new SpiraSettings().ShowDialog());
+                Assert.Equal(new[] { "Connection Failed", "Connection Successful" }, dialogs.Messages);
+            }
+            SpiraConfig saved = SpiraConfig.Load();
+            Assert.Equal(url, saved.SpiraServer);
+            Assert.Equal(Password, saved.SpiraPassword);
+            Assert.True(Directory.Exists(saved.DefaultRepositoryPath));
+        }
+
+        [Fact]
+        public void BrowsesProjectsFoldersAndTestCases()
+        {
+            SaveConnection(Path.Combine(dir, "Repository"));
+            ProjectTestCases browser = new ProjectTestCases();
+            browser.ShowOnlyWithAutomation = false;
+            browser.Init(false);
+            Infragistics.Win.UltraWinEditors.UltraComboEditor projects = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(browser, "ultraComboProjects");
+            Assert.Equal(new[] { "Library Information System", "Sample Empty Project" }, ((RemoteProject[])projects.DataSource).Select(p => p.Name));
+
+            browser.SelectProjectByID(1);
+            UltraTree folders = Find<UltraTree>(browser, "ultraTreeTestFolders");
+            UltraTree cases = Find<UltraTree>(browser, "ultraTreeTestCases");
+            Assert.Equal("Library Information System", folders.Nodes[0].Text);
+            Assert.Equal(new[] { "Functional Tests", "Regression" }, folders.Nodes[0].Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "Smoke" }, cases.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "Root Folder", "Specifications" }, new[] { browser.treeDocuments.Children.Values.Single() }.SelectMany(r => new[] { r }.Concat(r.Children.Values)).Select(r => r.SpiraFolder.Name));
+
+            browser.SelectTestCaseFolderByID(1);
+            Assert.Equal(new[] { "Login", "Search Books" }, cases.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+            browser.Dispose();
+        }
+    }
+}
