@@ -109,8 +109,8 @@ namespace GarneLin.ElsaLix {
                 // fileName must contain a backslash. Without one, LastIndexOf gives -1 and the
                 // Path substring below throws. Example: "src\a\b.txt" gives name "b.txt" and path
                 // "src\a".
-                row.Cells[FILE_NAME_COLUMN].Value = fv.fileName.Substring(fv.fileName.LastIndexOf('\\') + 1);
-                row.Cells[PATH_COLUMN].Value = fv.fileName.Substring(0, fv.fileName.LastIndexOf('\\'));
+                row.Cells[FILE_NAME_COLUMN].Value = fv.fileName.Substring(fv.fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
+                row.Cells[PATH_COLUMN].Value = fv.fileName.Substring(0, fv.fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 row.Cells[ACTION_COLUMN].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                 row.Cells[ACTION_COLUMN].Value = "Upload";
                 row.Tag = fv;
@@ -137,8 +137,8 @@ namespace GarneLin.ElsaLix {
                         //add a new line
                         row = ultraGridFilesLocal.DisplayLayout.Bands[0].AddNew();
                          row.Cells[SELECTED_COLUMN].Value = "True";
-                        row.Cells[FILE_NAME_COLUMN].Value = file.fileName.Substring(file.fileName.LastIndexOf('\\') + 1);
-                        row.Cells[PATH_COLUMN].Value = file.fileName.Substring(0, file.fileName.LastIndexOf('\\'));
+                        row.Cells[FILE_NAME_COLUMN].Value = file.fileName.Substring(file.fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
+                        row.Cells[PATH_COLUMN].Value = file.fileName.Substring(0, file.fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                         row.Cells[ACTION_COLUMN].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                         row.Cells[ACTION_COLUMN].Value = "Download";
                         row.Tag = file;
@@ -167,9 +167,9 @@ namespace GarneLin.ElsaLix {
                     if (row.Cells[ACTION_COLUMN].Value.ToString() == "Download") {
                         // This rebuilds the original fileName from the Path and File Name cells
                         // split at load.
-                        FilesToDownload.Add(row.Cells[PATH_COLUMN].Value + "\\" + row.Cells[FILE_NAME_COLUMN].Value);
+                        FilesToDownload.Add(row.Cells[PATH_COLUMN].Value + System.IO.Path.DirectorySeparatorChar.ToString() + row.Cells[FILE_NAME_COLUMN].Value);
                     } else if (row.Cells[ACTION_COLUMN].Value.ToString() == "Upload") {
-                        FilesToUpload.Add(row.Cells[PATH_COLUMN].Value + "\\" + row.Cells[FILE_NAME_COLUMN].Value);
+                        FilesToUpload.Add(row.Cells[PATH_COLUMN].Value + System.IO.Path.DirectorySeparatorChar.ToString() + row.Cells[FILE_NAME_COLUMN].Value);
                     }
                 }
             }

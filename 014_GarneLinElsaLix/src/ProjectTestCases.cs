@@ -852,7 +852,7 @@ namespace GarneLin.ElsaLix
             // base, so the shown local path and the sync target agree.
             if (attachmentNode.IsPathAbsolute)
             {
-                path1 = path1.Remove(path1.LastIndexOf('\\'));
+                path1 = path1.Remove(path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             }
             else
             {
@@ -993,7 +993,7 @@ namespace GarneLin.ElsaLix
             }
             //
             string path1 = RepositoryHelper.GetPathFromRepository(attachmentNode);
-            path1 = path1.Remove(path1.LastIndexOf('\\'));
+            path1 = path1.Remove(path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             int folderId = int.Parse(targetNode.Key);
             return GetFilesList(path1, folderId);
         }
@@ -1013,7 +1013,7 @@ namespace GarneLin.ElsaLix
             {
                 return files;
             }
-            path = path + "\\" + folder.SpiraFolder.Name.Trim();
+            path = path + System.IO.Path.DirectorySeparatorChar + folder.SpiraFolder.Name.Trim();
             RemoteDocument[] documents;
             try
             {
@@ -1031,7 +1031,7 @@ namespace GarneLin.ElsaLix
                 if (!rd.FilenameOrUrl.Contains("Entries.json"))
                 {
                     FileVersion fv = new FileVersion();
-                    fv.fileName = path + "\\" + rd.FilenameOrUrl ;
+                    fv.fileName = path + System.IO.Path.DirectorySeparatorChar + rd.FilenameOrUrl ;
                     // Versions parse with the invariant culture, so "1.5" reads the same on any
                     // locale. No version means 1; an unparseable one leaves 0, as TryParse sets on
                     // failure.
@@ -1162,7 +1162,7 @@ namespace GarneLin.ElsaLix
             string path1 = RepositoryHelper.GetPathFromRepository(attachmentNode);
             if (attachmentNode.IsPathAbsolute)
             {
-                path1 = path1.Remove(path1.LastIndexOf('\\'));
+                path1 = path1.Remove(path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             }
             else
             {
@@ -1170,7 +1170,7 @@ namespace GarneLin.ElsaLix
             }
  
                 // The path shown is base + "\" + FileUrl, and it also becomes LoadedTestPath.
-                this.ultraTextEditorFolderPath.Text = (path1 + "\\" + path);
+                this.ultraTextEditorFolderPath.Text = (path1 + System.IO.Path.DirectorySeparatorChar + path);
                 this.LoadedTestPath = this.ultraTextEditorFolderPath.Text;
                 IsTestCaseSelected = true;
                 OnSelectionChanged();

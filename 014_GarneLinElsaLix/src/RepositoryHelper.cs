@@ -61,7 +61,7 @@ namespace GarneLin.ElsaLix
             // depending on whether the repository has an absolute or relative path
             if (repository.IsPathAbsolute)
             {
-                localPath = localPath.Remove(localPath.LastIndexOf('\\'));
+                localPath = localPath.Remove(localPath.LastIndexOf(Path.DirectorySeparatorChar));
             }
             else
             {
@@ -281,7 +281,7 @@ namespace GarneLin.ElsaLix
 
             // Adding the folder name to the path 
             string parentPath = path;
-            path = path + "\\" + rdocFolder.Name.Trim();
+            path = path + Path.DirectorySeparatorChar + rdocFolder.Name.Trim();
 
             if (!IsInsideFolder(parentPath, path))
             {
@@ -378,7 +378,7 @@ namespace GarneLin.ElsaLix
                         
             // Adding the folder name to the path 
             string parentPath = path;
-            path = path + "\\" + rdocFolder.Name.Trim();
+            path = path + Path.DirectorySeparatorChar + rdocFolder.Name.Trim();
 
             if (!IsInsideFolder(parentPath, path))
             {
@@ -469,9 +469,9 @@ namespace GarneLin.ElsaLix
             }
 
             // Write file at specified location.
-            if (folderPath[folderPath.Length - 1] != '\\')
+            if (folderPath[folderPath.Length - 1] != Path.DirectorySeparatorChar)
             {
-                folderPath += "\\";
+                folderPath += Path.DirectorySeparatorChar;
             }
 
             System.IO.File.WriteAllBytes(folderPath + doc.FilenameOrUrl, fileContent);            
@@ -485,10 +485,10 @@ namespace GarneLin.ElsaLix
         /// <returns></returns>
         private static bool IsInsideFolder(string folder, string target)
         {
-            string baseFull = Path.GetFullPath(folder.TrimEnd('\\') + "\\");
-            if (!baseFull.EndsWith("\\"))
+            string baseFull = Path.GetFullPath(folder.TrimEnd('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar);
+            if (!baseFull.EndsWith("" + Path.DirectorySeparatorChar))
             {
-                baseFull += "\\";
+                baseFull += Path.DirectorySeparatorChar;
             }
 
             string targetFull = Path.GetFullPath(target);
@@ -1029,7 +1029,7 @@ namespace GarneLin.ElsaLix
         public static int CreateSubDirs(string path, int folderId, List<string> filesToUpload, bool isRoot)
         {
             // Splits the folder names from root to the destination folder
-            string[] SplittedString = path.Split(new char[] { '\\' });
+            string[] SplittedString = path.Split(new char[] { Path.DirectorySeparatorChar });
 
 
             string folderName = string.Empty;
@@ -1098,11 +1098,11 @@ namespace GarneLin.ElsaLix
         {
             if (r.IsPathAbsolute)
             {
-                return r.LocalPath + "\\" + "Entries.json";
+                return r.LocalPath + Path.DirectorySeparatorChar + "Entries.json";
             }
             else
             {
-                return GetPathFromRepository(r) + "\\" + r.SpiraFolder.Name + "\\" + "Entries.json";
+                return GetPathFromRepository(r) + Path.DirectorySeparatorChar + r.SpiraFolder.Name + Path.DirectorySeparatorChar + "Entries.json";
             }
          }
 

@@ -240,31 +240,31 @@ namespace GarneLin.ElsaLix
             string repoLocalPath = string.Empty;
             string folderLocalPathToZip = string.Empty;
             // This is the default for the absolute case. The relative branch overwrites it.
-            string entriesJSONPath = repository.LocalPath + @"\Entries.json";
+            string entriesJSONPath = repository.LocalPath + Path.DirectorySeparatorChar + "Entries.json";
 
             if (repository.IsPathAbsolute) // repository has an absolute path, so use it
             {
                 // Example: LocalPath C:\Work\Repo gives repoLocalPath C:\Work, and C:\Work\Repo is
                 // the folder that is synced. LocalPath must contain a backslash, or Remove(-1)
                 // throws ArgumentOutOfRangeException.
-                repoLocalPath = repository.LocalPath.Remove(repository.LocalPath.LastIndexOf('\\'));
+                repoLocalPath = repository.LocalPath.Remove(repository.LocalPath.LastIndexOf(Path.DirectorySeparatorChar));
                 folderLocalPathToZip = repository.LocalPath;
             }
             else // use the default repository path
             {
                 repoLocalPath = SpiraConfig.Load().DefaultRepositoryPath;
                 folderLocalPathToZip = Path.Combine(repoLocalPath, repository.SpiraFolder.Name);
-                entriesJSONPath = Path.Combine(repoLocalPath, repository.SpiraFolder.Name) + @"\Entries.json";
+                entriesJSONPath = Path.Combine(repoLocalPath, repository.SpiraFolder.Name) + Path.DirectorySeparatorChar + "Entries.json";
             }
 
-            string repoJsonFile = Path.Combine(SpiraConfig.Load().DefaultRepositoryPath, repository.SpiraFolder.Name) + @"\Repository.json";
+            string repoJsonFile = Path.Combine(SpiraConfig.Load().DefaultRepositoryPath, repository.SpiraFolder.Name) + Path.DirectorySeparatorChar + "Repository.json";
             // A relative repository with no Repository.json under the default path falls back to
             // its own LocalPath, as in the absolute case.
             if (!repository.IsPathAbsolute && !System.IO.File.Exists(repoJsonFile))
             {
                 folderLocalPathToZip = repository.LocalPath;
-                repoLocalPath = repository.LocalPath.Remove(repository.LocalPath.LastIndexOf('\\'));
-                entriesJSONPath = repository.LocalPath + @"\Entries.json";
+                repoLocalPath = repository.LocalPath.Remove(repository.LocalPath.LastIndexOf(Path.DirectorySeparatorChar));
+                entriesJSONPath = repository.LocalPath + Path.DirectorySeparatorChar + "Entries.json";
             }
             #endregion
 
@@ -431,7 +431,7 @@ namespace GarneLin.ElsaLix
                         // Example: TestPath C:\Repos\Suite\Login.tst with folder Suite gives
                         // Suite\Login.tst. IndexOf takes the first occurrence, and the path must
                         // contain the folder name or Substring(-1) throws.
-                        doc.FilenameOrUrl = currentTest.TestPath.Substring(currentTest.TestPath.IndexOf(repository.SpiraFolder.Name));
+                        doc.FilenameOrUrl = currentTest.TestPath.Substring(currentTest.TestPath.IndexOf(repository.SpiraFolder.Name)).Replace(Path.DirectorySeparatorChar, '\\');
                         try
                         {
                             // Only the name is registered. The content sent is an empty byte
@@ -512,7 +512,7 @@ namespace GarneLin.ElsaLix
             DirectoryInfo folderPathDir = RepositoryHelper.CheckIfFolderInRepository(folderPath);
             if (folderPathDir != null)
             {
-                localRepsitoryNode = RepositoryHelper.GetRepositoryFromJSONFile(folderPathDir.FullName + @"\Repository.json");
+                localRepsitoryNode = RepositoryHelper.GetRepositoryFromJSONFile(folderPathDir.FullName + Path.DirectorySeparatorChar + "Repository.json");
                 if (!string.IsNullOrEmpty(localRepsitoryNode.LocalPath))
                     localPath = localRepsitoryNode.LocalPath;
             }
@@ -538,11 +538,11 @@ namespace GarneLin.ElsaLix
                     // C:\Tests\Repo\. Contains is used rather than a prefix test, so the match may
                     // sit anywhere in the path.
                     string tempPath = folderPath;
-                    if (!tempPath.EndsWith(@"\"))
-                        tempPath = tempPath + @"\";
+                    if (!tempPath.EndsWith("" + Path.DirectorySeparatorChar))
+                        tempPath = tempPath + Path.DirectorySeparatorChar;
 
-                    if (!repoPath.EndsWith(@"\"))
-                        repoPath = repoPath + @"\";
+                    if (!repoPath.EndsWith("" + Path.DirectorySeparatorChar))
+                        repoPath = repoPath + Path.DirectorySeparatorChar;
 
                     if (tempPath.Contains(repoPath))
                     {
@@ -591,8 +591,8 @@ namespace GarneLin.ElsaLix
                 {
                     // Everything up to the first backslash is dropped and the last segment is
                     // kept. C:\A\B gives B, the name of the new server folder.
-                    string repName = selRep.SelectedRepository.Remove(0, selRep.SelectedRepository.IndexOf('\\') + 1);
-                    string[] names = repName.Split('\\');
+                    string repName = selRep.SelectedRepository.Remove(0, selRep.SelectedRepository.IndexOf(Path.DirectorySeparatorChar) + 1);
+                    string[] names = repName.Split(Path.DirectorySeparatorChar);
                     this.ultraTextEditorRepositoryPath.Text = names[names.Length - 1];
 
                     string fName = names[names.Length - 1];

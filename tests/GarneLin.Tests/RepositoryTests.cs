@@ -23,6 +23,13 @@ namespace GarneLin.Tests
         readonly ElsaLixServer.Server server;
         readonly string url, dir, oldDataPath;
 
+        static RepositoryTests()
+        {
+            EngineSettings.DefaultMethodology = "Basic";
+            if (GarneLin.Test.DocumentManager.DefaultTemplate == null)
+                GarneLin.Test.DocumentManager.DefaultTemplate = GarneLin.Test.DocumentManager.RegisterTemplate(new GarneLin.Test.DocumentTemplate("Other Files", "Any file", ".*", typeof(Form), GarneLin.Test.ResourceContainerForm.GetImage("Default")));
+        }
+
         public RepositoryTests()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -32,7 +39,7 @@ namespace GarneLin.Tests
             server = new ElsaLixServer.Server("http://localhost:" + port + "/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Store.xml"));
             server.Start();
             url = "http://localhost:" + port + "/Services/v3_0/ImportExport.svc";
-            dir = Path.Combine(Path.GetTempPath(), "garnelin-repo-" + Guid.NewGuid().ToString("N"));
+            dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "repo-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             oldDataPath = Util.Settings.StudioDataPath;
             Util.Settings.StudioDataPath = dir;
@@ -44,6 +51,7 @@ namespace GarneLin.Tests
             SpiraHelper.Disconnect();
             Util.Settings.StudioDataPath = oldDataPath;
             server.Stop();
+            Directory.Delete(dir, true);
         }
 
         // Answers the dialogs the code opens, in order: each step waits for a visible form of its
@@ -70,8 +78,13 @@ namespace GarneLin.Tests
                         return;
                     Form target = open.Last();
                     Action<Form> step = steps.Dequeue().Value;
-                    Shot(target.GetType().Name);
-                    target.BeginInvoke((MethodInvoker)delegate { step(target); });
+                    target.BeginInvoke((MethodInvoker)delegate
+                    {
+                        target.Refresh();
+                        Shot(target.GetType().Name);
+                        try { step(target); }
+                        catch (Exception ex) { Messages.Add(ex.ToString()); }
+                    });
                 };
                 timer.Start();
             }
@@ -85,7 +98,7 @@ namespace GarneLin.Tests
             public void Dispose()
             {
                 timer.Dispose();
-                Assert.Empty(steps);
+                Assert.True(steps.Count == 0, "Dialog not seen: " + (steps.Count > 0 ? steps.Peek().Key : "") + "; messages: " + string.Join("\n", Messages));
             }
         }
 
@@ -166,6 +179,50 @@ namespace GarneLin.Tests
             browser.SelectTestCaseFolderByID(1);
             Assert.Equal(new[] { "Login", "Search Books" }, cases.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
             browser.Dispose();
+        }
+    
+        // Saves the test through SaveToRepository: project 1, the test's parent folder as the new
+        // repository, test case "Login" (2); returns the files FilesToCommit chose for upload.
+        List<string> SaveToServer(TestDoc test)
+        {
+            List<string> uploads = null;
+            using (Dialogs dialogs = new Dialogs()
+                .On("SaveToRepository", f => ((SaveToRepository)f).projectTestCases.SelectProjectByID(1))
+                .On("SelectRepository", f => { f.Controls.OfType<ListBox>().Single().SelectedIndex = 1; f.DialogResult = DialogResult.OK; })
+                .On("SaveToRepository", f =>
+                {
+                    ((SaveToRepository)f).projectTestCases.SelectTestCaseFolderByID(1);
+                    ((SaveToRepository)f).projectTestCases.SelectTestCaseByID(2);
+                    Click(f, "ultraButtonSaveToRepository");
+                })
+                .On("FilesToCommit", f => { Click(f, "ultraButtonOK"); uploads = ((FilesToCommit)f).FilesToUpload.ToList(); }))
+            {
+                new SaveToRepository(User, Password, url, test).ShowDialog();
+                Assert.Empty(dialogs.Messages);
+            }
+            return uploads;
+        }
+
+        [Fact]
+        public void SavesTheTestsFilesToTheServer()
+        {
+            SaveConnection(Path.Combine(dir, "Repository"));
+            TestDoc test = TestDoc.GetDefault();
+            Assert.True(test.Save(Path.Combine(dir, "Work", "Login")));
+
+            List<string> uploaded = SaveToServer(test);
+
+            Assert.Contains(uploaded, f => f.EndsWith("Login.sstest"));
+            BasicHttpBinding_IImportExport service = SpiraHelper.SpiraService;
+            RemoteDocumentFolder folder = service.Document_RetrieveFolders().Single(f => f.Name == "Work");
+            RemoteDocument[] documents = service.Document_RetrieveForFolder(folder.ProjectAttachmentFolderId.Value, true, null, null, 1, true, 100, true);
+            Assert.Contains(documents, d => d.FilenameOrUrl == "Repository.json");
+            foreach (string file in test.GetFilesList(false))
+            {
+                RemoteDocument document = service.Document_RetrieveForFolder(service.Document_RetrieveFolders().Single(f => f.Name == "Login").ProjectAttachmentFolderId.Value, true, null, null, 1, true, 100, true).Single(d => d.FilenameOrUrl == Path.GetFileName(file));
+                Assert.Equal(File.ReadAllBytes(file), service.Document_OpenFile(document.AttachmentId.Value, true));
+            }
+            Assert.NotNull(service.TestCase_RetrieveById(2, true).AutomationAttachmentId);
         }
     }
 }

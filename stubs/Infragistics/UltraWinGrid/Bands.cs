@@ -96,6 +96,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             else
                 return;
+            now.AddRange(old.FindAll(x => x.Unbound));
             Columns.SetList(now);
         }
 
@@ -175,9 +176,13 @@ namespace Infragistics.Win.UltraWinGrid
             Hidden = hidden;
         }
 
+        // The designer's form for an unbound column: it stays after the data source's columns.
         public UltraGridColumn(string key, int index) : this(key)
         {
+            Unbound = true;
         }
+
+        internal bool Unbound;
 
         public UltraGridColumn(string key)
         {

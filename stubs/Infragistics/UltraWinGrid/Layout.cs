@@ -171,9 +171,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private UltraGridBand Match(List<UltraGridBand> old, object source, string key, string listProperty)
         {
-            UltraGridBand b = old.Find(x => ReferenceEquals(x.Source, source) && x.ListProperty == listProperty);
+            UltraGridBand b = BandsSerializer.Declared.Find(x => (x.Source == null || ReferenceEquals(x.Source, source)) && string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase));
             if (b == null)
-                b = BandsSerializer.Declared.Find(x => x.Source == null && string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase));
+                b = old.Find(x => ReferenceEquals(x.Source, source) && x.ListProperty == listProperty);
             if (b == null)
                 b = new UltraGridBand(key, -1);
             b.Source = source;

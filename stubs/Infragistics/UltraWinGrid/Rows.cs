@@ -49,6 +49,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public object GetCellValue(UltraGridColumn column)
         {
+            if (column.Unbound)
+                return unboundValues.ContainsKey(column) ? unboundValues[column] : null;
             UltraDataRow dr = ListObject as UltraDataRow;
             if (dr != null)
             {
@@ -59,8 +61,15 @@ namespace Infragistics.Win.UltraWinGrid
             return pd == null || ListObject == null ? null : pd.GetValue(ListObject);
         }
 
+        private readonly Dictionary<UltraGridColumn, object> unboundValues = new Dictionary<UltraGridColumn, object>();
+
         internal void SetCellValue(UltraGridColumn column, object value)
         {
+            if (column.Unbound)
+            {
+                unboundValues[column] = value;
+                return;
+            }
             UltraDataRow dr = ListObject as UltraDataRow;
             if (dr != null)
                 dr.SetCellValue(dr.Band.Columns.IndexOf(column.Key), value);
