@@ -61,6 +61,7 @@ namespace GarneLin.Tests
             public readonly List<string> Messages = new List<string>();
             readonly Queue<KeyValuePair<string, Action<Form>>> steps = new Queue<KeyValuePair<string, Action<Form>>>();
             readonly Timer timer = new Timer { Interval = 150 };
+            Form seen;
 
             public Dialogs()
             {
@@ -77,11 +78,15 @@ namespace GarneLin.Tests
                     if (steps.Count == 0 || open.Count == 0 || open.Last().GetType().Name != steps.Peek().Key)
                         return;
                     Form target = open.Last();
+                    if (target != seen)
+                    {
+                        seen = target;
+                        return;
+                    }
+                    Shot(target.GetType().Name);
                     Action<Form> step = steps.Dequeue().Value;
                     target.BeginInvoke((MethodInvoker)delegate
                     {
-                        target.Refresh();
-                        Shot(target.GetType().Name);
                         try { step(target); }
                         catch (Exception ex) { Messages.Add(ex.ToString()); }
                     });
@@ -223,6 +228,60 @@ namespace GarneLin.Tests
                 Assert.Equal(File.ReadAllBytes(file), service.Document_OpenFile(document.AttachmentId.Value, true));
             }
             Assert.NotNull(service.TestCase_RetrieveById(2, true).AutomationAttachmentId);
+        }
+    
+        [Fact]
+        public void ChangedFileIsChosenForUploadOnTheNextSave()
+        {
+            SaveConnection(Path.Combine(dir, "Repository"));
+            TestDoc test = TestDoc.GetDefault();
+            Assert.True(test.Save(Path.Combine(dir, "Work", "Login")));
+            SaveToServer(test);
+            string script = Path.Combine(test.TestFolder, test.ScriptPath);
+            File.AppendAllText(script, "\n// changed\n");
+            File.SetLastWriteTime(script, DateTime.Now.AddSeconds(5));
+
+            List<string> uploads = null;
+            using (new Dialogs()
+                .On("SaveToRepository", f => Click(f, "ultraButtonSaveToRepository"))
+                .On("FilesToCommit", f => { Click(f, "ultraButtonOK"); uploads = ((FilesToCommit)f).FilesToUpload.ToList(); }))
+            {
+                new SaveToRepository(User, Password, url, test).ShowDialog();
+            }
+
+            Assert.Contains(script, uploads);
+            Assert.DoesNotContain(Path.Combine(test.TestFolder, test.ObjectsPath), uploads);
+        }
+
+        [Fact]
+        public void LoadsTheSavedTestIntoANewFolder()
+        {
+            SaveConnection(Path.Combine(dir, "Repository"));
+            TestDoc test = TestDoc.GetDefault();
+            Assert.True(test.Save(Path.Combine(dir, "Work", "Login")));
+            SaveToServer(test);
+            string newFolder = Path.Combine(dir, "Elsewhere");
+            SaveConnection(newFolder);
+
+            LoadFromRepository dialog = new LoadFromRepository(User, Password, url);
+            using (Dialogs dialogs = new Dialogs()
+                .On("LoadFromRepository", f =>
+                {
+                    dialog.projectTestCases.SelectProjectByID(1);
+                    dialog.projectTestCases.SelectTestCaseFolderByID(1);
+                    dialog.projectTestCases.SelectTestCaseByID(2);
+                    Click(f, "ultraButtonLoad");
+                })
+                .On("FilesToCommit", f => Click(f, "ultraButtonOK")))
+            {
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+                Assert.Empty(dialogs.Messages);
+            }
+
+            TestDoc loaded = TestDoc.Load(dialog.LoadedTestPath);
+            Assert.StartsWith(newFolder, loaded.TestPath);
+            foreach (string file in test.GetFilesList(false))
+                Assert.Equal(File.ReadAllText(file), File.ReadAllText(Path.Combine(loaded.TestFolder, Path.GetFileName(file))));
         }
     }
 }
