@@ -1,4 +1,4 @@
-// Stand-in for Infragistics IGControls: IGMenuItem, a plain menu item.
+// Stand-in for Infragistics: IGMenuItem, a context menu item.
 using System;
 using System.Windows.Forms;
 
