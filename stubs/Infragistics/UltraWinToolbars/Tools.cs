@@ -425,22 +425,23 @@ namespace Infragistics.Win.UltraWinToolbars
 
         private void FillChoices(ToolStripComboBox combo)
         {
+            bool wasFilling = filling;
             filling = true;
             string text = combo.Text;
             combo.Items.Clear();
             foreach (string choice in ((ComboBoxTool)Shared).GetChoices())
                 combo.Items.Add(choice);
             combo.Text = text;
-            filling = false;
+            filling = wasFilling;
         }
 
         internal override void UpdateItem(ToolStripItem item)
         {
+            filling = true;
             base.UpdateItem(item);
             ToolStripComboBox combo = (ToolStripComboBox)item;
             if (combo.Items.Count == 0)
                 FillChoices(combo);
-            filling = true;
             int i = combo.Items.IndexOf(Text);
             if (i >= 0)
                 combo.SelectedIndex = i;

@@ -409,7 +409,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
             tabControl = new TabControl();
             tabControl.Dock = DockStyle.Top;
-            tabControl.Height = 112;
+            tabControl.Height = 116;
             foreach (ContextualTabGroup group in ribbon.ContextualTabGroups)
                 group.Changed = Rebuild;
             foreach (RibbonTab tab in ribbon.Tabs)
@@ -439,13 +439,10 @@ namespace Infragistics.Win.UltraWinToolbars
             group.Tools.Changed += GroupToolsChanged;
             GroupBox box = new GroupBox();
             box.Text = group.Caption ?? group.Key;
-            box.AutoSize = true;
-            box.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             ToolStrip strip = new ToolStrip();
             strip.GripStyle = ToolStripGripStyle.Hidden;
-            strip.Dock = DockStyle.Fill;
-            strip.AutoSize = true;
-            strip.BackColor = Color.Transparent;
+            strip.Dock = DockStyle.None;
+            strip.Location = new Point(3, 16);
             foreach (ToolBase tool in group.Tools)
             {
                 RibbonToolSize size = tool.InstanceProps.PreferredSizeOnRibbon != RibbonToolSize.Default ? tool.InstanceProps.PreferredSizeOnRibbon : tool.InstanceProps.MinimumSizeOnRibbon;
@@ -454,7 +451,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 strip.Items.Add(MakeItem(tool, false, size == RibbonToolSize.Large, size == RibbonToolSize.ImageOnly && !(tool is TextBoxTool)));
             }
             box.Controls.Add(strip);
-            box.MinimumSize = new Size(strip.PreferredSize.Width + 8, 0);
+            strip.Size = strip.PreferredSize;
+            box.Size = new Size(strip.Width + 8, 84);
             return box;
         }
 
