@@ -393,7 +393,12 @@ namespace ICSharpCode.TextEditor
         }
 
         // The editor's own shortcuts go before KeyDown, as edit actions.
-        protected override bool ProcessDialogKey(Keys keyData)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return ExecuteEditAction(keyData) || base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private bool ExecuteEditAction(Keys keyData)
         {
             switch (keyData)
             {
@@ -404,11 +409,16 @@ namespace ICSharpCode.TextEditor
                 case Keys.Control | Keys.Z: motherTextEditorControl.Undo(); return true;
                 case Keys.Control | Keys.Y: motherTextEditorControl.Redo(); return true;
             }
-            return base.ProcessDialogKey(keyData);
+            return false;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            if (ExecuteEditAction(e.KeyData))
+            {
+                e.SuppressKeyPress = true;
+                return;
+            }
             base.OnKeyDown(e);
             if (e.Handled || e.SuppressKeyPress)
                 return;
