@@ -9,6 +9,7 @@ namespace ProcessDebugManagerLib
     //============================================================
     // IDebugDocumentTextEvents_SinkHelper
     //============================================================
+#if SINK_HELPER_COPY // built copy: ProcessDebugManagerLib.cs
     [ClassInterface(ClassInterfaceType.None)]
     class IDebugDocumentTextEvents_SinkHelper : IDebugDocumentTextEvents
     {
@@ -75,6 +76,7 @@ namespace ProcessDebugManagerLib
                 m_onUpdateDocumentAttributesDelegate(textdocattr);
         }
     };
+#endif
 
     //============================================================
     // EventProvider for IDebugDocumentTextEvents
@@ -484,7 +486,12 @@ namespace ProcessDebugManagerLib
 
         public void Dispose()
         {
-            Finalize();
+            if (m_ConnectionPoint != null)
+            {
+                foreach (IDebugDocumentTextEvents_SinkHelper sink in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+            }
             // GC.SuppressFinalize keeps the runtime from running this object's finalizer once
             // Dispose has completed.
             GC.SuppressFinalize(this);
