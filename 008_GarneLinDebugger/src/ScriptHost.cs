@@ -1400,8 +1400,7 @@ namespace GarneLin.Debugger
             AddCallStack = new AddCallStackDelegate(AddCallStackFn);
             proxyAttached = true;
 
-            Type proxyType = Type.GetTypeFromProgID("SeS.ApplicationDebugger");
-            object proxyObj = Activator.CreateInstance(proxyType);
+            object proxyObj = new ApplicationDebugger();
             IApplicationDebuggerProxy proxy = proxyObj as IApplicationDebuggerProxy;
             proxy.AttachProxy(this, BreakPointCallBack, out CallStackRequest, AddCallStack, out EnumVars, AddEnumVar, out EvalJS, out ContinueFn, out GetDocInfo, out ScriptBreak, out ScriptStop, out SetBreakpoint, out ResolvePointer);
 
@@ -1425,7 +1424,7 @@ namespace GarneLin.Debugger
 
 
                 // debug document provider
-                ProcessDebugManagerClass pdm = new ProcessDebugManagerClass();
+                IProcessDebugManager pdm = new ProcessDebugManagerStandIn();
                 procDebugMgr = pdm; // for correct cleanup
                 procDebugMgr.CreateApplication(out debugApp);
                 debugApp.SetName("MyScriptHost" + System.Threading.Thread.CurrentThread.ManagedThreadId);

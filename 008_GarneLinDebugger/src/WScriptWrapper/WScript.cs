@@ -1,0 +1,86 @@
+namespace WScriptWrapper
+{
+    using System;
+    using System.IO;
+    using System.Runtime.InteropServices;
+    using System.Threading;
+    using GarneLin.Debugger;
+
+    /// <summary>
+    /// The WScript object scripts see in the debugger: echo to the host's output, arguments, quit, include, sleep.
+    /// </summary>
+    [ComVisible(true)]
+    public class WScript
+    {
+        private static log4net.ILog log = log4net.LogManager.GetLogger(typeof(WScript));
+
+        private ScriptHost host;
+        private Arguments arguments;
+
+        public WScript(ScriptHost host, string[] args)
+        {
+            this.host = host;
+            this.arguments = new Arguments(args);
+        }
+
+        public Arguments Arguments
+        {
+            get { return arguments; }
+        }
+
+        public void Echo(params object[] args)
+        {
+            host.AddEcho(string.Join(" ", Array.ConvertAll(args, a => "" + a)));
+        }
+
+        public void Quit(int exitCode)
+        {
+            host.Quit(exitCode);
+        }
+
+        public void Sleep(int ms)
+        {
+            Thread.Sleep(ms);
+        }
+
+        public void Include(string path)
+        {
+            // The script file itself is inlined after its own Include line.
+            if (host.IsSamePath(path, host.ScriptFileName))
+                return;
+            log.Debug("Include:" + path);
+            host.Invoke("eval", new object[] { File.ReadAllText(path) });
+        }
+
+        public void DisconnectAll()
+        {
+            host = null;
+        }
+    }
+
+    [ComVisible(true)]
+    public class Arguments
+    {
+        private string[] args;
+
+        public Arguments(string[] args)
+        {
+            this.args = args;
+        }
+
+        public string Item(int index)
+        {
+            return args[index];
+        }
+
+        public int Count()
+        {
+            return args.Length;
+        }
+
+        public int Length
+        {
+            get { return args.Length; }
+        }
+    }
+}
