@@ -37,7 +37,6 @@ namespace MarshalCOM
         private AddEnumVarDelegate addEnumVar;
 
         private JScript script;
-        private HashSet<string> builtins = new HashSet<string>();
         private readonly List<GCHandle> handles = new List<GCHandle>();
         private readonly List<IntPtr> strings = new List<IntPtr>();
 
@@ -47,6 +46,7 @@ namespace MarshalCOM
         private Thread scriptThread;
         private tagBREAKRESUME_ACTION? resume;
         private bool stopped;
+        private StepMode stepMode = StepMode.Into;
         private volatile bool breakRequested;
         private volatile bool abortRequested;
 
@@ -76,11 +76,9 @@ namespace MarshalCOM
         {
             script = js;
             abortRequested = false;
-            foreach (JsValue key in js.Engine.Global.GetOwnPropertyKeys())
-                builtins.Add(key.ToString());
             js.Engine.Debugger.Step += (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_STEP);
             js.Engine.Debugger.Break += (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_BREAKPOINT);
-            js.Engine.Debugger.Skip += (sender, info) => breakRequested || abortRequested ? Pause(info, tagBREAKREASON.BREAKREASON_DEBUGGER_HALT) : StepMode.None;
+            js.Engine.Debugger.Skip += (sender, info) => breakRequested || abortRequested ? Pause(info, tagBREAKREASON.BREAKREASON_DEBUGGER_HALT) : stepMode;
         }
 
         internal void Detach()
@@ -113,12 +111,12 @@ namespace MarshalCOM
                 throw new ScriptAbortedException();
             ScriptDocument doc = script.FindDocument(info.Location.SourceFile);
             if (doc == null)
-                return StepMode.Into;
+                return stepMode;
             breakRequested = false;
             int line = info.Location.Start.Line;
             int pos = info.CurrentNode != null ? info.CurrentNode.Start : doc.Offset(line, info.Location.Start.Column);
             int chars = info.CurrentNode != null ? info.CurrentNode.End - pos : 0;
-            return Stop(info, reason, doc, line, info.Location.Start.Column, pos, chars, 0, null);
+            return stepMode = Stop(info, reason, doc, line, info.Location.Start.Column, pos, chars, 0, null);
         }
 
         internal void OnScriptError(ScriptError err)
@@ -223,12 +221,15 @@ namespace MarshalCOM
                 CallFrame callFrame = Target(frame) as CallFrame;
                 if (callFrame != null)
                 {
-                    HashSet<string> seen = new HashSet<string>();
+                    HashSet<string> seen = new HashSet<string>(script.HostNames);
+                    bool inFunction = callFrame.FunctionLocation != null;
                     foreach (DebugScope scope in callFrame.ScopeChain)
                     {
+                        if (inFunction && (scope.ScopeType == DebugScopeType.Global || scope.ScopeType == DebugScopeType.Script))
+                            continue;
                         foreach (string name in scope.BindingNames)
                         {
-                            if (seen.Add(name) && !(scope.ScopeType == DebugScopeType.Global && builtins.Contains(name)))
+                            if (seen.Add(name))
                                 AddVar(name, scope.GetBindingValue(name));
                         }
                     }

@@ -26,6 +26,7 @@ namespace ProcessDebugManagerLib
 
         internal readonly List<ScriptDocument> Documents = new List<ScriptDocument>();
         internal Engine Engine { get; private set; }
+        internal readonly HashSet<string> HostNames = new HashSet<string>();
 
         public JScript()
         {
@@ -104,6 +105,8 @@ namespace ProcessDebugManagerLib
             if (ss != SCRIPTSTATE.SCRIPTSTATE_STARTED)
                 return;
             site.OnEnterScript();
+            foreach (JsValue key in Engine.Global.GetOwnPropertyKeys())
+                HostNames.Add(key.ToString());
             try
             {
                 while (pending.Count > 0)
