@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using Infragistics.Shared;
 using System.ComponentModel;
-using GarneLin.Project;
 using GarneLin.Test;
 
 namespace GarneLin.Debugger.Views {
@@ -16,7 +15,7 @@ namespace GarneLin.Debugger.Views {
   using VariableItems = ScriptHost.VariableItems;
   using CallStackFrames = ScriptHost.CallStackFrames;
   using CallStackItem = ScriptHost.CallStackItem;
-  using DocInfo = ScriptHost.DocInfo;
+  using DocInfo = ScriptHost.SourceDocInfo;
 
   /// <summary>
   /// This class lets the user see the names,vales and types of variables or parameters in local/global scope.
