@@ -6,10 +6,6 @@ using log4net;
 
 namespace FindInFiles
 {
-    public delegate void OnSearchStart(string textToFind);
-    public delegate void OnSearchEnd();
-    public delegate void OnReplaceStart(string textToFind, string textToReplace);
-    public delegate void OnReplaceEnd();
     public delegate void EntryFindEvent(FileLine resFileLine);
     public delegate void OnFileChanged(string filename);
 
