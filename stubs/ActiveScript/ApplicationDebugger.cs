@@ -46,8 +46,7 @@ namespace MarshalCOM
         private Thread scriptThread;
         private tagBREAKRESUME_ACTION? resume;
         private bool stopped;
-        private StepMode stepMode = StepMode.Into;
-        private volatile bool breakRequested;
+        private Jint.Runtime.Debugger.DebugHandler.DebugEventHandler halt;
         private volatile bool abortRequested;
 
         public void AttachProxy(object host, BreakpointCallBackDelegate breakpointCallBack, out CallStackRequestDelegate callStackRequest, AddCallStackDelegate addCallStack, out EnumVarsDelegate enumVars, AddEnumVarDelegate addEnumVar, out EvalJSDelegate evalJS, out ContinueDelegate continueFn, out GetDocInfoDelegate getDocInfo, out ScriptBreakDelegate scriptBreak, out ScriptStopDelegate scriptStop, out SetBreakpointDelegate setBreakpoint, out ResolvePointerDelegate resolvePointer)
@@ -78,7 +77,7 @@ namespace MarshalCOM
             abortRequested = false;
             js.Engine.Debugger.Step += (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_STEP);
             js.Engine.Debugger.Break += (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_BREAKPOINT);
-            js.Engine.Debugger.Skip += (sender, info) => breakRequested || abortRequested ? Pause(info, tagBREAKREASON.BREAKREASON_DEBUGGER_HALT) : stepMode;
+            halt = (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_DEBUGGER_HALT);
         }
 
         internal void Detach()
@@ -111,12 +110,12 @@ namespace MarshalCOM
                 throw new ScriptAbortedException();
             ScriptDocument doc = script.FindDocument(info.Location.SourceFile);
             if (doc == null)
-                return stepMode;
-            breakRequested = false;
+                return StepMode.Into;
+            script.Engine.Debugger.Skip -= halt;
             int line = info.Location.Start.Line;
             int pos = info.CurrentNode != null ? info.CurrentNode.Start : doc.Offset(line, info.Location.Start.Column);
             int chars = info.CurrentNode != null ? info.CurrentNode.End - pos : 0;
-            return stepMode = Stop(info, reason, doc, line, info.Location.Start.Column, pos, chars, 0, null);
+            return Stop(info, reason, doc, line, info.Location.Start.Column, pos, chars, 0, null);
         }
 
         internal void OnScriptError(ScriptError err)
@@ -306,6 +305,7 @@ namespace MarshalCOM
                 else if (action == tagBREAKRESUME_ACTION.BREAKRESUMEACTION_ABORT)
                 {
                     abortRequested = true;
+                    ScriptBreak();
                 }
             }
         }
@@ -321,9 +321,13 @@ namespace MarshalCOM
             strings.Add(text);
         }
 
+        // Jint raises Skip for each statement it runs without stopping; handled only while a break is asked for.
         public void ScriptBreak()
         {
-            breakRequested = true;
+            if (script == null)
+                return;
+            script.Engine.Debugger.Skip -= halt;
+            script.Engine.Debugger.Skip += halt;
         }
 
         private void ScriptStop()
