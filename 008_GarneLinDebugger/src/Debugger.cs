@@ -137,9 +137,7 @@ namespace GarneLin.Debugger
                 if (bp.filePath == path)
                     bp.enabled = false;
             }
-            List<BreakPointInfo> saved = DocumentManager.CurrentTest.UserSettings.Files.D(path).Get("Breakpoints", null) as List<BreakPointInfo>;
-            if (saved == null)
-                return;
+            List<BreakPointInfo> saved = (List<BreakPointInfo>)DocumentManager.CurrentTest.UserSettings.Files.D(path).Get("Breakpoints", new List<BreakPointInfo>());
             foreach (BreakPointInfo info in saved)
             {
                 ScriptHost.DebuggerBreakpoint bp = scriptHost.Breakpoints.Find(b => b.filePath == path && b.line == info.line);
