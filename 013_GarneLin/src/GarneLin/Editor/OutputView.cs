@@ -61,8 +61,13 @@ namespace GarneLin.Editor
             LoadText("");
         }
 
+        /// <summary>
+        /// Adds the line below the text shown, also when that text does not end with a line break.
+        /// </summary>
         public void OutputView_AppendLine(string line)
         {
+            if (textBox.TextLength > 0 && !textBox.Text.EndsWith("\n"))
+                line = Environment.NewLine + line;
             textBox.AppendText(line + Environment.NewLine);
         }
 
@@ -72,10 +77,10 @@ namespace GarneLin.Editor
         /// </summary>
         private void textBox_DoubleClick(object sender, EventArgs e)
         {
-            int lineIndex = textBox.GetLineFromCharIndex(textBox.SelectionStart);
-            if (lineIndex < 0 || lineIndex >= textBox.Lines.Length)
-                return;
-            Match m = fileLineRegex.Match(textBox.Lines[lineIndex]);
+            string text = textBox.Text;
+            int start = text.LastIndexOf('\n', Math.Max(0, Math.Min(textBox.SelectionStart, text.Length) - 1)) + 1;
+            int end = text.IndexOf('\n', start);
+            Match m = fileLineRegex.Match(text.Substring(start, (end < 0 ? text.Length : end) - start));
             if (m.Success && OutputDoubleClicked != null)
             {
                 int col = m.Groups[3].Success ? int.Parse(m.Groups[3].Value) : 1;

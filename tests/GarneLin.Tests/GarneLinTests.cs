@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using FindInFiles;
+using GarneLin.Editor;
+using GarneLin.Editor.FoldingStrategy;
+using ICSharpCode.TextEditor;
+using ICSharpCode.TextEditor.Document;
+using Xunit;
+
+namespace GarneLin.Tests
+{
+	public class GarneLinTests : IDisposable
+	{
+		const string Script = "function alpha()\n{\n\treturn 1;\n}\n\n/* two\n   lines */\nvar b = alpha() + alpha();\n";
+
+		Form mainForm = new Form();
+		Form editorForm = new Form();
+		TextEditorControl editor = new TextEditorControl();
+		string dir = Path.Combine(Path.GetTempPath(), "GarneLinTests" + Guid.NewGuid().ToString("N"));
+
+		// The editor sits in an MDI child as in the IDE; the dialogs centre on its third ancestor.
+		public GarneLinTests()
+		{
+			Directory.CreateDirectory(dir);
+			mainForm.IsMdiContainer = true;
+			editorForm.MdiParent = mainForm;
+			editor.Dock = DockStyle.Fill;
+			editorForm.Controls.Add(editor);
+			mainForm.Show();
+			editorForm.Show();
+			editor.Text = Script;
+		}
+
+		public void Dispose()
+		{
+			mainForm.Dispose();
+			Directory.Delete(dir, true);
+		}
+
+		static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		string Selected
+		{
+			get { return editor.ActiveTextAreaControl.SelectionManager.SelectedText; }
+		}
+
+		// Message boxes the dialogs end with are closed, and their text kept.
+		List<string> CloseMessageBoxes(Action action)
+		{
+			List<string> texts = new List<string>();
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f != mainForm && f != editorForm && f.Modal)
+					{
+						foreach (Control c in f.Controls)
+							texts.Add(c.Text);
+						f.Close();
+						break;
+					}
+			};
+			timer.Start();
+			action();
+			timer.Dispose();
+			return texts;
+		}
+
+		[Fact]
+		public void FindNextSelectsOneMatchAfterAnother()
+		{
+			frmFind find = new frmFind();
+			find.Init("alpha", editor);
+			find.FindNext();
+			Assert.Equal("alpha", Selected);
+			Assert.Equal(9, editor.ActiveTextAreaControl.SelectionManager.SelectionCollection[0].Offset);
+			find.FindNext();
+			Assert.Equal(Script.IndexOf("alpha()", 20), editor.ActiveTextAreaControl.SelectionManager.SelectionCollection[0].Offset);
+			find.FindNext();
+			Assert.Equal(Script.LastIndexOf("alpha"), editor.ActiveTextAreaControl.SelectionManager.SelectionCollection[0].Offset);
+		}
+
+		[Fact]
+		public void ReplaceAllRewritesEveryMatch()
+		{
+			frmReplace replace = new frmReplace(editor);
+			replace.Show();
+			Find<Control>(replace, "ultraTextSearchTerm").Text = "alpha";
+			Find<Control>(replace, "ultraTextReplacementText").Text = "gamma";
+			List<string> messages = CloseMessageBoxes(delegate { ((IButtonControl)Find<Control>(replace, "ultraButtonReplaceAll")).PerformClick(); });
+			Assert.Equal(Script.Replace("alpha", "gamma"), editor.Text);
+			Assert.Single(messages);
+			editor.Undo();
+			Assert.Contains("alpha", editor.Text);
+		}
+
+		[Fact]
+		public void ReplaceChangesTheFoundMatchOnly()
+		{
+			frmReplace replace = new frmReplace(editor);
+			replace.Show();
+			Find<Control>(replace, "ultraTextSearchTerm").Text = "alpha";
+			Find<Control>(replace, "ultraTextReplacementText").Text = "gamma";
+			IButtonControl replaceButton = (IButtonControl)Find<Control>(replace, "ultraButtonReplace");
+			replaceButton.PerformClick();
+			replaceButton.PerformClick();
+			Assert.Equal("function gamma()", editor.Text.Substring(0, 16));
+			Assert.Equal(2, editor.Text.Split(new[] { "alpha" }, StringSplitOptions.None).Length - 1);
+		}
+
+		[Fact]
+		public void GoToLineMovesTheCaret()
+		{
+			frmGoToLine goTo = new frmGoToLine(editor);
+			goTo.Show();
+			Find<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(goTo, "ultraNumericEditorLineNumber").Value = 8;
+			((IButtonControl)Find<Control>(goTo, "ultraButtonOK")).PerformClick();
+			Assert.Equal(new TextLocation(0, 7), editor.ActiveTextAreaControl.Caret.Position);
+		}
+
+		[Fact]
+		public void FoldedRegionStaysFoldedThroughTheUserSettings()
+		{
+			IDocument doc = editor.Document;
+			doc.FoldingManager.FoldingStrategy = new JsFoldingStrategy(null);
+			doc.FoldingManager.UpdateFoldings("main.js", null);
+			Assert.Equal(new[] { 1, 5 }, doc.FoldingManager.FoldMarker.ConvertAll(m => m.StartLine));
+			Assert.Equal(new[] { 3, 6 }, doc.FoldingManager.FoldMarker.ConvertAll(m => m.EndLine));
+			doc.FoldingManager.FoldMarker[0].IsFolded = true;
+
+			GarneLin.Test.UserSettings settings = new GarneLin.Test.UserSettings();
+			settings.Files.D("main.js")["Folding"] = doc.FoldingManager.FoldingStrategy;
+			XmlSerializer xs = new XmlSerializer(typeof(GarneLin.Test.UserSettings));
+			StringWriter sw = new StringWriter();
+			xs.Serialize(sw, settings);
+			settings = (GarneLin.Test.UserSettings)xs.Deserialize(new StringReader(sw.ToString()));
+
+			TextEditorControl other = new TextEditorControl();
+			other.Text = Script;
+			other.Document.FoldingManager.FoldingStrategy = (IFoldingStrategy)settings.Files.D("main.js").Get("Folding", (object)null);
+			other.Document.FoldingManager.UpdateFoldings("main.js", null);
+			Assert.True(other.Document.FoldingManager.FoldMarker[0].IsFolded);
+			Assert.False(other.Document.FoldingManager.FoldMarker[1].IsFolded);
+			Assert.Equal(4, other.Document.GetFirstLogicalLine(2));
+		}
+
+		[Fact]
+		public void FindInFilesListsLinesAndReplaceInFilesRewritesThem()
+		{
+			string a = Path.Combine(dir, "a.js"), b = Path.Combine(dir, "b.js");
+			File.WriteAllText(a, Script);
+			File.WriteAllText(b, "var none = 0;\n");
+			FindReplaceInFiles finder = new FindReplaceInFiles();
+			List<string> results = new List<string>();
+			finder.ResultAdded += delegate(FileLine line) { results.Add(line.filePath + "(" + line.lineNumber + ",1): " + line.lineText); };
+			finder.FindInFiles(new[] { a, b }, "ALPHA", StringComparison.OrdinalIgnoreCase, false);
+			Assert.Equal(new[] { a + "(1,1): function alpha()", a + "(8,1): var b = alpha() + alpha();", a + "(8,1): var b = alpha() + alpha();" }, results);
+
+			finder.ReplaceInFiles(new[] { a, b }, "alpha", "gamma", StringComparison.Ordinal, true);
+			Assert.Equal(Script.Replace("alpha", "gamma"), File.ReadAllText(a).Replace("\r\n", "\n"));
+			Assert.Equal("var none = 0;\n", File.ReadAllText(b));
+		}
+
+		[Fact]
+		public void DoubleClickOnAResultLineNamesFileAndLine()
+		{
+			OutputView view = new OutputView();
+			mainForm.Controls.Add(view);
+			view.LoadText("Searching for: alpha");
+			view.OutputView_AppendLine(Path.Combine(dir, "a.js") + "(8,1): var b = alpha();");
+			List<string> clicked = new List<string>();
+			view.OutputDoubleClicked += delegate(string name, int x, int y) { clicked.Add(name + " " + x + " " + y); };
+			TextBox box = (TextBox)view.Controls[0];
+			box.SelectionStart = box.GetFirstCharIndexFromLine(1) + 3;
+			typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+			Assert.Equal(new[] { Path.Combine(dir, "a.js") + " 1 8" }, clicked);
+		}
+	}
+}
