@@ -10,7 +10,7 @@ using System.Security.Cryptography.X509Certificates;
 
 using GarneLin.Branding;
 using GarneLin.Debugger;
-using GarneLin.FindInFiles;
+using FindInFiles;
 
 using GarneLin.Test;
 using GarneLin.Editor;

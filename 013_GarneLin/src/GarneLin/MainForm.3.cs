@@ -10,7 +10,6 @@ using GarneLin.Branding;
 using GarneLin.Editor;
 
 using AltaTra;
-using AltaTra.IO;
 
 using log4net;
 

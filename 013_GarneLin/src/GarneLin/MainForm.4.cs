@@ -21,20 +21,11 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinEditors;
 
 using GarneLin.Test;
-using GarneLin.Project;
 using GarneLin.Editor;
-using GarneLin.Exceptions;
-using GarneLin.Json;
-using GarneLin.DebugBase;
-using GarneLin.UI;
-using GarneLin.Dna.Frontend;
 
 using log4net;
 using GarneLin.Branding;
 using AltaTra;
-using AltaTra.EventArguments;
-using GarneLin.Extensions.JavaScript;
-using GarneLin.EventArguments;
 
 #endregion
 

@@ -31,30 +31,9 @@ namespace GarneLin
 	{
 		private PersistWindowState m_windowState = new PersistWindowState();
 
-		private UltraToolbarsManager ultraToolbarsManager;
-		private AutoHideControl _MainFormAutoHideControl;
-		private UltraDockManager ultraDockManager;
-		private UnpinnedTabArea _MainFormUnpinnedTabAreaTop;
-		private UnpinnedTabArea _MainFormUnpinnedTabAreaBottom;
-		private UnpinnedTabArea _MainFormUnpinnedTabAreaLeft;
-		private UnpinnedTabArea _MainFormUnpinnedTabAreaRight;
-		private UltraToolbarsDockArea _MainForm_Toolbars_Dock_Area_Left;
-		private UltraToolbarsDockArea _MainForm_Toolbars_Dock_Area_Right;
-		private UltraToolbarsDockArea _MainForm_Toolbars_Dock_Area_Top;
-		private UltraToolbarsDockArea _MainForm_Toolbars_Dock_Area_Bottom;
-		private UltraTabbedMdiManager ultraTabbedMdiManager;		
-		private DockableWindow dockableWindowTestProperties;
-		private System.Windows.Forms.ImageList imageListToolbarLarge;
-		private System.Windows.Forms.ImageList imageListToolbarSmall;
-		private System.Windows.Forms.ImageList imageListTree;
-		private System.Windows.Forms.OpenFileDialog openFileDialog;
-		private TestSettings testSettings;
-		private System.Windows.Forms.SaveFileDialog saveTestDialog;
-		private System.Windows.Forms.OpenFileDialog openTestDialog;
 
 		private int searchOccurences = 0;
 
-		private DockableWindow dockableWindowOutputLogView;
 
 		public string ForceLoadTest
 		{
@@ -80,36 +59,10 @@ namespace GarneLin
 			}
 		}
 		
-		private TestTree		testTree;
 		private DockableWindow dockableWindowFindInFiles;
-		private GarneLin.Editor.OutputView outputLogView;
-		private WindowDockingArea windowDockingAreaLeft;
-		private DockableWindow dockableWindowWarningsView;
-		private GarneLin.Test.TestItemProperties testItemProperties;
-		private WindowDockingArea windowDockingAreaBottomLine;
-		private DockableWindow dockableWindowErrorView;
-		private CustomHelpProvider helpProvider;
-		private GarneLin.Editor.OutputView errorView;
-		private DockableWindow dockableWindowErrors;
-		private GarneLin.Editor.OutputView warningsView;
-		private DockableWindow dockableWindowWarnings;
-		private ObjectTree objectTree;
-		private DockableWindow dockableWindow1;
-		private GarneLin.Editor.OutputView findInFilesView;
 		private GarneLin.Debugger.Debugger debugger;
 		private string forceLoadTest = null;
 		private bool autoCreateTest = false;
-		private UltraStatusBar ultraStatusBar;
-		private WatchView watchView;
-		private LocalsView localsView;
-		private DockableWindow dockableWindow4;
-		private DockableWindow dockableWindow3;
-		private DockableWindow dockableWindow2;
-		private WindowDockingArea windowDockingArea2;
-		private DockableWindow dockableWindow5;
-		private ContextMenuStrip contextMenuDockablePane;
-		private ToolStripMenuItem autoHideToolStripMenuItem;
-		private ContextMenuStrip contextMenuStripTabs;
 		private HtmlView startPage;
 		private bool scriptRecording = false;
 		private bool scriptPlaying = false;
@@ -601,7 +554,7 @@ namespace GarneLin
 			return Path.Combine(GetAppDataPath(), EngineSettings.DefaultMethodology + ".mru.txt");
 		}
 
-		private void SaveMRU(string nText, bool removed)
+		private void SaveMRU(string nText, bool removed = false)
 		{
 			ApplicationMenu appMenu = ultraToolbarsManager.Ribbon.ApplicationMenu;
 

@@ -9,7 +9,7 @@ namespace GarneLin.Editor
     /// Text pane of the Output, Errors, Warnings and Find Results windows. Double-clicking a line
     /// of the form "path(line,col): text" or "path(line): text" raises OutputDoubleClicked.
     /// </summary>
-    public class OutputView : UserControl
+    public class OutputView : UserControl, GarneLin.Debugger.DebugView
     {
         static Regex fileLineRegex = new Regex(@"^\s*(.+?)\((\d+)(?:,(\d+))?\)");
 
@@ -54,6 +54,21 @@ namespace GarneLin.Editor
             textBox.Text = text.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
             textBox.SelectionStart = textBox.TextLength;
             textBox.ScrollToCaret();
+        }
+
+        /// <summary>
+        /// The debugger's output, which may come from the script's thread.
+        /// </summary>
+        void GarneLin.Debugger.DebugView.AppendText(string text)
+        {
+            if (InvokeRequired)
+                BeginInvoke(new Action<string>(textBox.AppendText), text);
+            else
+                textBox.AppendText(text);
+        }
+
+        void GarneLin.Debugger.DebugView.Init(GarneLin.Debugger.Debugger debugger)
+        {
         }
 
         public void DoClear()

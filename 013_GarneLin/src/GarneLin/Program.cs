@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+using log4net;
+
+namespace GarneLin
+{
+	static class Program
+	{
+		private static readonly ILog log = LogManager.GetLogger(typeof(Program));
+
+		/// <summary>
+		/// GarneLin.exe [path]: a .sstest path opens that test (a test is created there when the
+		/// file does not exist yet); any other existing file opens in its editor.
+		/// </summary>
+		[STAThread]
+		static void Main(string[] args)
+		{
+			log4net.Config.BasicConfigurator.Configure();
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			SplashScreen.SplashScreen.ShowSplashScreen();
+
+			MainForm form = new MainForm();
+			if (args.Length > 0)
+			{
+				form.ForceLoadTest = Path.GetFullPath(args[0]);
+				form.AutoCreateTest = !File.Exists(form.ForceLoadTest) && Path.GetExtension(form.ForceLoadTest).ToUpper() == ".SSTEST";
+			}
+			Application.Run(form);
+			form.ReleaseData();
+			log.Info("Application closed");
+		}
+	}
+}
