@@ -58,6 +58,7 @@ namespace AltaTra
 			SplitContainer split = new SplitContainer();
 			Button refresh = new Button();
 
+			finder.Name = "finder";
 			finder.Text = "Finder: drag onto an object";
 			finder.BorderStyle = BorderStyle.FixedSingle;
 			finder.AutoSize = true;
@@ -75,11 +76,13 @@ namespace AltaTra
 			toolbar.Controls.Add(finder);
 			toolbar.Controls.Add(refresh);
 
+			tree.Name = "tree";
 			tree.Dock = DockStyle.Fill;
 			tree.HideSelection = false;
 			tree.BeforeExpand += new TreeViewCancelEventHandler(tree_BeforeExpand);
 			tree.AfterSelect += new TreeViewEventHandler(tree_AfterSelect);
 
+			propertyGrid.Name = "propertyGrid";
 			propertyGrid.Dock = DockStyle.Fill;
 
 			split.Dock = DockStyle.Fill;
