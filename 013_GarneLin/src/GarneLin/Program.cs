@@ -20,7 +20,7 @@ namespace GarneLin
 			log4net.Config.BasicConfigurator.Configure();
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			SplashScreen.SplashScreen.ShowSplashScreen();
+			//SplashScreen.SplashScreen.ShowSplashScreen();
 
 			MainForm form = new MainForm();
 			if (args.Length > 0)
