@@ -20,7 +20,9 @@ namespace GarneLin
 			log4net.Config.BasicConfigurator.Configure();
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			//SplashScreen.SplashScreen.ShowSplashScreen();
+			// The splash runs its own UI thread, which Mono's Windows Forms (one UI thread) does not survive.
+			if (Type.GetType("Mono.Runtime") == null)
+				SplashScreen.SplashScreen.ShowSplashScreen();
 
 			MainForm form = new MainForm();
 			if (args.Length > 0)
