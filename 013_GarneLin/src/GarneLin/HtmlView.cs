@@ -279,7 +279,7 @@ namespace GarneLin
 								// GetFullPath throw. The outer catch then skips writing
 								// RecentTests.htm.
 								string formattedFilename = Path.GetFullPath( fileName );
-								recents += "<p><a href=\"garnelin://?opentest=" + formattedFilename + "\">" + formattedFilename + "</a></p>";
+								recents += "<p><a href=\"garnelin:///?opentest=" + formattedFilename + "\">" + formattedFilename + "</a></p>";
 							
 								// count starts at 1 and is checked after each entry, so a
 								// RecentTests value of 3 writes 3 links. A value of 0 still writes
@@ -356,7 +356,7 @@ namespace GarneLin
 
                                 string path = Util.GetSingleton().MakeRelativePath(rootPath, (string)sampleTests[i]);
                                 string name = Path.GetFileNameWithoutExtension((string)sampleTests[i]);
-								mru += "<td width=\"150\"><a href=\"garnelin://?opentest=" + path + "\">" + name + "</a></td>\n";
+								mru += "<td width=\"150\"><a href=\"garnelin:///?opentest=" + path + "\">" + name + "</a></td>\n";
 
 								mru += "</tr>\n";
 							}
