@@ -106,7 +106,7 @@ namespace GarneLin.ElsaLix {
                 else {
                     row.Cells[SELECTED_COLUMN].Value = "False";
                 }
-                // fileName must contain a backslash. Without one, LastIndexOf gives -1 and the
+                // fileName must contain a path separator. Without one, LastIndexOf gives -1 and the
                 // Path substring below throws. Example: "src\a\b.txt" gives name "b.txt" and path
                 // "src\a".
                 row.Cells[FILE_NAME_COLUMN].Value = fv.fileName.Substring(fv.fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);

@@ -245,7 +245,7 @@ namespace GarneLin.ElsaLix
             if (repository.IsPathAbsolute) // repository has an absolute path, so use it
             {
                 // Example: LocalPath C:\Work\Repo gives repoLocalPath C:\Work, and C:\Work\Repo is
-                // the folder that is synced. LocalPath must contain a backslash, or Remove(-1)
+                // the folder that is synced. LocalPath must contain a path separator, or Remove(-1)
                 // throws ArgumentOutOfRangeException.
                 repoLocalPath = repository.LocalPath.Remove(repository.LocalPath.LastIndexOf(Path.DirectorySeparatorChar));
                 folderLocalPathToZip = repository.LocalPath;
@@ -533,7 +533,7 @@ namespace GarneLin.ElsaLix
                 {
                     string repoPath = repNode.LocalPath;
 
-                    // Both paths get a trailing backslash so C:\Repo does not match C:\Repo2\Test.
+                    // Both paths get a trailing path separator so C:\Repo does not match C:\Repo2\Test.
                     // Example: C:\Tests\Repo\Sub becomes C:\Tests\Repo\Sub\ and matches
                     // C:\Tests\Repo\. Contains is used rather than a prefix test, so the match may
                     // sit anywhere in the path.
@@ -589,7 +589,7 @@ namespace GarneLin.ElsaLix
                 }
                 else
                 {
-                    // Everything up to the first backslash is dropped and the last segment is
+                    // Everything up to the first path separator is dropped and the last segment is
                     // kept. C:\A\B gives B, the name of the new server folder.
                     string repName = selRep.SelectedRepository.Remove(0, selRep.SelectedRepository.IndexOf(Path.DirectorySeparatorChar) + 1);
                     string[] names = repName.Split(Path.DirectorySeparatorChar);

@@ -30,7 +30,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// failure or cancellation.
         /// </summary>
         private void OnIncident_UpdateOperationCompleted(object arg) {
-            // When dz is null the completion is dropped. The error, cancellation flag and
+            // When Incident_UpdateCompleted is null the completion is dropped. The error, cancellation flag and
             // userState of the call go nowhere, and nothing is thrown to the caller.
             if ((this.Incident_UpdateCompleted != null)) {
                 // The cast holds because InvokeAsync always hands its callback an
@@ -144,7 +144,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// The completion handler for CustomProperty_AddCustomListValueAsync. When ec is null, the
+        /// The completion handler for CustomProperty_AddCustomListValueAsync. When CustomProperty_AddCustomListValueCompleted is null, the
         /// returned value is discarded.
         /// </summary>
         private void OnCustomProperty_AddCustomListValueOperationCompleted(object arg) {
@@ -183,7 +183,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// The completion handler for Project_CreateAsync. When ed is null, the created project in
+        /// The completion handler for Project_CreateAsync. When Project_CreateCompleted is null, the created project in
         /// Results is never seen.
         /// </summary>
         private void OnProject_CreateOperationCompleted(object arg) {
@@ -292,7 +292,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// The completion handler for Project_RetrieveByIdAsync. When eg is null, the result is
+        /// The completion handler for Project_RetrieveByIdAsync. When Project_RetrieveByIdCompleted is null, the result is
         /// discarded.
         /// </summary>
         private void OnProject_RetrieveByIdOperationCompleted(object arg) {
@@ -330,7 +330,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// The completion handler for Project_RetrieveUserMembershipAsync. When eh is null, the
+        /// The completion handler for Project_RetrieveUserMembershipAsync. When Project_RetrieveUserMembershipCompleted is null, the
         /// memberships are discarded.
         /// </summary>
         private void OnProject_RetrieveUserMembershipOperationCompleted(object arg) {
@@ -372,7 +372,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// The completion handler for CustomProperty_RetrieveForArtifactTypeAsync. When ei is null,
+        /// The completion handler for CustomProperty_RetrieveForArtifactTypeAsync. When CustomProperty_RetrieveForArtifactTypeCompleted is null,
         /// the result is discarded.
         /// </summary>
         private void OnCustomProperty_RetrieveForArtifactTypeOperationCompleted(object arg) {
@@ -460,7 +460,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// The completion handler for DataMapping_AddUserMappingsAsync. When ek is null, an error
+        /// The completion handler for DataMapping_AddUserMappingsAsync. When DataMapping_AddUserMappingsCompleted is null, an error
         /// from the call is lost.
         /// </summary>
         private void OnDataMapping_AddUserMappingsOperationCompleted(object arg) {
@@ -507,7 +507,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// The completion handler for DataMapping_RemoveArtifactMappingsAsync. When el is null, a
+        /// The completion handler for DataMapping_RemoveArtifactMappingsAsync. When DataMapping_RemoveArtifactMappingsCompleted is null, a
         /// failure goes unreported.
         /// </summary>
         private void OnDataMapping_RemoveArtifactMappingsOperationCompleted(object arg) {

@@ -25,7 +25,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// application the handler runs on the thread that started the call.
         /// </summary>
         private void OnDataMapping_RetrieveArtifactMappingsOperationCompleted(object arg) {
-            // When em is null the result and any error of the call are dropped without notice.
+            // When DataMapping_RetrieveArtifactMappingsCompleted is null the result and any error of the call are dropped without notice.
             if ((this.DataMapping_RetrieveArtifactMappingsCompleted != null)) {
                 // The cast relies on the base class always handing this callback an
                 // InvokeCompletedEventArgs.
@@ -83,7 +83,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDataMapping_RetrieveCustomPropertyMappingOperationCompleted(object arg) {
-            // When en is null the mapping result is discarded.
+            // When DataMapping_RetrieveCustomPropertyMappingCompleted is null the mapping result is discarded.
             if ((this.DataMapping_RetrieveCustomPropertyMappingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.DataMapping_RetrieveCustomPropertyMappingCompleted(this, new DataMapping_RetrieveCustomPropertyMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -131,7 +131,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDataMapping_RetrieveCustomPropertyValueMappingsOperationCompleted(object arg) {
-            // When eo is null the completion is ignored.
+            // When DataMapping_RetrieveCustomPropertyValueMappingsCompleted is null the completion is ignored.
             if ((this.DataMapping_RetrieveCustomPropertyValueMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.DataMapping_RetrieveCustomPropertyValueMappingsCompleted(this, new DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -173,7 +173,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDataMapping_RetrieveFieldValueMappingsOperationCompleted(object arg) {
-            // When ep is null the completion is ignored.
+            // When DataMapping_RetrieveFieldValueMappingsCompleted is null the completion is ignored.
             if ((this.DataMapping_RetrieveFieldValueMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.DataMapping_RetrieveFieldValueMappingsCompleted(this, new DataMapping_RetrieveFieldValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -212,7 +212,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDataMapping_RetrieveProjectMappingsOperationCompleted(object arg) {
-            // When eq is null the completion is ignored.
+            // When DataMapping_RetrieveProjectMappingsCompleted is null the completion is ignored.
             if ((this.DataMapping_RetrieveProjectMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.DataMapping_RetrieveProjectMappingsCompleted(this, new DataMapping_RetrieveProjectMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -250,7 +250,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDataMapping_RetrieveUserMappingsOperationCompleted(object arg) {
-            // When er is null the completion is ignored.
+            // When DataMapping_RetrieveUserMappingsCompleted is null the completion is ignored.
             if ((this.DataMapping_RetrieveUserMappingsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.DataMapping_RetrieveUserMappingsCompleted(this, new DataMapping_RetrieveUserMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -288,7 +288,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDocument_OpenFileOperationCompleted(object arg) {
-            // When es is null the downloaded bytes are discarded.
+            // When Document_OpenFileCompleted is null the downloaded bytes are discarded.
             if ((this.Document_OpenFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.Document_OpenFileCompleted(this, new Document_OpenFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -326,7 +326,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDocument_AddFileOperationCompleted(object arg) {
-            // When et is null the added document is discarded.
+            // When Document_AddFileCompleted is null the added document is discarded.
             if ((this.Document_AddFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.Document_AddFileCompleted(this, new Document_AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -359,7 +359,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDocument_AddUrlOperationCompleted(object arg) {
-            // When eu is null the completion is ignored.
+            // When Document_AddUrlCompleted is null the completion is ignored.
             if ((this.Document_AddUrlCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.Document_AddUrlCompleted(this, new Document_AddUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -400,7 +400,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDocument_AddFileVersionOperationCompleted(object arg) {
-            // When ev is null the completion is ignored.
+            // When Document_AddFileVersionCompleted is null the completion is ignored.
             if ((this.Document_AddFileVersionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.Document_AddFileVersionCompleted(this, new Document_AddFileVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -439,7 +439,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDocument_AddUrlVersionOperationCompleted(object arg) {
-            // When ew is null the completion is ignored.
+            // When Document_AddUrlVersionCompleted is null the completion is ignored.
             if ((this.Document_AddUrlVersionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.Document_AddUrlVersionCompleted(this, new Document_AddUrlVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -482,7 +482,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnDocument_DeleteFromArtifactOperationCompleted(object arg) {
-            // When ex is null any error from the call goes unnoticed.
+            // When Document_DeleteFromArtifactCompleted is null any error from the call goes unnoticed.
             if ((this.Document_DeleteFromArtifactCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // With no return value, plain AsyncCompletedEventArgs is enough; handlers must

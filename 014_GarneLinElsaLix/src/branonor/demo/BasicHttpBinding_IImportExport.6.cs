@@ -68,7 +68,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         /// began. Under Windows Forms it therefore runs on the thread that started the call.
         /// </summary>
         private void OnTestCase_RetrieveByReleaseIdOperationCompleted(object arg) {
-            // When bk is null the completion is dropped, Error included, so a failed call ends
+            // When TestCase_RetrieveByReleaseIdCompleted is null the completion is dropped, Error included, so a failed call ends
             // with no notice.
             if ((this.TestCase_RetrieveByReleaseIdCompleted != null)) {
                 InvokeCompletedEventArgs invokeArgs = ((InvokeCompletedEventArgs)(arg));
@@ -103,7 +103,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When bl is null the completion is dropped, Error included.
+        /// When TestCase_RetrieveByTestSetIdCompleted is null the completion is dropped, Error included.
         /// </summary>
         private void OnTestCase_RetrieveByTestSetIdOperationCompleted(object arg) {
             if ((this.TestCase_RetrieveByTestSetIdCompleted != null)) {
@@ -136,7 +136,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When bm is null the completion is dropped, Error included.
+        /// When TestCase_RetrieveForOwnerCompleted is null the completion is dropped, Error included.
         /// </summary>
         private void OnTestCase_RetrieveForOwnerOperationCompleted(object arg) {
             if ((this.TestCase_RetrieveForOwnerCompleted != null)) {
@@ -170,7 +170,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When bn is null the completion is dropped, Error included.
+        /// When TestCase_RetrieveByFolderCompleted is null the completion is dropped, Error included.
         /// </summary>
         private void OnTestCase_RetrieveByFolderOperationCompleted(object arg) {
             if ((this.TestCase_RetrieveByFolderCompleted != null)) {
@@ -199,7 +199,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         
         /// <summary>
         /// The update returns no data, so AsyncCompletedEventArgs carries only the error, the
-        /// cancel flag and the state. Check Error to learn whether the update failed. When bo is
+        /// cancel flag and the state. Check Error to learn whether the update failed. When TestCase_UpdateCompleted is
         /// null, even that is dropped.
         /// </summary>
         private void OnTestCase_UpdateOperationCompleted(object arg) {
@@ -230,7 +230,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// The delete returns no data, so only Error shows whether it worked. When bp is null, the
+        /// The delete returns no data, so only Error shows whether it worked. When TestCase_DeleteCompleted is null, the
         /// outcome is dropped.
         /// </summary>
         private void OnTestCase_DeleteOperationCompleted(object arg) {
@@ -271,7 +271,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When bq is null, the created runs in the response are dropped unseen.
+        /// When TestRun_CreateFromTestCasesCompleted is null, the created runs in the response are dropped unseen.
         /// </summary>
         private void OnTestRun_CreateFromTestCasesOperationCompleted(object arg) {
             if ((this.TestRun_CreateFromTestCasesCompleted != null)) {
@@ -307,7 +307,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When br is null, the created runs in the response are dropped unseen.
+        /// When TestRun_CreateFromTestSetCompleted is null, the created runs in the response are dropped unseen.
         /// </summary>
         private void OnTestRun_CreateFromTestSetOperationCompleted(object arg) {
             if ((this.TestRun_CreateFromTestSetCompleted != null)) {
@@ -342,7 +342,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When bs is null, the created runs in the response are dropped unseen.
+        /// When TestRun_CreateForAutomationHostCompleted is null, the created runs in the response are dropped unseen.
         /// </summary>
         private void OnTestRun_CreateForAutomationHostOperationCompleted(object arg) {
             if ((this.TestRun_CreateForAutomationHostCompleted != null)) {
@@ -388,7 +388,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When bt is null, the created runs in the response are dropped unseen.
+        /// When TestRun_CreateForAutomatedTestSetCompleted is null, the created runs in the response are dropped unseen.
         /// </summary>
         private void OnTestRun_CreateForAutomatedTestSetOperationCompleted(object arg) {
             if ((this.TestRun_CreateForAutomatedTestSetCompleted != null)) {
@@ -419,7 +419,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When bu is null, the recorded run in the response is dropped unseen.
+        /// When TestRun_RecordAutomated1Completed is null, the recorded run in the response is dropped unseen.
         /// </summary>
         private void OnTestRun_RecordAutomated1OperationCompleted(object arg) {
             if ((this.TestRun_RecordAutomated1Completed != null)) {

@@ -56,7 +56,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         private void OnTestRun_SaveOperationCompleted(object arg) {
-            // While ga is null nothing is raised, and the results and any Error of this call are
+            // While TestRun_SaveCompleted is null nothing is raised, and the results and any Error of this call are
             // not passed on anywhere.
             if ((this.TestRun_SaveCompleted != null)) {
                 // This cast holds because InvokeAsync always hands its completion callback an
@@ -139,7 +139,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When gc is null the created test set and any Error are not passed on anywhere.
+        /// When TestSet_CreateCompleted is null the created test set and any Error are not passed on anywhere.
         /// </summary>
         private void OnTestSet_CreateOperationCompleted(object arg) {
             if ((this.TestSet_CreateCompleted != null)) {
@@ -176,7 +176,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When gd is null the result of the folder creation is not passed on anywhere.
+        /// When TestSet_CreateFolderCompleted is null the result of the folder creation is not passed on anywhere.
         /// </summary>
         private void OnTestSet_CreateFolderOperationCompleted(object arg) {
             if ((this.TestSet_CreateFolderCompleted != null)) {
@@ -207,7 +207,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When ge is null the outcome of the removal, including any Error, is not passed on
+        /// When TestSet_RemoveTestMappingCompleted is null the outcome of the removal, including any Error, is not passed on
         /// anywhere.
         /// </summary>
         private void OnTestSet_RemoveTestMappingOperationCompleted(object arg) {
@@ -247,7 +247,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When gf is null the retrieved mappings are not passed on anywhere.
+        /// When TestSet_RetrieveTestCaseMappingCompleted is null the retrieved mappings are not passed on anywhere.
         /// </summary>
         private void OnTestSet_RetrieveTestCaseMappingOperationCompleted(object arg) {
             if ((this.TestSet_RetrieveTestCaseMappingCompleted != null)) {
@@ -293,7 +293,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When gg is null the retrieved page of test sets is not passed on anywhere.
+        /// When TestSet_RetrieveCompleted is null the retrieved page of test sets is not passed on anywhere.
         /// </summary>
         private void OnTestSet_RetrieveOperationCompleted(object arg) {
             if ((this.TestSet_RetrieveCompleted != null)) {
@@ -330,7 +330,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When gh is null the retrieved test set is not passed on anywhere.
+        /// When TestSet_RetrieveByIdCompleted is null the retrieved test set is not passed on anywhere.
         /// </summary>
         private void OnTestSet_RetrieveByIdOperationCompleted(object arg) {
             if ((this.TestSet_RetrieveByIdCompleted != null)) {
@@ -364,7 +364,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When gi is null the retrieved test sets are not passed on anywhere.
+        /// When TestSet_RetrieveForOwnerCompleted is null the retrieved test sets are not passed on anywhere.
         /// </summary>
         private void OnTestSet_RetrieveForOwnerOperationCompleted(object arg) {
             if ((this.TestSet_RetrieveForOwnerCompleted != null)) {
@@ -394,7 +394,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When gj is null the outcome of the update, including any Error, is not passed on
+        /// When TestSet_UpdateCompleted is null the outcome of the update, including any Error, is not passed on
         /// anywhere.
         /// </summary>
         private void OnTestSet_UpdateOperationCompleted(object arg) {
@@ -427,7 +427,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When gk is null the outcome of the delete, including any Error, is not passed on
+        /// When TestSet_DeleteCompleted is null the outcome of the delete, including any Error, is not passed on
         /// anywhere.
         /// </summary>
         private void OnTestSet_DeleteOperationCompleted(object arg) {
@@ -466,7 +466,7 @@ namespace GarneLin.ElsaLix.branonor.demo {
         }
         
         /// <summary>
-        /// When gl is null the added step and any Error are not passed on anywhere.
+        /// When TestCase_AddStepCompleted is null the added step and any Error are not passed on anywhere.
         /// </summary>
         private void OnTestCase_AddStepOperationCompleted(object arg) {
             if ((this.TestCase_AddStepCompleted != null)) {
