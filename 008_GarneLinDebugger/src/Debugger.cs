@@ -121,23 +121,25 @@ namespace GarneLin.Debugger
             scriptHost.ReleaseScriptHost();
         }
 
+        // The breakpoints the current test keeps for its files replace those the host holds for them.
         private void LoadBreakpoints()
         {
-            scriptHost.Breakpoints.Clear();
             if (DocumentManager.CurrentTest == null)
                 return;
             foreach (KeyValuePair<string, object> file in DocumentManager.CurrentTest.UserSettings.Files)
-                LoadBreakpoints(file.Key);
+                LoadBreakpoints(file.Key, file.Value as FlexDictionary);
         }
 
-        private void LoadBreakpoints(string path)
+        private void LoadBreakpoints(string path, FlexDictionary settings)
         {
+            List<BreakPointInfo> saved = settings != null && settings.ContainsKey("Breakpoints") ? settings["Breakpoints"] as List<BreakPointInfo> : null;
             foreach (ScriptHost.DebuggerBreakpoint bp in scriptHost.Breakpoints)
             {
                 if (bp.filePath == path)
                     bp.enabled = false;
             }
-            List<BreakPointInfo> saved = (List<BreakPointInfo>)DocumentManager.CurrentTest.UserSettings.Files.D(path).Get("Breakpoints", new List<BreakPointInfo>());
+            if (saved == null)
+                return;
             foreach (BreakPointInfo info in saved)
             {
                 ScriptHost.DebuggerBreakpoint bp = scriptHost.Breakpoints.Find(b => b.filePath == path && b.line == info.line);
@@ -151,7 +153,7 @@ namespace GarneLin.Debugger
         {
             DocumentEditor editor = doc as DocumentEditor;
             if (editor != null && DocumentManager.CurrentTest != null)
-                LoadBreakpoints(editor.TestFile.GetAbsolutePath());
+                LoadBreakpoints(editor.TestFile.GetAbsolutePath(), DocumentManager.CurrentTest.UserSettings.Files.D(editor.TestFile.GetAbsolutePath()));
         }
 
         private void ScriptHost_OnDebugOutput(string text)

@@ -13,32 +13,42 @@ namespace GarneLin.Tests
 	{
 		const string Script = "function add(a, b) {\n    var s = a + b;\n    return s;\n}\nvar x = add(2, 3);\nWScript.Echo('x=' + x, WScript.Arguments.Count());\nvar y = add(x, 1);\n";
 
-		readonly ScriptHost host = new ScriptHost(null);
+		class View : DebugView
+		{
+			public readonly StringBuilder Text = new StringBuilder();
+			public readonly AutoResetEvent Refreshed = new AutoResetEvent(false);
+			public void Refresh() { Refreshed.Set(); }
+			public void AppendText(string text) { lock (Text) Text.Append(text); }
+			public void Init(GarneLin.Debugger.Debugger debugger) { }
+		}
+
+		readonly View locals = new View();
+		readonly View output = new View();
+		readonly GarneLin.Debugger.Debugger debugger;
+		readonly ScriptHost host;
 		readonly BlockingCollection<string> stops = new BlockingCollection<string>();
-		readonly StringBuilder output = new StringBuilder();
 		readonly ManualResetEvent finished = new ManualResetEvent(false);
 		readonly string path = Path.Combine(Path.GetTempPath(), "DebuggerTests" + Guid.NewGuid().ToString("N") + ".js");
 
+		public DebuggerTests()
+		{
+			debugger = new GarneLin.Debugger.Debugger(null, null, locals, output);
+			host = debugger.ScriptHost;
+			debugger.OnDebugFinished += () => finished.Set();
+			host.OnDebugStopped += (doc, pos, chars, err) =>
+			{
+				if (err == null && pos >= doc.firstLineLength)
+					stops.Add(doc.path + ":" + (doc.contents.Substring(doc.firstLineLength, (int)pos - doc.firstLineLength).Count(c => c == '\n') + 1));
+			};
+		}
+
+		// Runs through the debugger as "Debug Current" does, with breakpoints given to the host.
 		void Run(string text, params uint[] breakLines)
 		{
 			File.WriteAllText(path, text);
-			host.ScriptFileName = path;
-			host.CurrentDirectory = Path.GetTempPath();
 			foreach (uint line in breakLines)
 				host.Breakpoints.AddBreakpoint(line - 1, 0, 0, path);
-			host.OnDebugOutput += t => { lock (output) output.AppendLine(t); };
-			host.OnDebugStopped += (doc, pos, chars, err) =>
-			{
-				if (err == null && pos < doc.firstLineLength)
-				{
-					host.DoContinue();
-					return;
-				}
-				int line = doc.contents.Substring(doc.firstLineLength, (int)pos - doc.firstLineLength).Count(c => c == '\n') + 1;
-				stops.Add(err ?? doc.path + ":" + line);
-			};
-			host.OnDebugFinished += () => finished.Set();
-			host.DoInit(new[] { "arg" });
+			Assert.True(debugger.Init(path, new[] { "arg" }, Environment.CurrentDirectory));
 		}
 
 		string NextStop()
@@ -50,9 +60,8 @@ namespace GarneLin.Tests
 
 		public void Dispose()
 		{
-			host.DoStop();
+			debugger.ReleaseDebugger();
 			finished.WaitOne(10000);
-			host.ReleaseScriptHost();
 			File.Delete(path);
 		}
 
@@ -61,7 +70,8 @@ namespace GarneLin.Tests
 		{
 			Run(Script);
 			Assert.True(finished.WaitOne(10000));
-			Assert.Equal("x=5 1" + Environment.NewLine, output.ToString());
+			Assert.Equal("x=5 1" + Environment.NewLine, output.Text.ToString());
+			Assert.False(debugger.Started);
 		}
 
 		[Fact]
@@ -69,22 +79,22 @@ namespace GarneLin.Tests
 		{
 			Run(Script, 2);
 			Assert.Equal(path + ":2", NextStop());
-			host.DoContinue();
+			debugger.ProcessAction("Debug.Run");
 			Assert.Equal(path + ":2", NextStop());
 		}
 
 		[Fact]
-		public void StepOverAndStepInMoveToTheExpectedLines()
+		public void StepInOutAndOverMoveToTheExpectedLines()
 		{
 			Run(Script, 5);
 			Assert.Equal(path + ":5", NextStop());
-			host.DoStepIn();
+			debugger.ProcessAction("Debug.StepIn");
 			Assert.Equal(path + ":2", NextStop());
-			host.DoStepOut();
+			debugger.ProcessAction("Debug.StepOut");
 			Assert.Equal(path + ":6", NextStop());
-			host.DoStepOver();
+			debugger.ProcessAction("Debug.StepOver");
 			Assert.Equal(path + ":7", NextStop());
-			host.DoStepOver();
+			debugger.ProcessAction("Debug.StepOver");
 			Assert.True(finished.WaitOne(10000));
 		}
 
@@ -93,6 +103,7 @@ namespace GarneLin.Tests
 		{
 			Run(Script, 3);
 			NextStop();
+			Assert.True(locals.Refreshed.WaitOne(10000));
 			ScriptHost.CallStackFrames frames = host.GetCallStack();
 			Assert.Equal(new[] { "add:3", "JScript global code:5" }, frames.Select(f => f.context + ":" + f.line));
 			Assert.Equal(new[] { "a=2", "b=3", "s=5" }, host.GetLocals(frames[0].stackFrame).Where(v => v.name != "arguments").Select(v => v.name + "=" + v.value));
@@ -104,16 +115,19 @@ namespace GarneLin.Tests
 		{
 			Run(Script, 3);
 			NextStop();
-			Assert.Equal("50", host.DoEvalExpression("s * 10"));
-			Assert.Equal("\"a=2\"", host.DoEvalExpression("'a=' + a"));
+			Assert.Equal("50", debugger.EvalExpression("s * 10"));
+			Assert.Equal("\"a=2\"", debugger.EvalExpression("'a=' + a"));
 		}
 
 		[Fact]
-		public void StopEndsTheScript()
+		public void BreakThenStopEndsARunningScript()
 		{
 			Run("var i = 0;\nwhile (true) {\n    i++;\n}\n");
 			Thread.Sleep(200);
-			host.DoStop();
+			debugger.ProcessAction("Debug.Break");
+			Assert.True(locals.Refreshed.WaitOne(10000));
+			Assert.Equal("true", debugger.EvalExpression("i > 0"));
+			debugger.ProcessAction("Debug.Stop");
 			Assert.True(finished.WaitOne(10000));
 		}
 
@@ -121,7 +135,8 @@ namespace GarneLin.Tests
 		public void ScriptErrorIsReportedWithItsLine()
 		{
 			Run("var a = 1;\n\nnoSuchFunction(a);\n");
-			Assert.Equal(path + "(3,0): noSuchFunction is not defined", NextStop());
+			Assert.True(locals.Refreshed.WaitOne(10000));
+			Assert.Equal(path + "(3,0): noSuchFunction is not defined" + Environment.NewLine, output.Text.ToString());
 		}
 	}
 }
