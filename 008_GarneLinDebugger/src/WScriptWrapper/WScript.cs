@@ -2,6 +2,7 @@ namespace WScriptWrapper
 {
     using System;
     using System.IO;
+    using System.Reflection;
     using System.Runtime.InteropServices;
     using System.Threading;
     using GarneLin.Debugger;
@@ -49,7 +50,7 @@ namespace WScriptWrapper
             if (host.IsSamePath(path, host.ScriptFileName))
                 return;
             log.Debug("Include:" + path);
-            host.Invoke("eval", new object[] { File.ReadAllText(path) });
+            host.GetScriptExpandoObject().InvokeMember("eval", BindingFlags.InvokeMethod, null, null, new object[] { File.ReadAllText(path) }, null, null, null);
         }
 
         public void DisconnectAll()
