@@ -11,6 +11,8 @@ using Infragistics.Win.UltraWinTree;
 using Xunit;
 using TestDoc = GarneLin.Test.Test;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GarneLin.Tests
 {
     public class TestModelTests
