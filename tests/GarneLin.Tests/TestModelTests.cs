@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -19,7 +18,6 @@ namespace GarneLin.Tests
     {
         static TestModelTests()
         {
-            EngineSettings.DefaultMethodology = "Basic";
             if (DocumentManager.DefaultTemplate == null)
                 DocumentManager.DefaultTemplate = DocumentManager.RegisterTemplate(new DocumentTemplate("Other Files", "Any file", ".*", typeof(Form), ResourceContainerForm.GetImage("Default")));
         }
@@ -132,6 +130,32 @@ namespace GarneLin.Tests
                 Assert.Equal("Basic", form.NewTest.Methodology);
                 Assert.True(File.Exists(form.NewTest.GetScriptPath()));
             }
+        }
+
+        [Fact]
+        public void TasksLeftByRecorderAreApplied()
+        {
+            TestDoc t = NewTest(Path.Combine(TempDir(), "Rec"));
+            Directory.CreateDirectory(Path.Combine(t.TestFolder, "Reports"));
+            File.WriteAllText(Path.Combine(t.TestFolder, "Reports", "Rec_1.trp"), "");
+            string tasks = Util.ExpandEnvironmentStrings(Util.Settings.IdeTasksPath);
+            File.WriteAllText(tasks, "[{\"taskId\":\"addfile\",\"taskParams\":{\"folder\":\"Data\",\"path\":\"data.csv\"}}," +
+                "{\"taskId\":\"addgroup\",\"taskParams\":{\"name\":\"Reports\",\"filter\":\"true\",\"wildcard\":\"*.trp\",\"path\":\"Reports\"}}," +
+                "{\"taskId\":\"assignInt\",\"taskParams\":{\"name\":\"CommandInterval\",\"value\":\"500\"}}," +
+                "{\"taskId\":\"addParameter\",\"taskParams\":{\"name\":\"Browser\",\"variable\":\"g_browser\",\"value\":\"IE\",\"options\":\"IE;;Chrome\"}}]");
+            try
+            {
+                Methodology.CurrentMethodology.ProcessIDETasks(t);
+            }
+            finally
+            {
+                File.Delete(tasks);
+            }
+            Assert.Equal("data.csv", t.TestFiles.FindOrCreateGroup("Data").TestFiles.Single().Path);
+            Assert.Equal(new[] { "Rec_1.trp" }, t.TestFiles.FindOrCreateGroup("Reports").GetGroupFiles().Select(f => f.Name));
+            Assert.Equal(500u, t.CommandInterval);
+            Assert.Equal(new[] { "IE", "Chrome" }, t.TestParams.GetParamByName("Browser").PossibleValues);
+            Assert.True(t.IsModified);
         }
 
         [Fact]
