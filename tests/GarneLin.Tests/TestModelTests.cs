@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -17,7 +16,6 @@ namespace GarneLin.Tests
     {
         static TestModelTests()
         {
-            EngineSettings.DefaultMethodology = "Basic";
             if (DocumentManager.DefaultTemplate == null)
                 DocumentManager.DefaultTemplate = DocumentManager.RegisterTemplate(new DocumentTemplate("Other Files", "Any file", ".*", typeof(Form), ResourceContainerForm.GetImage("Default")));
         }
@@ -116,6 +114,49 @@ namespace GarneLin.Tests
         }
 
         [Fact]
+        public void NewTestDialogCreatesTestInChosenFolder()
+        {
+            string dir = TempDir();
+            using (CreateTestForm form = new CreateTestForm())
+            {
+                form.Show();
+                form.Controls.Find("ultraTextEditorFolder", true)[0].Text = dir;
+                form.Controls.Find("ultraTextEditorTestName", true)[0].Text = "Checkout";
+                ((IButtonControl)form.Controls.Find("ultraButtonCreate", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(Path.Combine(dir, "Checkout", "Checkout.sstest"), form.NewTest.TestPath);
+                Assert.Equal("Basic", form.NewTest.Methodology);
+                Assert.True(File.Exists(form.NewTest.GetScriptPath()));
+            }
+        }
+
+        [Fact]
+        public void TasksLeftByRecorderAreApplied()
+        {
+            TestDoc t = NewTest(Path.Combine(TempDir(), "Rec"));
+            Directory.CreateDirectory(Path.Combine(t.TestFolder, "Reports"));
+            File.WriteAllText(Path.Combine(t.TestFolder, "Reports", "Rec_1.trp"), "");
+            string tasks = Util.ExpandEnvironmentStrings(Util.Settings.IdeTasksPath);
+            File.WriteAllText(tasks, "[{\"taskId\":\"addfile\",\"taskParams\":{\"folder\":\"Data\",\"path\":\"data.csv\"}}," +
+                "{\"taskId\":\"addgroup\",\"taskParams\":{\"name\":\"Reports\",\"filter\":\"true\",\"wildcard\":\"*.trp\",\"path\":\"Reports\"}}," +
+                "{\"taskId\":\"assignInt\",\"taskParams\":{\"name\":\"CommandInterval\",\"value\":\"500\"}}," +
+                "{\"taskId\":\"addParameter\",\"taskParams\":{\"name\":\"Browser\",\"variable\":\"g_browser\",\"value\":\"IE\",\"options\":\"IE;;Chrome\"}}]");
+            try
+            {
+                Methodology.CurrentMethodology.ProcessIDETasks(t);
+            }
+            finally
+            {
+                File.Delete(tasks);
+            }
+            Assert.Equal("data.csv", t.TestFiles.FindOrCreateGroup("Data").TestFiles.Single().Path);
+            Assert.Equal(new[] { "Rec_1.trp" }, t.TestFiles.FindOrCreateGroup("Reports").GetGroupFiles().Select(f => f.Name));
+            Assert.Equal(500u, t.CommandInterval);
+            Assert.Equal(new[] { "IE", "Chrome" }, t.TestParams.GetParamByName("Browser").PossibleValues);
+            Assert.True(t.IsModified);
+        }
+
+        [Fact]
         public void SubTestIsCreatedWithParentObjects()
         {
             string dir = TempDir();
@@ -188,6 +229,7 @@ namespace GarneLin.Tests
             string dir = TempDir();
             TestDoc t = NewTest(Path.Combine(dir, "Objs"));
             File.WriteAllText(t.GetObjectsPath(), "saved_script_objects={\"btnOk\":{\"object_name\":\"OK\",\"object_flavor\":\"Button\",\"window_name\":\"Login\"}};");
+            File.WriteAllText(t.MetadataPath, "{\"btnOk\":{\"actions\":{\"DoClick\":{\"params\":[{\"name\":\"x\",\"type\":\"num\"}]}},\"properties\":{\"Text\":{\"readOnly\":true}}}}");
             Methodology.CurrentTest = t;
             using (Form host = new Form())
             {
@@ -202,6 +244,7 @@ namespace GarneLin.Tests
                 UltraTreeNode root = Field<UltraTree>(tree, "ultraTree").Nodes[0];
                 UltraTreeNode window = root.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Login");
                 Assert.Equal("OK", window.Nodes[0].Text);
+                Assert.Equal(new[] { "SeS('btnOk').DoClick(0);", "SeS('btnOk').GetText()" }, t.Repository.FindObject("btnOk").Items.Select(i => i.SourceCode));
                 window.Nodes[0].Selected = true;
 
                 PropertyGrid grid = Field<PropertyGrid>(props, "propertyGrid");

@@ -43,6 +43,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); };
             view.CellBeginEdit += View_CellBeginEdit;
             view.CellEndEdit += View_CellEndEdit;
+            view.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             view.CurrentCellChanged += delegate { ActiveCell = view.CurrentCell == null ? null : CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex); };
             view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
             view.RowHeaderMouseClick += View_RowHeaderMouseClick;
@@ -163,6 +164,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (updating > 0 || refreshing)
                 return;
             refreshing = true;
+            object current = view.CurrentCell == null || view.CurrentCell.RowIndex >= shown.Count ? null : shown[view.CurrentCell.RowIndex];
             try
             {
                 view.Rows.Clear();
@@ -199,6 +201,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (DisplayLayout.Override.MergedCellStyle == MergedCellStyle.Always)
                     MergeCells(b0);
                 UpdateFooter();
+                if (current != null)
+                    ScrollTo(shown.IndexOf(current));
             }
             finally
             {
@@ -214,7 +218,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void AddFilterRow(UltraGridBand b0)
         {
             List<UltraGridColumn> cols = b0.Columns.Visible();
-            DataGridViewRow dr = NewRow(i => false);
+            DataGridViewRow dr = NewRow(i => null);
             for (int i = 0; i < cols.Count; i++)
             {
                 dr.Cells[i].Value = DisplayLayout.GetFilter(cols[i]);
@@ -264,20 +268,25 @@ namespace Infragistics.Win.UltraWinGrid
         {
             List<UltraGridColumn> cols = r.Band.Columns.Visible();
             int o = Offset(r.Band);
-            DataGridViewRow dr = NewRow(i => i - o >= 0 && i - o < cols.Count && r.GetCellValue(cols[i - o]) is Image);
+            DataGridViewRow dr = NewRow(i => i - o >= 0 && i - o < cols.Count ? CellFor(r, cols[i - o]) : null);
             for (int i = 0; i < cols.Count && i + o < view.Columns.Count; i++)
             {
                 UltraGridColumn c = cols[i];
                 DataGridViewCell cell = dr.Cells[i + o];
                 object value = r.GetCellValue(c);
-                cell.Value = cell is DataGridViewImageCell ? value as Image : (object)c.FormatValue(value);
+                if (cell is DataGridViewImageCell)
+                    cell.Value = value as Image;
+                else if (cell is DataGridViewCheckBoxCell)
+                    cell.Value = "True".Equals("" + value, StringComparison.OrdinalIgnoreCase);
+                else
+                    cell.Value = c.FormatValue(value);
                 if (r.Band.Index != 0 && c.HasCellAppearance)
                     Apply(c.CellAppearance, cell.Style);
                 if (r.Cells.HasCell(c) && r.Cells[c].HasAppearance)
                     Apply(r.Cells[c].Appearance, cell.Style);
                 cell.ReadOnly = c.CellActivation != Activation.AllowEdit;
             }
-            dr.HeaderCell.Value = new string(' ', level * 3) + (r.HasChildren() ? (r.Expanded ? "\u2212" : "+") : level > 0 ? "\u00b7" : "");
+            dr.HeaderCell.Value = new string(' ', level * 3) + (r.MayHaveChildren() ? (r.Expanded ? "\u2212" : "+") : level > 0 ? "\u00b7" : "");
             if (DisplayLayout.Override.RowAppearance != null)
                 Apply(DisplayLayout.Override.RowAppearance, dr.DefaultCellStyle);
             if (r.HasAppearance)
@@ -300,8 +309,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         private DataGridViewRow AddTextRow(string text, int level, Appearance appearance)
         {
-            DataGridViewRow dr = NewRow(i => false);
-            dr.Cells[0].Value = text;
+            DataGridViewRow dr = NewRow(i => null);
+            dr.Cells[view.Columns.Count > 1 && view.Columns[0] is DataGridViewImageColumn ? 1 : 0].Value = text;
             dr.HeaderCell.Value = new string(' ', level * 3);
             dr.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
             if (appearance != null)
@@ -320,13 +329,34 @@ namespace Infragistics.Win.UltraWinGrid
             return cols.Count > 0 && cols[0].Key == ((UltraGridColumn)view.Columns[0].Tag).Key ? 0 : 1;
         }
 
-        // A row whose cells are image or text cells as asked, whatever the column type (an empty image cell would show a broken image).
-        private DataGridViewRow NewRow(Func<int, bool> imageCell)
+        // The cell kind a value and its style (cell's, else column's) ask for: image, check box, drop-down list, link or text.
+        private static DataGridViewCell CellFor(UltraGridRow r, UltraGridColumn c)
+        {
+            if (r.GetCellValue(c) is Image)
+                return new DataGridViewImageCell();
+            UltraGridCell uc = r.Cells.HasCell(c) ? r.Cells[c] : null;
+            ColumnStyle style = uc != null && uc.Style != ColumnStyle.Default ? uc.Style : c.Style;
+            if (style == ColumnStyle.CheckBox)
+                return new DataGridViewCheckBoxCell();
+            if (style == ColumnStyle.URL)
+                return new DataGridViewLinkCell();
+            if (style != ColumnStyle.DropDownList || uc == null || uc.ValueList == null)
+                return null;
+            DataGridViewComboBoxCell combo = new DataGridViewComboBoxCell();
+            foreach (ValueListItem item in uc.ValueList.ValueListItems)
+                combo.Items.Add(item.DisplayText);
+            if (!combo.Items.Contains(uc.Text))
+                combo.Items.Add(uc.Text);
+            return combo;
+        }
+
+        // A row of the given cells, text cells elsewhere, whatever the column type (an empty image cell would show a broken image).
+        private DataGridViewRow NewRow(Func<int, DataGridViewCell> make)
         {
             DataGridViewRow dr = new DataGridViewRow();
             for (int i = 0; i < view.Columns.Count; i++)
             {
-                DataGridViewCell cell = imageCell(i) ? (DataGridViewCell)new DataGridViewImageCell() : new DataGridViewTextBoxCell();
+                DataGridViewCell cell = make(i) ?? new DataGridViewTextBoxCell();
                 cell.Style.NullValue = null;
                 dr.Cells.Add(cell);
             }
@@ -454,7 +484,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void ToggleExpanded(int rowIndex)
         {
             UltraGridRow r = rowIndex >= 0 && rowIndex < shown.Count ? shown[rowIndex] as UltraGridRow : null;
-            if (r == null || !r.HasChildren())
+            if (r == null || !r.MayHaveChildren())
                 return;
             r.Expanded = !r.Expanded;
             OnLayoutChanged();
@@ -484,13 +514,15 @@ namespace Infragistics.Win.UltraWinGrid
                 ScrollTo(shown.IndexOf(row));
         }
 
+        // Mono's DataGridView scrolls on screen only when the current cell moves, so the row's first cell becomes current.
         private void ScrollTo(int index)
         {
-            if (index < 0 || index >= view.Rows.Count || view.Rows[index].Frozen)
+            if (!view.IsHandleCreated || index < 0 || index >= view.Rows.Count || view.Rows[index].Frozen)
                 return;
             try
             {
                 view.FirstDisplayedScrollingRowIndex = index;
+                view.CurrentCell = view.Rows[index].Cells[0];
             }
             catch (InvalidOperationException)
             {
