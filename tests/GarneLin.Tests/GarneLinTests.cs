@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using FindInFiles;
@@ -8,6 +9,7 @@ using GarneLin.Editor;
 using GarneLin.Editor.FoldingStrategy;
 using ICSharpCode.TextEditor;
 using ICSharpCode.TextEditor.Document;
+using ICSharpCode.TextEditor.Gui.CompletionWindow;
 using Xunit;
 
 namespace GarneLin.Tests
@@ -149,6 +151,44 @@ namespace GarneLin.Tests
 			Assert.True(other.Document.FoldingManager.FoldMarker[0].IsFolded);
 			Assert.False(other.Document.FoldingManager.FoldMarker[1].IsFolded);
 			Assert.Equal(4, other.Document.GetFirstLogicalLine(2));
+		}
+
+		ListBox Complete(string text, char typed)
+		{
+			editor.Text = text;
+			editor.ActiveTextAreaControl.Caret.Position = editor.Document.OffsetToPosition(text.Length);
+			CodeCompletionWindow window = CodeCompletionWindow.ShowCompletionWindow(editorForm, editor, Path.Combine(dir, "main.js"),
+				new GarneLin.Editor.CodeCompletion.CodeCompletionDataProvider(), typed, true, false);
+			return (ListBox)window.Controls[0];
+		}
+
+		static void DoubleClick(Control c)
+		{
+			typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+		}
+
+		[Fact]
+		public void CompletionListsRepositoryObjectsAndScriptFunctions()
+		{
+			GarneLin.Test.Test test = new GarneLin.Test.Test();
+			GarneLin.Test.RepWindow window = new GarneLin.Test.RepWindow("Login");
+			window.AddObject(new GarneLin.Test.RepObject("LoginOK", "OK"));
+			window.AddObject(new GarneLin.Test.RepObject("LoginCancel", "Cancel"));
+			window.AddObject(new GarneLin.Test.RepObject("Password", "Password"));
+			test.Repository.AddWindow(window);
+			GarneLin.Test.Methodology.CurrentTest = test;
+
+			ListBox objects = Complete("$ses('Log", 'g');
+			Assert.Equal(new[] { "LoginCancel", "LoginOK" }, objects.Items.Cast<ICompletionData>().Select(d => d.Text));
+			objects.SelectedIndex = 1;
+			DoubleClick(objects);
+			Assert.Equal("$ses('LoginOK')", editor.Text);
+
+			string script = Path.Combine(dir, "main.js");
+			File.WriteAllText(script, "function alphaOne()\n{\n}\nfunction alphaTwo()\n{\n}\n");
+			AltaTra.JavaScript.JavaScriptWrapper.ParseFromFile(script, dir, true);
+			ListBox functions = Complete("function alphaOne()\n{\n}\nfunction alphaTwo()\n{\n}\nal", 'l');
+			Assert.Equal(new[] { "alphaOne", "alphaTwo" }, functions.Items.Cast<ICompletionData>().Select(d => d.Text));
 		}
 
 		[Fact]

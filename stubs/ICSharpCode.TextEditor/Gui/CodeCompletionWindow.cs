@@ -149,9 +149,7 @@ namespace ICSharpCode.TextEditor.Gui.CompletionWindow
 
         protected override bool ShowWithoutActivation { get { return true; } }
 
-        public ICompletionData[] CompletionData { get { return completionData; } }
-
-        public ICompletionData SelectedCompletionData { get { return listBox.SelectedItem as ICompletionData; } }
+        private ICompletionData SelectedCompletionData { get { return listBox.SelectedItem as ICompletionData; } }
 
         private string TypedWord
         {
@@ -211,7 +209,7 @@ namespace ICSharpCode.TextEditor.Gui.CompletionWindow
         }
 
         // Replaces the typed word (and the provider's text after the caret) with the chosen entry.
-        public bool InsertSelected(char key)
+        private bool InsertSelected(char key)
         {
             ICompletionData data = SelectedCompletionData;
             textArea.Document.DocumentChanged -= DocumentChanged;

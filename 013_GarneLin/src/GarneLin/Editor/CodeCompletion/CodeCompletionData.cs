@@ -31,5 +31,11 @@ namespace GarneLin.Editor.CodeCompletion
                 insertText = value;
             }
         }
+
+        public override bool InsertAction(ICSharpCode.TextEditor.TextArea textArea, char ch)
+        {
+            textArea.InsertString(insertText);
+            return false;
+        }
     }
 }
