@@ -440,8 +440,7 @@ namespace Infragistics.Win.UltraWinToolbars
             filling = true;
             base.UpdateItem(item);
             ToolStripComboBox combo = (ToolStripComboBox)item;
-            if (combo.Items.Count == 0)
-                FillChoices(combo);
+            FillChoices(combo);
             int i = combo.Items.IndexOf(Text);
             if (i >= 0)
                 combo.SelectedIndex = i;

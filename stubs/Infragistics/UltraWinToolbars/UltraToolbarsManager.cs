@@ -423,6 +423,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 FlowLayoutPanel groups = new FlowLayoutPanel();
                 groups.Dock = DockStyle.Fill;
                 groups.WrapContents = false;
+                groups.AutoScroll = true;
                 foreach (RibbonGroup group in tab.Groups)
                     groups.Controls.Add(BuildGroup(group));
                 page.Controls.Add(groups);
