@@ -61,7 +61,7 @@ namespace GarneLin.Tests
 			timer.Tick += delegate
 			{
 				foreach (Form f in Application.OpenForms)
-					if (f != mainForm && f != editorForm && f.Modal)
+					if (f != mainForm && f != editorForm && f.Modal && !f.InvokeRequired)
 					{
 						foreach (Control c in f.Controls)
 							texts.Add(c.Text);
