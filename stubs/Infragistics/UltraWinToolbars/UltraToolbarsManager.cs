@@ -409,7 +409,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
             tabControl = new TabControl();
             tabControl.Dock = DockStyle.Top;
-            tabControl.Height = 116;
+            tabControl.Height = 132;
             foreach (ContextualTabGroup group in ribbon.ContextualTabGroups)
                 group.Changed = Rebuild;
             foreach (RibbonTab tab in ribbon.Tabs)
