@@ -145,8 +145,7 @@ namespace ICSharpCode.TextEditor
         public TextView TextView { get { return textView; } }
         public IconBarMargin IconBarMargin { get { return iconBarMargin; } }
         public TextAreaClipboardHandler ClipboardHandler { get { return clipboardHandler; } }
-        public SelectionManager SelectionManager { get { return motherTextAreaControl.SelectionManager; } }
-        public TextEditorControl MotherTextEditorControl { get { return motherTextEditorControl; } }
+        internal SelectionManager SelectionManager { get { return motherTextAreaControl.SelectionManager; } }
         internal bool IsReadOnly { get { return motherTextEditorControl.IsReadOnly; } }
 
         public Point VirtualTop

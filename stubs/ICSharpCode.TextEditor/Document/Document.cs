@@ -157,16 +157,6 @@ namespace ICSharpCode.TextEditor.Document
             return visible[Math.Max(0, Math.Min(lineNumber, visible.Count - 1))];
         }
 
-        public void Insert(int offset, string s)
-        {
-            Replace(offset, 0, s);
-        }
-
-        public void Remove(int offset, int length)
-        {
-            Replace(offset, length, "");
-        }
-
         public void Replace(int offset, int length, string s)
         {
             undoStack.Push(new UndoableOperation(offset, text.ToString(offset, length), s ?? ""));
@@ -264,7 +254,6 @@ namespace ICSharpCode.TextEditor.Document
         }
 
         public bool CanUndo { get { return undo.Count > 0; } }
-        public bool CanRedo { get { return redo.Count > 0; } }
 
         // Edits between StartGroup and EndGroup are undone as one step.
         internal void StartGroup()
@@ -389,7 +378,7 @@ namespace ICSharpCode.TextEditor.Document
         }
     }
 
-    public enum TextMarkerType { SolidBlock, Underlined }
+    public enum TextMarkerType { SolidBlock }
 
     public class TextMarker
     {

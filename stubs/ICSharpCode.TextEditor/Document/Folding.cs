@@ -11,11 +11,6 @@ namespace ICSharpCode.TextEditor.Document
 
     public class FoldMarker
     {
-        public FoldMarker(IDocument document, int startLine, int startColumn, int endLine, int endColumn)
-            : this(document, startLine, startColumn, endLine, endColumn, "...", false)
-        {
-        }
-
         public FoldMarker(IDocument document, int startLine, int startColumn, int endLine, int endColumn, string foldText, bool isFolded)
         {
             StartLine = startLine;

@@ -8,11 +8,11 @@ namespace Infragistics.Win.UltraWinToolbars
 {
     public enum DockedPosition { Top, Bottom, Left, Right }
 
-    public enum LabelMenuDisplayStyle { Default, Standard, Header }
+    public enum LabelMenuDisplayStyle { Default, Header }
 
     public enum RibbonToolSize { Default, ImageOnly, Normal, Small, Middle, Large }
 
-    public enum RuntimeCustomizationOptions { Default, None, All }
+    public enum RuntimeCustomizationOptions { Default, None }
 
     public enum ToolDisplayStyle { Default, ImageAndText, ImageOnlyOnToolbars, TextOnlyAlways }
 
