@@ -409,7 +409,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
             tabControl = new TabControl();
             tabControl.Dock = DockStyle.Top;
-            tabControl.Height = 116;
+            tabControl.Height = 132;
             foreach (ContextualTabGroup group in ribbon.ContextualTabGroups)
                 group.Changed = Rebuild;
             foreach (RibbonTab tab in ribbon.Tabs)
@@ -423,6 +423,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 FlowLayoutPanel groups = new FlowLayoutPanel();
                 groups.Dock = DockStyle.Fill;
                 groups.WrapContents = false;
+                groups.AutoScroll = true;
                 foreach (RibbonGroup group in tab.Groups)
                     groups.Controls.Add(BuildGroup(group));
                 page.Controls.Add(groups);
