@@ -27,7 +27,7 @@ namespace GarneLin.Tests
                 foreach (Form f in Application.OpenForms)
                 {
                     if (f is ActivationWizard) wizard = f;
-                    else if (f.Visible) box = f;
+                    else if (f.Visible && f.GetType().DeclaringType == typeof(MessageBox)) box = f;
                 }
                 if (box != null)
                 {
