@@ -52,6 +52,22 @@ namespace WScriptWrapper
             host.Invoke("eval", new object[] { File.ReadAllText(path) });
         }
 
+        public string ScriptFullName
+        {
+            get { return host.ScriptFileName; }
+        }
+
+        public TextWriter StdErr
+        {
+            get { return Console.Error; }
+        }
+
+        // A ProgID names its stand-in class, found in the assembly named after the ProgID's library ("Scripting.FileSystemObject").
+        public object CreateObject(string progId)
+        {
+            return Activator.CreateInstance(Type.GetType(progId + ", " + progId.Split('.')[0], true));
+        }
+
         public void DisconnectAll()
         {
             host = null;
