@@ -16,7 +16,7 @@ using NUnit.Framework;
 namespace SeSNUnit {
     public static class SeSNUnitHelper {
         public static string GetGarneLinEnginePath() {
-            Type type = Type.GetTypeFromProgID("SeSHelper");
+            Type type = typeof(SeS.SeSHelper);
             if (type != null) {
                 Object obj = Activator.CreateInstance(type);
                 if (obj != null) {
