@@ -40,6 +40,7 @@ function Play(args, errors)
 		errors.WriteLine(script + ": " + result.comment);
 	}
 	report.WriteLine(Record(result));
+	report.WriteLine(Record({ type: "Session", closed: "1" }));
 	report.Close();
 	return result.status == "Pass" ? 0 : 1;
 }
