@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
 using AltaTra;
 using LogData;
 using SeSNUnit;
@@ -21,6 +24,59 @@ namespace GarneLin.Tests
             File.WriteAllText(t.GetScriptPath(), script);
             File.WriteAllText(t.GetUserFunctionsPath(), "function Greeting() { return 'hi'; }\n");
             return t;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+        }
+
+        static string Output(MainForm form)
+        {
+            return Field<Control>(form, "outputLogView").Text.Trim();
+        }
+
+        // One IDE session (its panes and the test model hold static state) on a made test; cscript.exe is on the "path" its start checks.
+        [Fact]
+        public void IdeRecordsFlashesRelearnsAndPlaysThroughTheEngine()
+        {
+            TestDoc t = NewTest("function Test()\n{\n\tWScript.Echo(Greeting());\n\tthrow new Error('no button');\n}\n");
+            File.WriteAllText(t.GetObjectsPath(), "saved_script_objects={\"Btn\":{\"object_name\":\"OK\"}};\n");
+            Environment.SetEnvironmentVariable("path", Path.GetDirectoryName(typeof(Util).Assembly.Location));
+            using (MainForm form = new MainForm())
+            {
+                form.ForceLoadTest = t.TestPath;
+                form.Show();
+                Application.DoEvents();
+                ComboBoxTool debugMode = (ComboBoxTool)Field<UltraToolbarsManager>(form, "ultraToolbarsManager").Tools["DebugMode"];
+                debugMode.Value = "NoDebugger";
+
+                Call(form, "InvokeGlobalCommand", "Record", form.CurrentTest);
+                Assert.Equal("Record into " + t.GetScriptPath() + ": no application to record; nothing recorded", Output(form));
+                Assert.Equal("saved_script_objects={\"Btn\":{\"object_name\":\"OK\"}};\n", File.ReadAllText(t.GetObjectsPath()));
+
+                Call(form, "objectTree_FlashObject", "Btn");
+                Assert.Equal("Flash object 'Btn': no application window to highlight it in", Output(form));
+                GarneLin.Test.Repository.FireRepositoryAction(null, "RelearnObject", "Btn", "Btn", null, null);
+                Assert.Equal("Relearn object 'Btn': no application to learn it from; objects unchanged", Output(form));
+
+                Call(form, "InvokeGlobalCommand", "Play", form.CurrentTest);
+                Assert.StartsWith("hi", Output(form));
+                Assert.Contains("no button", Field<Control>(form, "errorView").Text);
+                Assert.Contains(form.MdiChildren, f => f is GarneLin.Editor.ReportViewer);
+
+                debugMode.Value = "InternalDebugger";
+                Field<Control>(form, "outputLogView").Text = "";
+                Call(form, "InvokeGlobalCommand", "Play", form.CurrentTest);
+                for (DateTime end = DateTime.Now.AddSeconds(20); !Output(form).EndsWith("no button") && DateTime.Now < end; )
+                    Application.DoEvents();
+                Assert.Equal("hi\n" + t.GetScriptPath() + ": no button", Output(form).Replace("\r", ""));
+            }
         }
 
         [Fact]
