@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using FindInFiles;
@@ -8,6 +9,7 @@ using GarneLin.Editor;
 using GarneLin.Editor.FoldingStrategy;
 using ICSharpCode.TextEditor;
 using ICSharpCode.TextEditor.Document;
+using ICSharpCode.TextEditor.Gui.CompletionWindow;
 using Xunit;
 
 namespace GarneLin.Tests
@@ -59,7 +61,7 @@ namespace GarneLin.Tests
 			timer.Tick += delegate
 			{
 				foreach (Form f in Application.OpenForms)
-					if (f != mainForm && f != editorForm && f.Modal)
+					if (f != mainForm && f != editorForm && f.Modal && !f.InvokeRequired)
 					{
 						foreach (Control c in f.Controls)
 							texts.Add(c.Text);
@@ -151,6 +153,44 @@ namespace GarneLin.Tests
 			Assert.Equal(4, other.Document.GetFirstLogicalLine(2));
 		}
 
+		ListBox Complete(string text, char typed)
+		{
+			editor.Text = text;
+			editor.ActiveTextAreaControl.Caret.Position = editor.Document.OffsetToPosition(text.Length);
+			CodeCompletionWindow window = CodeCompletionWindow.ShowCompletionWindow(editorForm, editor, Path.Combine(dir, "main.js"),
+				new GarneLin.Editor.CodeCompletion.CodeCompletionDataProvider(), typed, true, false);
+			return (ListBox)window.Controls[0];
+		}
+
+		static void DoubleClick(Control c)
+		{
+			typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+		}
+
+		[Fact]
+		public void CompletionListsRepositoryObjectsAndScriptFunctions()
+		{
+			GarneLin.Test.Test test = new GarneLin.Test.Test();
+			GarneLin.Test.RepWindow window = new GarneLin.Test.RepWindow("Login");
+			window.AddObject(new GarneLin.Test.RepObject("LoginOK", "OK"));
+			window.AddObject(new GarneLin.Test.RepObject("LoginCancel", "Cancel"));
+			window.AddObject(new GarneLin.Test.RepObject("Password", "Password"));
+			test.Repository.AddWindow(window);
+			GarneLin.Test.Methodology.CurrentTest = test;
+
+			ListBox objects = Complete("$ses('Log", 'g');
+			Assert.Equal(new[] { "LoginCancel", "LoginOK" }, objects.Items.Cast<ICompletionData>().Select(d => d.Text));
+			objects.SelectedIndex = 1;
+			DoubleClick(objects);
+			Assert.Equal("$ses('LoginOK')", editor.Text);
+
+			string script = Path.Combine(dir, "main.js");
+			File.WriteAllText(script, "function alphaOne()\n{\n}\nfunction alphaTwo()\n{\n}\n");
+			AltaTra.JavaScript.JavaScriptWrapper.ParseFromFile(script, dir, true);
+			ListBox functions = Complete("function alphaOne()\n{\n}\nfunction alphaTwo()\n{\n}\nal", 'l');
+			Assert.Equal(new[] { "alphaOne", "alphaTwo" }, functions.Items.Cast<ICompletionData>().Select(d => d.Text));
+		}
+
 		[Fact]
 		public void FindInFilesListsLinesAndReplaceInFilesRewritesThem()
 		{
@@ -166,6 +206,21 @@ namespace GarneLin.Tests
 			finder.ReplaceInFiles(new[] { a, b }, "alpha", "gamma", StringComparison.Ordinal, true);
 			Assert.Equal(Script.Replace("alpha", "gamma"), File.ReadAllText(a).Replace("\r\n", "\n"));
 			Assert.Equal("var none = 0;\n", File.ReadAllText(b));
+		}
+
+		[Fact]
+		public void ReportOpensInTheReportViewer()
+		{
+			string trp = Path.Combine(dir, "run.trp");
+			File.WriteAllText(trp, "<log type=\"Test\" name=\"Login\" at=\"2026-12-14 10:00:01\"/>\n"
+				+ "<log type=\"Assert\" name=\"Title\" status=\"Fail\" comment=\"title wrong\" at=\"2026-12-14 10:00:02\"/>\n"
+				+ "<log type=\"Test\" closed=\"1\" status=\"Pass\"/>\n");
+			GarneLin.Test.DocumentEditor viewer = new ReportViewer();
+			viewer.Open(mainForm, new GarneLin.Test.TestFile(trp));
+			viewer.SetActive();
+			LogData.LogDataViewer log = Find<LogData.LogDataViewer>((Form)viewer, "logDataViewer");
+			Assert.Equal("run.trp", ((Form)viewer).Text);
+			Assert.Equal(new[] { "Login", "Title" }, log.logUltraGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => "" + r.Cells["name"].Value));
 		}
 
 		[Fact]
