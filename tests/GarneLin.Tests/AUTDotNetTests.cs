@@ -8,6 +8,8 @@ using Xunit;
 
 namespace GarneLin.Tests
 {
+    using MainForm = AUTDotNet.MainForm;
+
     public class AUTDotNetTests
     {
         static MainForm CreateForm(int maxItems)

@@ -77,6 +77,17 @@ namespace GarneLin.Tests
                     Application.DoEvents();
                 Assert.Equal("hi\n" + t.GetScriptPath() + ": no button", Output(form).Replace("\r", ""));
             }
+            ResetStaticEvents();
+        }
+
+        // The IDE's panes subscribe to the test model's static events for the life of the process; a test that
+        // disposes its MainForm drops them so later tests don't reach the disposed panes.
+        internal static void ResetStaticEvents()
+        {
+            foreach (Type type in new[] { typeof(GarneLin.Test.Methodology), typeof(GarneLin.Test.DocumentManager), typeof(GarneLin.Test.Repository) })
+                foreach (FieldInfo fi in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+                    if (typeof(Delegate).IsAssignableFrom(fi.FieldType))
+                        fi.SetValue(null, null);
         }
 
         [Fact]
