@@ -1,57 +1,55 @@
-// Stand-in for Windows Script Host's cscript.exe: runs a JScript file with Jint (WScript.Echo, Arguments, Quit).
+// Stand-in for the Windows Script Host's console host (cscript.exe): runs a script in the debugger's ScriptHost (Jint) with its WScript object; echoes go to stdout, script errors to stderr.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Jint;
+using System.Threading;
+using GarneLin.Debugger;
 
-namespace CScript
+namespace WScriptWrapper
 {
-	public class WScriptArguments
-	{
-		private List<string> args;
-		public WScriptArguments(List<string> args) { this.args = args; }
-		public int length { get { return args.Count; } }
-		public int Count() { return args.Count; }
-		public string Item(int i) { return args[i]; }
-	}
+    public class CScript
+    {
+        // cscript [//host options] script [arguments]; the exit code is the script's WScript.Quit code, 1 after a script error.
+        public static int Main(string[] args)
+        {
+            string script = null;
+            List<string> scriptArgs = new List<string>();
+            foreach (string arg in args)
+            {
+                if (script != null)
+                    scriptArgs.Add(arg);
+                else if (!arg.StartsWith("//"))
+                    script = arg;
+            }
+            if (script == null)
+            {
+                Console.Error.WriteLine("Usage: cscript [//option...] script [arguments]");
+                return 1;
+            }
 
-	public class WScriptObject
-	{
-		public string ScriptFullName;
-		public WScriptArguments Arguments;
-		public void Echo(params object[] items) { Console.WriteLine(string.Join(" ", Array.ConvertAll(items, o => "" + o))); }
-		public void Quit(int code) { Environment.Exit(code); }
-		public void Sleep(int ms) { System.Threading.Thread.Sleep(ms); }
-	}
-
-	static class Program
-	{
-		static int Main(string[] args)
-		{
-			List<string> rest = new List<string>();
-			foreach (string a in args)
-				if (!a.StartsWith("//"))
-					rest.Add(a);
-			if (rest.Count == 0)
-			{
-				Console.Error.WriteLine("Usage: cscript [//options] script.js [arguments]");
-				return 1;
-			}
-			string script = Path.GetFullPath(rest[0]);
-			rest.RemoveAt(0);
-			WScriptObject ws = new WScriptObject();
-			ws.ScriptFullName = script;
-			ws.Arguments = new WScriptArguments(rest);
-			try
-			{
-				new Engine().SetValue("WScript", ws).Execute(File.ReadAllText(script));
-				return 0;
-			}
-			catch (Exception ex)
-			{
-				Console.Error.WriteLine(script + ": " + ex.Message);
-				return 1;
-			}
-		}
-	}
+            ScriptHost host = new ScriptHost(null);
+            ManualResetEvent finished = new ManualResetEvent(false);
+            bool failed = false;
+            host.OnDebugOutput += delegate(string text) { Console.WriteLine(text); };
+            host.OnDebugStopped += delegate(ScriptHost.SourceDocInfo doc, uint position, uint numChars, string errMsg)
+            {
+                if (errMsg == null)
+                {
+                    host.DoContinue();
+                    return;
+                }
+                Console.Error.WriteLine(errMsg);
+                failed = true;
+                host.DoStop();
+            };
+            host.OnDebugFinished += delegate { finished.Set(); };
+            host.ScriptFileName = Path.GetFullPath(script);
+            host.CurrentDirectory = Environment.CurrentDirectory;
+            host.DoInit(scriptArgs.ToArray());
+            finished.WaitOne();
+            host.ReleaseScriptHost();
+            Console.Out.Flush();
+            return failed ? 1 : host.ScriptExitCode;
+        }
+    }
 }

@@ -1,0 +1,139 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
+using AltaTra;
+using LogData;
+using SeSNUnit;
+using Xunit;
+using TestDoc = GarneLin.Test.Test;
+
+namespace GarneLin.Tests
+{
+    public class EngineTests
+    {
+        static TestDoc NewTest(string script)
+        {
+            EngineSettings.DefaultMethodology = "Basic";
+            string folder = Path.Combine(Path.GetTempPath(), "garnelin-" + Guid.NewGuid().ToString("N"), "Login");
+            TestDoc t = TestDoc.GetDefault();
+            Assert.True(t.Save(folder));
+            File.WriteAllText(t.GetScriptPath(), script);
+            File.WriteAllText(t.GetUserFunctionsPath(), "function Greeting() { return 'hi'; }\n");
+            return t;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+        }
+
+        static string Output(MainForm form)
+        {
+            return Field<Control>(form, "outputLogView").Text.Trim();
+        }
+
+        // One IDE session (its panes and the test model hold static state) on a made test; cscript.exe is on the "path" its start checks.
+        [Fact]
+        public void IdeRecordsFlashesRelearnsAndPlaysThroughTheEngine()
+        {
+            TestDoc t = NewTest("function Test()\n{\n\tWScript.Echo(Greeting());\n\tthrow new Error('no button');\n}\n");
+            File.WriteAllText(t.GetObjectsPath(), "saved_script_objects={\"Btn\":{\"object_name\":\"OK\"}};\n");
+            Environment.SetEnvironmentVariable("path", Path.GetDirectoryName(typeof(Util).Assembly.Location));
+            using (MainForm form = new MainForm())
+            {
+                form.ForceLoadTest = t.TestPath;
+                form.Show();
+                Application.DoEvents();
+                ComboBoxTool debugMode = (ComboBoxTool)Field<UltraToolbarsManager>(form, "ultraToolbarsManager").Tools["DebugMode"];
+                debugMode.Value = "NoDebugger";
+
+                Call(form, "InvokeGlobalCommand", "Record", form.CurrentTest);
+                Assert.Equal("Record into " + t.GetScriptPath() + ": no application to record; nothing recorded", Output(form));
+                Assert.Equal("saved_script_objects={\"Btn\":{\"object_name\":\"OK\"}};\n", File.ReadAllText(t.GetObjectsPath()));
+
+                Call(form, "objectTree_FlashObject", "Btn");
+                Assert.Equal("Flash object 'Btn': no application window to highlight it in", Output(form));
+                GarneLin.Test.Repository.FireRepositoryAction(null, "RelearnObject", "Btn", "Btn", null, null);
+                Assert.Equal("Relearn object 'Btn': no application to learn it from; objects unchanged", Output(form));
+
+                Call(form, "InvokeGlobalCommand", "Play", form.CurrentTest);
+                Assert.StartsWith("hi", Output(form));
+                Assert.Contains("no button", Field<Control>(form, "errorView").Text);
+                Assert.Contains(form.MdiChildren, f => f is GarneLin.Editor.ReportViewer);
+
+                debugMode.Value = "InternalDebugger";
+                Field<Control>(form, "outputLogView").Text = "";
+                Call(form, "InvokeGlobalCommand", "Play", form.CurrentTest);
+                for (DateTime end = DateTime.Now.AddSeconds(20); !Output(form).EndsWith("no button") && DateTime.Now < end; )
+                    Application.DoEvents();
+                Assert.Equal("hi\n" + t.GetScriptPath() + ": no button", Output(form).Replace("\r", ""));
+            }
+            ResetStaticEvents();
+        }
+
+        // The IDE's panes subscribe to the test model's static events for the life of the process; a test that
+        // disposes its MainForm drops them so later tests don't reach the disposed panes.
+        internal static void ResetStaticEvents()
+        {
+            foreach (Type type in new[] { typeof(GarneLin.Test.Methodology), typeof(GarneLin.Test.DocumentManager), typeof(GarneLin.Test.Repository) })
+                foreach (FieldInfo fi in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+                    if (typeof(Delegate).IsAssignableFrom(fi.FieldType))
+                        fi.SetValue(null, null);
+        }
+
+        [Fact]
+        public void TestExecuteRunsTheTestOnTheEngineAndPrintsItsTap()
+        {
+            TestDoc t = NewTest("function Test()\n{\n\tWScript.Echo(Greeting() + ' ' + g_user);\n}\n");
+            t.TestParams.Add(new GarneLin.Test.TestParam { Name = "User", Variable = "g_user", DefaultValue = "bob" });
+            Assert.True(t.Save(t.TestPath));
+            string wsh = Path.GetFullPath(Path.Combine(Util.GetSingleton().EnginePath, "..", "WSH"));
+            Environment.SetEnvironmentVariable("PATH", wsh + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+
+            TextWriter stdout = Console.Out;
+            StringWriter tap = new StringWriter();
+            Console.SetOut(tap);
+            int rc;
+            try
+            {
+                rc = SeSNUnitHelper.TestExecute(t.TestPath);
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+            Assert.Equal(0, rc);
+            Assert.Equal("1..1\nok 1 - " + t.TestPath + "\n", tap.ToString());
+            Assert.Equal(LogStatus.Pass, new LogDataLoader().LoadGMSession(t.GetReportPath()).entries.Single(e => e.EType == "Test").Status);
+        }
+
+        [Fact]
+        public void PlayWritesOutputErrorsAndAReportOfTheFailure()
+        {
+            TestDoc t = NewTest("function Test()\n{\n\tWScript.Echo(Greeting());\n\tthrow new Error('no button');\n}\n");
+            ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(Util.GetSingleton().EnginePath, "play.bat"));
+            psi.Arguments = " \"" + t.GetScriptPath() + "\" " + t.GetCommonCommandLineParams();
+            psi.WorkingDirectory = t.TestFolder;
+            psi.UseShellExecute = false;
+            Process p = Process.Start(psi);
+            p.WaitForExit();
+
+            Assert.Equal(1, p.ExitCode);
+            Assert.StartsWith("hi\n", File.ReadAllText(Path.Combine(t.TestFolder, "out.log")));
+            Assert.Equal(t.GetScriptPath() + ": no button\n", File.ReadAllText(Path.Combine(t.TestFolder, "err.log")));
+            LogEntry test = new LogDataLoader().LoadGMSession(t.GetReportPath()).entries.Single(e => e.EType == "Test");
+            Assert.Equal("Login", test.Name);
+            Assert.Equal(LogStatus.Fail, test.Status);
+            Assert.Equal("no button", test.Comment);
+        }
+    }
+}
