@@ -2,6 +2,7 @@ namespace WScriptWrapper
 {
     using System;
     using System.IO;
+    using System.Reflection;
     using System.Runtime.InteropServices;
     using System.Threading;
     using GarneLin.Debugger;
@@ -49,7 +50,23 @@ namespace WScriptWrapper
             if (host.IsSamePath(path, host.ScriptFileName))
                 return;
             log.Debug("Include:" + path);
-            host.Invoke("eval", new object[] { File.ReadAllText(path) });
+            host.GetScriptExpandoObject().InvokeMember("eval", BindingFlags.InvokeMethod, null, null, new object[] { File.ReadAllText(path) }, null, null, null);
+        }
+
+        public string ScriptFullName
+        {
+            get { return host.ScriptFileName; }
+        }
+
+        public TextWriter StdErr
+        {
+            get { return Console.Error; }
+        }
+
+        // A ProgID names its stand-in class, found in the assembly named after the ProgID's library ("Scripting.FileSystemObject").
+        public object CreateObject(string progId)
+        {
+            return Activator.CreateInstance(Type.GetType(progId + ", " + progId.Split('.')[0], true));
         }
 
         public void DisconnectAll()
