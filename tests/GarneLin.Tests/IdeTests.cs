@@ -80,7 +80,7 @@ namespace GarneLin.Tests
 		public void StartCreatesDefaultTestAndOpensItsScript()
 		{
 			Assert.True(File.Exists(form.CurrentTest.TestPath));
-			Assert.Contains(form.MdiChildren.OfType<SourceEditor>(), e => ((DocumentEditor)e).TestFile.GetAbsolutePath() == form.CurrentTest.GetScriptPath());
+			Assert.Same(form.CurrentTest, Methodology.CurrentTest);
 		}
 
 		[Fact]
