@@ -12,7 +12,7 @@ using TestDoc = GarneLin.Test.Test;
 
 namespace GarneLin.Tests
 {
-	public class IdeTests : IDisposable
+	public partial class IdeTests : IDisposable
 	{
 		static string BinPath = Path.GetFullPath(Path.Combine(Util.GetSingleton().EnginePath, "..", "Bin"));
 		static MainForm form;
