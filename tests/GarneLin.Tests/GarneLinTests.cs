@@ -223,6 +223,58 @@ namespace GarneLin.Tests
 			Assert.Equal(new[] { "Login", "Title" }, log.logUltraGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => "" + r.Cells["name"].Value));
 		}
 
+		static T Field<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+		}
+
+		static void Tool(SourceEditor editor, string key)
+		{
+			Infragistics.Win.UltraWinToolbars.UltraToolbarsManager tools = Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(editor, "ultraToolbarsManager");
+			typeof(SourceEditor).GetMethod("ultraToolbarsManager_ToolClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(editor, new object[] { tools, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(tools.Tools[key], null) });
+		}
+
+		// The IDE opens the test's script in a SourceEditor: typing, the editor's Undo, Save (a syntax error reaches
+		// the Warnings pane) and Toggle Breakpoint (kept in the test's user settings, saved with the test).
+		[Fact]
+		public void IdeScriptEditorTypesUndoesSavesAndKeepsBreakpoints()
+		{
+			AltaTra.EngineSettings.DefaultMethodology = "Basic";
+			GarneLin.Test.Test t = GarneLin.Test.Test.GetDefault();
+			Assert.True(t.Save(Path.Combine(dir, "Login")));
+			string script = t.GetScriptPath();
+			File.WriteAllText(script, "function Test()\n{\n}\n");
+			Environment.SetEnvironmentVariable("path", Path.GetDirectoryName(typeof(AltaTra.Util).Assembly.Location));
+			using (MainForm form = new MainForm())
+			{
+				form.ForceLoadTest = t.TestPath;
+				form.Show();
+				Application.DoEvents();
+				SourceEditor se = (SourceEditor)GarneLin.Test.DocumentManager.OpenFileInEditor(script, form.CurrentTest);
+				TextArea area = Field<TextEditorControl>(se, "textEditorControl").ActiveTextAreaControl.TextArea;
+				area.Caret.Position = new TextLocation(1, 1);
+				System.Reflection.MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				keyPress.Invoke(area, new object[] { new KeyPressEventArgs('1') });
+				Assert.True(se.IsModified);
+				Tool(se, "Undo");
+				Assert.False(se.IsModified);
+				foreach (char c in " a = ;")
+					keyPress.Invoke(area, new object[] { new KeyPressEventArgs(c) });
+				Tool(se, "Save");
+				Application.DoEvents();
+				Assert.Equal("function Test()\n{ a = ;\n}\n", File.ReadAllText(script));
+				Assert.StartsWith(script + "(2): ", Field<Control>(form, "warningsView").Text);
+
+				Tool(se, "ToggleBreakpoint");
+				typeof(MainForm).GetMethod("InvokeGlobalCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(string), typeof(GarneLin.Test.Test) }, null)
+					.Invoke(form, new object[] { "SaveAll", form.CurrentTest });
+			}
+			EngineTests.ResetStaticEvents();
+			List<GarneLin.Debugger.BreakPointInfo> kept = (List<GarneLin.Debugger.BreakPointInfo>)GarneLin.Test.Test.Load(t.TestPath).UserSettings.Files.D(script).Get("Breakpoints", (object)null);
+			Assert.Equal(new[] { 1 }, kept.Select(b => b.line));
+		}
+
 		[Fact]
 		public void DoubleClickOnAResultLineNamesFileAndLine()
 		{

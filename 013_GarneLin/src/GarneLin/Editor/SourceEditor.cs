@@ -933,6 +933,8 @@ namespace GarneLin.Editor
                     AltaTra.JavaScript.JavaScriptWrapper.ParseFromFile(FullPath, tfolder, true);
                 if (js != null && js.Errors.Count > 0)
                 {
+                    foreach (AltaTra.JavaScript.JavaScriptWrapper.ErrorInfo error in js.Errors)
+                        ReportWarning(error.ToString());
                     ActivateWarningView();
                 }
             }
