@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AltaTra;
@@ -148,6 +149,30 @@ namespace GarneLin.Tests
             timer.Stop();
             Assert.True(seen);
             return File.ReadAllText(path);
+        }
+
+        // The IDE's own "Spy" command lists the IDE's windows and controls with their properties.
+        [Fact]
+        public void IdeSpyCommandListsTheIdesOwnControls()
+        {
+            Environment.SetEnvironmentVariable("path", Path.GetDirectoryName(typeof(Util).Assembly.Location));
+            using (GarneLin.MainForm form = new GarneLin.MainForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                typeof(GarneLin.MainForm).GetMethod("InvokeGlobalCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string), typeof(GarneLin.Test.Test) }, null)
+                    .Invoke(form, new object[] { "Spy", form.CurrentTest });
+                GarneLinSpyForm spy = Application.OpenForms.OfType<GarneLinSpyForm>().Single();
+                TreeView tree = Find<TreeView>(spy, "tree");
+                TreeNode main = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "MainForm[GarneLin.MainForm]");
+                main.Expand();
+                Assert.Contains("ultraStatusBar[Infragistics.Win.UltraWinStatusBar.UltraStatusBar]", main.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                tree.SelectedNode = main;
+                object selected = Find<PropertyGrid>(spy, "propertyGrid").SelectedObject;
+                Assert.Equal(form.Text, TypeDescriptor.GetProperties(selected)["Text"].GetValue(selected));
+                spy.Close();
+            }
+            EngineTests.ResetStaticEvents();
         }
 
         [Fact]
