@@ -84,7 +84,7 @@ namespace GarneLin.Tests
         // disposes its MainForm drops them so later tests don't reach the disposed panes.
         internal static void ResetStaticEvents()
         {
-            foreach (Type type in new[] { typeof(GarneLin.Test.Methodology), typeof(GarneLin.Test.DocumentManager), typeof(GarneLin.Test.Repository) })
+            foreach (Type type in new[] { typeof(GarneLin.Test.Methodology), typeof(GarneLin.Test.DocumentManager), typeof(GarneLin.Test.Repository), typeof(GarneLin.Editor.SourceEditor) })
                 foreach (FieldInfo fi in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
                     if (typeof(Delegate).IsAssignableFrom(fi.FieldType))
                         fi.SetValue(null, null);
