@@ -106,12 +106,12 @@ namespace GarneLin.ElsaLix {
                 else {
                     row.Cells[SELECTED_COLUMN].Value = "False";
                 }
-                // fileName must contain a backslash. Without one, LastIndexOf gives -1 and the
+                // fileName must contain a path separator. Without one, LastIndexOf gives -1 and the
                 // Path substring below throws. Example: "src\a\b.txt" gives name "b.txt" and path
                 // "src\a".
-                row.Cells[FILE_NAME_COLUMN].Value = fv.fileName.Substring(fv.fileName.LastIndexOf('\\') + 1);
-                row.Cells[PATH_COLUMN].Value = fv.fileName.Substring(0, fv.fileName.LastIndexOf('\\'));
-                row.Cells[ACTION_COLUMN].Style = ColumnStyle.URL;
+                row.Cells[FILE_NAME_COLUMN].Value = fv.fileName.Substring(fv.fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
+                row.Cells[PATH_COLUMN].Value = fv.fileName.Substring(0, fv.fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                row.Cells[ACTION_COLUMN].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                 row.Cells[ACTION_COLUMN].Value = "Upload";
                 row.Tag = fv;
             }
@@ -127,7 +127,7 @@ namespace GarneLin.ElsaLix {
                     UltraGridRow match = GetRowByFileVersion(file);
                     //If the file is also listed for upload, let the user choose the action
                     if (match != null) {
-                        match.Cells[ACTION_COLUMN].Style = ColumnStyle.DropDownList;
+                        match.Cells[ACTION_COLUMN].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                         match.Cells[ACTION_COLUMN].ValueList = valueList;
                         match.Cells[ACTION_COLUMN].Appearance.BackColor = Color.Firebrick;
                         match.Cells[ACTION_COLUMN].Appearance.BackColorAlpha = Alpha.Opaque;
@@ -137,9 +137,9 @@ namespace GarneLin.ElsaLix {
                         //add a new line
                         row = ultraGridFilesLocal.DisplayLayout.Bands[0].AddNew();
                          row.Cells[SELECTED_COLUMN].Value = "True";
-                        row.Cells[FILE_NAME_COLUMN].Value = file.fileName.Substring(file.fileName.LastIndexOf('\\') + 1);
-                        row.Cells[PATH_COLUMN].Value = file.fileName.Substring(0, file.fileName.LastIndexOf('\\'));
-                        row.Cells[ACTION_COLUMN].Style = ColumnStyle.URL;
+                        row.Cells[FILE_NAME_COLUMN].Value = file.fileName.Substring(file.fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
+                        row.Cells[PATH_COLUMN].Value = file.fileName.Substring(0, file.fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                        row.Cells[ACTION_COLUMN].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                         row.Cells[ACTION_COLUMN].Value = "Download";
                         row.Tag = file;
                     }
@@ -167,9 +167,9 @@ namespace GarneLin.ElsaLix {
                     if (row.Cells[ACTION_COLUMN].Value.ToString() == "Download") {
                         // This rebuilds the original fileName from the Path and File Name cells
                         // split at load.
-                        FilesToDownload.Add(row.Cells[PATH_COLUMN].Value + "\\" + row.Cells[FILE_NAME_COLUMN].Value);
+                        FilesToDownload.Add(row.Cells[PATH_COLUMN].Value + System.IO.Path.DirectorySeparatorChar.ToString() + row.Cells[FILE_NAME_COLUMN].Value);
                     } else if (row.Cells[ACTION_COLUMN].Value.ToString() == "Upload") {
-                        FilesToUpload.Add(row.Cells[PATH_COLUMN].Value + "\\" + row.Cells[FILE_NAME_COLUMN].Value);
+                        FilesToUpload.Add(row.Cells[PATH_COLUMN].Value + System.IO.Path.DirectorySeparatorChar.ToString() + row.Cells[FILE_NAME_COLUMN].Value);
                     }
                 }
             }
