@@ -155,9 +155,13 @@ namespace GarneLin.Tests
         [Fact]
         public void IdeSpyCommandListsTheIdesOwnControls()
         {
+            EngineSettings.DefaultMethodology = "Basic";
+            GarneLin.Test.Test t = GarneLin.Test.Test.GetDefault();
+            Assert.True(t.Save(Path.Combine(Path.GetTempPath(), "SpyTests" + Guid.NewGuid().ToString("N"), "Login")));
             Environment.SetEnvironmentVariable("path", Path.GetDirectoryName(typeof(Util).Assembly.Location));
             using (GarneLin.MainForm form = new GarneLin.MainForm())
             {
+                form.ForceLoadTest = t.TestPath;
                 form.Show();
                 Application.DoEvents();
                 typeof(GarneLin.MainForm).GetMethod("InvokeGlobalCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string), typeof(GarneLin.Test.Test) }, null)
