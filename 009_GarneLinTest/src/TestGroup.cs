@@ -281,11 +281,11 @@ namespace GarneLin.Test
 
         public void CopyToNewTestPath(string newTestPath)
         {
-            foreach (TestFile file in testFiles)
+            foreach (TestFile file in testFiles.ToArray())
             {
                 file.CopyToNewTestPath(newTestPath);
             }
-            foreach (TestGroup group in groups)
+            foreach (TestGroup group in groups.ToArray())
             {
                 group.CopyToNewTestPath(newTestPath);
             }

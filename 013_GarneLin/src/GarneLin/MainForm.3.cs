@@ -230,6 +230,7 @@ namespace GarneLin
                         {
                             CreateDefaultTest();
                             SaveTestAs(ForceLoadTest);
+                            ForceLoadTest = null;
                         }
                     }
                 }
