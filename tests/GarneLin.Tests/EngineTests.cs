@@ -41,53 +41,38 @@ namespace GarneLin.Tests
             return Field<Control>(form, "outputLogView").Text.Trim();
         }
 
-        // One IDE session (its panes and the test model hold static state) on a made test; cscript.exe is on the "path" its start checks.
+        // In the IDE's one session (IdeTests), on a test of its own; cscript.exe is on the "path" its start checks.
         [Fact]
         public void IdeRecordsFlashesRelearnsAndPlaysThroughTheEngine()
         {
             TestDoc t = NewTest("function Test()\n{\n\tWScript.Echo(Greeting());\n\tthrow new Error('no button');\n}\n");
             File.WriteAllText(t.GetObjectsPath(), "saved_script_objects={\"Btn\":{\"object_name\":\"OK\"}};\n");
-            Environment.SetEnvironmentVariable("path", Path.GetDirectoryName(typeof(Util).Assembly.Location));
-            using (MainForm form = new MainForm())
-            {
-                form.ForceLoadTest = t.TestPath;
-                form.Show();
+            MainForm form = IdeTests.form;
+            IdeTests.OpenTest(t.TestPath);
+            ComboBoxTool debugMode = (ComboBoxTool)Field<UltraToolbarsManager>(form, "ultraToolbarsManager").Tools["DebugMode"];
+            debugMode.Value = "NoDebugger";
+            Field<Control>(form, "outputLogView").Text = "";
+
+            Call(form, "InvokeGlobalCommand", "Record", form.CurrentTest);
+            Assert.Equal("Record into " + t.GetScriptPath() + ": no application to record; nothing recorded", Output(form));
+            Assert.Equal("saved_script_objects={\"Btn\":{\"object_name\":\"OK\"}};\n", File.ReadAllText(t.GetObjectsPath()));
+
+            Call(form, "objectTree_FlashObject", "Btn");
+            Assert.Equal("Flash object 'Btn': no application window to highlight it in", Output(form));
+            GarneLin.Test.Repository.FireRepositoryAction(null, "RelearnObject", "Btn", "Btn", null, null);
+            Assert.Equal("Relearn object 'Btn': no application to learn it from; objects unchanged", Output(form));
+
+            Call(form, "InvokeGlobalCommand", "Play", form.CurrentTest);
+            Assert.StartsWith("hi", Output(form));
+            Assert.Contains("no button", Field<Control>(form, "errorView").Text);
+            Assert.Contains(form.MdiChildren, f => f is GarneLin.Editor.ReportViewer);
+
+            debugMode.Value = "InternalDebugger";
+            Field<Control>(form, "outputLogView").Text = "";
+            Call(form, "InvokeGlobalCommand", "Play", form.CurrentTest);
+            for (DateTime end = DateTime.Now.AddSeconds(20); !Output(form).EndsWith("no button") && DateTime.Now < end; )
                 Application.DoEvents();
-                ComboBoxTool debugMode = (ComboBoxTool)Field<UltraToolbarsManager>(form, "ultraToolbarsManager").Tools["DebugMode"];
-                debugMode.Value = "NoDebugger";
-
-                Call(form, "InvokeGlobalCommand", "Record", form.CurrentTest);
-                Assert.Equal("Record into " + t.GetScriptPath() + ": no application to record; nothing recorded", Output(form));
-                Assert.Equal("saved_script_objects={\"Btn\":{\"object_name\":\"OK\"}};\n", File.ReadAllText(t.GetObjectsPath()));
-
-                Call(form, "objectTree_FlashObject", "Btn");
-                Assert.Equal("Flash object 'Btn': no application window to highlight it in", Output(form));
-                GarneLin.Test.Repository.FireRepositoryAction(null, "RelearnObject", "Btn", "Btn", null, null);
-                Assert.Equal("Relearn object 'Btn': no application to learn it from; objects unchanged", Output(form));
-
-                Call(form, "InvokeGlobalCommand", "Play", form.CurrentTest);
-                Assert.StartsWith("hi", Output(form));
-                Assert.Contains("no button", Field<Control>(form, "errorView").Text);
-                Assert.Contains(form.MdiChildren, f => f is GarneLin.Editor.ReportViewer);
-
-                debugMode.Value = "InternalDebugger";
-                Field<Control>(form, "outputLogView").Text = "";
-                Call(form, "InvokeGlobalCommand", "Play", form.CurrentTest);
-                for (DateTime end = DateTime.Now.AddSeconds(20); !Output(form).EndsWith("no button") && DateTime.Now < end; )
-                    Application.DoEvents();
-                Assert.Equal("hi\n" + t.GetScriptPath() + ": no button", Output(form).Replace("\r", ""));
-            }
-            ResetStaticEvents();
-        }
-
-        // The IDE's panes subscribe to the test model's static events for the life of the process; a test that
-        // disposes its MainForm drops them so later tests don't reach the disposed panes.
-        internal static void ResetStaticEvents()
-        {
-            foreach (Type type in new[] { typeof(GarneLin.Test.Methodology), typeof(GarneLin.Test.DocumentManager), typeof(GarneLin.Test.Repository) })
-                foreach (FieldInfo fi in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
-                    if (typeof(Delegate).IsAssignableFrom(fi.FieldType))
-                        fi.SetValue(null, null);
+            Assert.Equal("hi\n" + t.GetScriptPath() + ": no button", Output(form).Replace("\r", ""));
         }
 
         [Fact]

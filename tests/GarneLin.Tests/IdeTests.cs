@@ -15,18 +15,24 @@ namespace GarneLin.Tests
 	public partial class IdeTests : IDisposable
 	{
 		static string BinPath = Path.GetFullPath(Path.Combine(Util.GetSingleton().EnginePath, "..", "Bin"));
-		static MainForm form;
+		static string startPath = Path.Combine(Path.GetTempPath(), "garnelin-ide-" + Guid.NewGuid().ToString("N"), "Start", "Start.sstest");
+		internal static MainForm form;
+		static TestDoc startTest;
+		static string startScript;
 		string dir = Path.Combine(Path.GetTempPath(), "garnelin-ide-" + Guid.NewGuid().ToString("N"));
 		static List<Timer> timers = new List<Timer>();
 
-		// One main window per process, as in the program; the script host the start checks for is
-		// found, as after the install, on the path.
+		// One main window per process for every test that needs it, started as the program is with a new
+		// test's path on the command line (so no recent test is loaded); the script host the start checks
+		// for is found, as after the install, on the path.
 		static IdeTests()
 		{
 			Environment.SetEnvironmentVariable("path", BinPath);
-			form = new MainForm();
+			form = new MainForm { ForceLoadTest = startPath, AutoCreateTest = true };
 			form.Show();
 			Application.DoEvents();
+			startTest = form.CurrentTest;
+			startScript = form.MdiChildren.OfType<DocumentEditor>().Select(e => e.TestFile.GetAbsolutePath()).FirstOrDefault();
 		}
 
 		public IdeTests()
@@ -40,9 +46,18 @@ namespace GarneLin.Tests
 			Directory.Delete(dir, true);
 		}
 
-		void Command(string key)
+		internal static void Command(string key, string path = "")
 		{
-			typeof(MainForm).GetMethod("InvokeGlobalCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(string), typeof(TestDoc) }, null).Invoke(form, new object[] { key, form.CurrentTest });
+			typeof(MainForm).GetMethod("InvokeGlobalCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(string), typeof(TestDoc), typeof(TestFile), typeof(string) }, null).Invoke(form, new object[] { key, form.CurrentTest, null, path });
+		}
+
+		// Each test that needs a test of its own opens it through the IDE, declining to save the one open.
+		internal static void OpenTest(string path)
+		{
+			if (form.CurrentTest.IsModified || form.CurrentTest.IsNew)
+				Answer("MessageBoxForm", DialogResult.No);
+			Command("Open Test By Path", path);
+			Assert.Equal(path, form.CurrentTest.TestPath);
 		}
 
 		static T Field<T>(object o, string name)
@@ -77,9 +92,12 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
-		public void StartCreatesDefaultTestAndOpensItsScript()
+		public void StartWithNewTestPathCreatesTheTestAndOpensItsScript()
 		{
-			Assert.True(File.Exists(form.CurrentTest.TestPath));
+			Assert.Equal(startPath, startTest.TestPath);
+			Assert.True(File.Exists(startPath));
+			Assert.Equal(startTest.GetScriptPath(), startScript);
+			Assert.True(File.Exists(startScript));
 			Assert.Same(form.CurrentTest, Methodology.CurrentTest);
 		}
 
