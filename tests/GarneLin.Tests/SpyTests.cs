@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AltaTra;
@@ -148,6 +149,24 @@ namespace GarneLin.Tests
             timer.Stop();
             Assert.True(seen);
             return File.ReadAllText(path);
+        }
+
+        // The IDE's own "Spy" command lists the IDE's windows and controls with their properties.
+        [Fact]
+        public void IdeSpyCommandListsTheIdesOwnControls()
+        {
+            GarneLin.MainForm form = IdeTests.form;
+            IdeTests.Command("Spy");
+            GarneLinSpyForm spy = Application.OpenForms.OfType<GarneLinSpyForm>().Single();
+            TreeView tree = Find<TreeView>(spy, "tree");
+            TreeNode main = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "MainForm[GarneLin.MainForm]");
+            main.Expand();
+            Assert.Contains("ultraStatusBar[Infragistics.Win.UltraWinStatusBar.UltraStatusBar]", main.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            tree.SelectedNode = main;
+            object selected = Find<PropertyGrid>(spy, "propertyGrid").SelectedObject;
+            Assert.Equal(form.Text, TypeDescriptor.GetProperties(selected)["Text"].GetValue(selected));
+            spy.Close();
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
         }
 
         [Fact]
