@@ -242,7 +242,7 @@ namespace GarneLin.Tests
 		{
 			AltaTra.EngineSettings.DefaultMethodology = "Basic";
 			GarneLin.Test.Test t = GarneLin.Test.Test.GetDefault();
-			Assert.True(t.Save(Path.Combine(dir, "Login")));
+			Assert.True(t.Save(Path.Combine(Path.GetTempPath(), "garnelin-" + Guid.NewGuid().ToString("N"), "Login")));
 			string script = t.GetScriptPath();
 			File.WriteAllText(script, "function Test()\n{\n}\n");
 			MainForm form = IdeTests.form;

@@ -40,10 +40,10 @@ namespace GarneLin.Tests
 			Directory.CreateDirectory(dir);
 		}
 
+		// The folder stays: the IDE may keep the test made there open for the next test.
 		public void Dispose()
 		{
 			timers.ForEach(t => t.Dispose());
-			Directory.Delete(dir, true);
 		}
 
 		internal static void Command(string key, string path = "")
