@@ -155,28 +155,18 @@ namespace GarneLin.Tests
         [Fact]
         public void IdeSpyCommandListsTheIdesOwnControls()
         {
-            EngineSettings.DefaultMethodology = "Basic";
-            GarneLin.Test.Test t = GarneLin.Test.Test.GetDefault();
-            Assert.True(t.Save(Path.Combine(Path.GetTempPath(), "SpyTests" + Guid.NewGuid().ToString("N"), "Login")));
-            Environment.SetEnvironmentVariable("path", Path.GetDirectoryName(typeof(Util).Assembly.Location));
-            using (GarneLin.MainForm form = new GarneLin.MainForm())
-            {
-                form.ForceLoadTest = t.TestPath;
-                form.Show();
-                Application.DoEvents();
-                typeof(GarneLin.MainForm).GetMethod("InvokeGlobalCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string), typeof(GarneLin.Test.Test) }, null)
-                    .Invoke(form, new object[] { "Spy", form.CurrentTest });
-                GarneLinSpyForm spy = Application.OpenForms.OfType<GarneLinSpyForm>().Single();
-                TreeView tree = Find<TreeView>(spy, "tree");
-                TreeNode main = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "MainForm[GarneLin.MainForm]");
-                main.Expand();
-                Assert.Contains("ultraStatusBar[Infragistics.Win.UltraWinStatusBar.UltraStatusBar]", main.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                tree.SelectedNode = main;
-                object selected = Find<PropertyGrid>(spy, "propertyGrid").SelectedObject;
-                Assert.Equal(form.Text, TypeDescriptor.GetProperties(selected)["Text"].GetValue(selected));
-                spy.Close();
-            }
-            EngineTests.ResetStaticEvents();
+            GarneLin.MainForm form = IdeTests.form;
+            IdeTests.Command("Spy");
+            GarneLinSpyForm spy = Application.OpenForms.OfType<GarneLinSpyForm>().Single();
+            TreeView tree = Find<TreeView>(spy, "tree");
+            TreeNode main = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "MainForm[GarneLin.MainForm]");
+            main.Expand();
+            Assert.Contains("ultraStatusBar[Infragistics.Win.UltraWinStatusBar.UltraStatusBar]", main.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            tree.SelectedNode = main;
+            object selected = Find<PropertyGrid>(spy, "propertyGrid").SelectedObject;
+            Assert.Equal(form.Text, TypeDescriptor.GetProperties(selected)["Text"].GetValue(selected));
+            spy.Close();
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
         }
 
         [Fact]
