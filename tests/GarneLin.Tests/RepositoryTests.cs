@@ -67,7 +67,7 @@ namespace GarneLin.Tests
             {
                 timer.Tick += delegate
                 {
-                    List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                    List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.IsMdiChild).ToList();
                     Form box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                     if (box != null)
                     {
