@@ -1,0 +1,252 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarneLin.Editor;
+using GarneLin.Test;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+using TestDoc = GarneLin.Test.Test;
+
+namespace GarneLin.Tests
+{
+	public partial class IdeTests
+	{
+		// Tests made here stay on disk, so the one left open and the recent list stay valid for later tests and starts.
+		string jobs = Path.Combine(Path.GetTempPath(), "garnelin-ide-jobs", Guid.NewGuid().ToString("N"));
+
+		// Creates a test through New Test and leaves it open.
+		string OwnTest(string name)
+		{
+			if (form.CurrentTest.IsModified || form.CurrentTest.IsNew)
+				Answer("MessageBoxForm", DialogResult.No);
+			Answer("CreateTestForm", DialogResult.None, f =>
+			{
+				f.Controls.Find("ultraTextEditorFolder", true)[0].Text = jobs;
+				f.Controls.Find("ultraTextEditorTestName", true)[0].Text = name;
+				((IButtonControl)f.Controls.Find("ultraButtonCreate", true)[0]).PerformClick();
+			});
+			Command("New Test");
+			return form.CurrentTest.TestPath;
+		}
+
+		// Types a path into the file dialog and presses its Open/Save button.
+		static Action<Form> Choose(FileDialog dialog, string path)
+		{
+			return f =>
+			{
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
+				((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+			};
+		}
+
+		void Call(object o, string method, params object[] args)
+		{
+			o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+		}
+
+		UltraTreeNode TreeNode(string text)
+		{
+			Func<TreeNodesCollection, UltraTreeNode> find = null;
+			find = nodes => nodes.Cast<UltraTreeNode>().Select(n => n.Text == text ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+			return find(Field<UltraTree>(Field<TestTree>(form, "testTree"), "ultraTree").Nodes);
+		}
+
+		// Selects the node and clicks the item of the test tree's menu that carries that tag.
+		void TreeCommand(string node, string menu, string tag)
+		{
+			TestTree tree = Field<TestTree>(form, "testTree");
+			TreeNode(node).Selected = true;
+			ToolStripItem item = Field<ContextMenuStrip>(tree, menu).Items.Cast<ToolStripItem>().First(i => "" + i.Tag == tag);
+			Call(tree, menu + "_ItemClicked", null, new ToolStripItemClickedEventArgs(item));
+		}
+
+		static bool Closed(DockableControlPane pane)
+		{
+			return (bool)typeof(DockablePaneBase).GetField("Closed", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pane);
+		}
+
+		[Fact]
+		public void OpenTestDialogAndRecentListOpenTheChosenTest()
+		{
+			string first = OwnTest("First");
+			string second = OwnTest("Second");
+			Answer("DialogForm", DialogResult.None, Choose(Field<OpenFileDialog>(form, "openTestDialog"), first));
+			Command("Open Test");
+			Assert.Equal(first, form.CurrentTest.TestPath);
+
+			ListTool mru = (ListTool)Field<UltraToolbarsManager>(form, "ultraToolbarsManager").Ribbon.ApplicationMenu.ToolAreaRight.Tools["MRU"];
+			ListToolItem item = mru.ListToolItems.Cast<ListToolItem>().First(i => i.Text == second);
+			Call(form, "ultraToolbarsManager_ToolClick", null, new ToolClickEventArgs(mru, item));
+			Assert.Equal(second, form.CurrentTest.TestPath);
+		}
+
+		[Fact]
+		public void SaveAllWritesTestSettingsAndEditedScript()
+		{
+			string path = OwnTest("Saved");
+			Assert.Same(form.CurrentTest, Field<PropertyGrid>(Field<TestSettings>(form, "testSettings"), "propertyGrid").SelectedObject);
+			form.CurrentTest.CommandInterval = 250;
+			SourceEditor editor = Editor<SourceEditor>(form.CurrentTest.GetScriptPath());
+			ICSharpCode.TextEditor.TextEditorControl text = Field<ICSharpCode.TextEditor.TextEditorControl>(editor, "textEditorControl");
+			text.Document.Replace(0, 0, "// edited\r\n");
+			Command("SaveAll");
+			Assert.Contains("<CommandInterval>250</CommandInterval>", File.ReadAllText(path));
+			Assert.StartsWith("// edited", File.ReadAllText(form.CurrentTest.GetScriptPath()));
+		}
+
+		[Fact]
+		public void SaveTestAsWritesTheCopyAndKeepsItOpen()
+		{
+			string path = OwnTest("Original");
+			string copy = Path.Combine(Path.GetDirectoryName(path), "Copy.sstest");
+			Answer("DialogForm", DialogResult.None, Choose(Field<SaveFileDialog>(form, "saveTestDialog"), copy));
+			Command("SaveTestAs");
+			Assert.Equal(copy, form.CurrentTest.TestPath);
+			Assert.True(File.Exists(copy));
+		}
+
+		[Fact]
+		public void TestTreeAddsGroupOpensFileAndCreatesSubTest()
+		{
+			string path = OwnTest("Tree");
+			Answer("PromptForString", DialogResult.None, f =>
+			{
+				f.Controls.Find("textBoxPrompt", true)[0].Text = "Data";
+				((IButtonControl)f.Controls.Find("buttonOk", true)[0]).PerformClick();
+			});
+			TreeCommand("Scripts", "contextMenuStripGroup", "NewGroup");
+			Assert.NotNull(form.CurrentTest.TestFiles.Groups[0].Groups.FirstOrDefault(g => g.Name == "Data"));
+
+			form.CurrentTest.Save(path);
+			DocumentManager.CloseAllDocuments();
+			TreeCommand("Tree.user.js", "contextMenuStripFile", "OpenFile");
+			Assert.NotNull(Editor<SourceEditor>(Path.Combine(jobs, "Tree", "Tree.user.js")));
+
+			Answer("CreateDependentTestForm", DialogResult.None, f =>
+			{
+				f.Controls.Find("ultraTextEditorTestName", true)[0].Text = "Sub";
+				((IButtonControl)f.Controls.Find("ultraButtonCreate", true)[0]).PerformClick();
+			});
+			TreeCommand("Scripts", "contextMenuStripGroup", "CreateSubTest");
+			Assert.True(File.Exists(Path.Combine(jobs, "Tree", "Sub", "Sub.sstest")));
+			Assert.NotNull(form.CurrentTest.TestFiles.FindFile(Path.Combine("Sub", "Sub.sstest"), true));
+			Command("Save Test");
+			OwnTest("Next");
+		}
+
+		[Fact]
+		public void ReportOfThePlayedTestOpensInReportViewer()
+		{
+			OwnTest("Report");
+			string trp = Path.Combine(jobs, "Report", "Report.trp");
+			File.WriteAllText(trp, "<log type=\"Session\" name=\"Report\" at=\"2026-12-14 18:00:43\"/>\r\n<log type=\"Test\" name=\"Report\" at=\"2026-12-14 18:00:43\"/>\r\n<log type=\"Test\" closed=\"1\" status=\"Fail\" comment=\"Test is not defined\"/>\r\n<log type=\"Session\" closed=\"1\"/>\r\n");
+			Call(form, "outputView_FileLineClicked", trp, 1, 1);
+			Func<Control, IEnumerable<Control>> all = null;
+			all = c => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(all));
+			IEnumerable<DataGridViewRow> rows = all(Editor<ReportViewer>(trp)).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>());
+			Assert.Contains(rows, r => r.Cells.Cast<DataGridViewCell>().Any(c => "" + c.Value == "Test is not defined"));
+		}
+
+		[Fact]
+		public void ObjectTreeSelectionShowsInPropertiesPane()
+		{
+			OwnTest("Objects");
+			File.WriteAllText(form.CurrentTest.GetObjectsPath(), "saved_script_objects={\"btnOk\":{\"object_name\":\"OK\",\"object_flavor\":\"Button\",\"window_name\":\"Login\"}};");
+			Command("LoadObjectsFromRepository");
+			UltraTreeNode root = Field<UltraTree>(Field<ObjectTree>(form, "objectTree"), "ultraTree").Nodes[0];
+			root.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Login").Nodes[0].Selected = true;
+			Assert.NotNull(Field<PropertyGrid>(Field<TestItemProperties>(form, "testItemProperties"), "propertyGrid").SelectedObject);
+		}
+
+		[Fact]
+		public void PanesAutoHideAndShowAllWindowsBringsClosedOnesBack()
+		{
+			UltraDockManager dock = Field<UltraDockManager>(form, "ultraDockManager");
+			DockableControlPane output = dock.ControlPanes[Field<OutputView>(form, "outputLogView")];
+			ContextMenuStrip menu = Field<ContextMenuStrip>(form, "contextMenuDockablePane");
+			menu.Items[0].Tag = output;
+			Call(form, "autoHideToolStripMenuItem_Click", menu.Items[0], EventArgs.Empty);
+			Assert.False(output.Pinned);
+			Call(form, "autoHideToolStripMenuItem_Click", menu.Items[0], EventArgs.Empty);
+			Assert.True(output.Pinned);
+
+			output.Close();
+			Command("ShowAllWindows");
+			Assert.False(Closed(output));
+		}
+
+		[Fact]
+		public void LayoutIsSavedAndLoadedBack()
+		{
+			UltraDockManager dock = Field<UltraDockManager>(form, "ultraDockManager");
+			DockableControlPane output = dock.ControlPanes[Field<OutputView>(form, "outputLogView")];
+			output.Close();
+			Call(form, "SaveLayout");
+			Command("ShowAllWindows");
+			Call(form, "LoadLayout");
+			Assert.True(Closed(output));
+			Command("ShowAllWindows");
+		}
+
+		[Fact]
+		public void CloseAllClosesEveryDocumentTab()
+		{
+			OwnTest("Tabs");
+			Form[] open = DocumentManager.ActiveDocuments.Cast<Form>().ToArray();
+			Assert.NotEmpty(open);
+			Call(form, "OnCloseAllMenuItem", null, EventArgs.Empty);
+			Assert.Empty(DocumentManager.ActiveDocuments);
+			Assert.Empty(form.MdiChildren.Intersect(open));
+		}
+
+		[Fact]
+		public void DebugCurrentStopsAtBreakpointStepsAndShowsLocalsWatchAndTooltip()
+		{
+			OwnTest("Debug");
+			SourceEditor editor = Editor<SourceEditor>(form.CurrentTest.GetScriptPath());
+			ICSharpCode.TextEditor.TextEditorControl text = Field<ICSharpCode.TextEditor.TextEditorControl>(editor, "textEditorControl");
+			text.Document.Replace(0, text.Document.TextLength, "function add(a, b)\r\n{\r\n\tvar s = a + b;\r\n\treturn s;\r\n}\r\nvar x = add(2, 3);\r\n");
+			Command("SaveAll");
+			text.ActiveTextAreaControl.Caret.Line = 2;
+			UltraToolbarsManager tools = Field<UltraToolbarsManager>(editor, "ultraToolbarsManager");
+			Call(editor, "ultraToolbarsManager_ToolClick", null, new ToolClickEventArgs(tools.Tools["ToggleBreakpoint"], null));
+			GarneLin.Debugger.Views.WatchView watchView = Field<GarneLin.Debugger.Views.WatchView>(form, "watchView");
+			DataGridView watch = Field<DataGridView>(watchView, "grid");
+			UltraTree locals = Field<UltraTree>(Field<GarneLin.Debugger.Views.LocalsView>(form, "localsView"), "ultraTree");
+			GarneLin.Debugger.Debugger debugger = Field<GarneLin.Debugger.Debugger>(form, "debugger");
+			try
+			{
+				Command("Debug Current");
+				Until(() => locals.Nodes.Count > 0);
+				watch.Rows.Insert(0, "a + b", "");
+				Call(watchView, "grid_CellEndEdit", watch, new DataGridViewCellEventArgs(0, 0));
+				Assert.Equal("5", watch.Rows[0].Cells[1].Value);
+				Assert.Equal("add", locals.Nodes[0].Cells["Name"].Value);
+				Assert.Equal("5", ((TooltipResolver)form).Resolve("a + b"));
+				Command("Debug.StepOver");
+				Until(() => ((TooltipResolver)form).Resolve("s") == "5");
+			}
+			finally
+			{
+				Command("Debug.Stop");
+				Until(() => !debugger.Started);
+			}
+		}
+
+		static void Until(Func<bool> done)
+		{
+			DateTime end = DateTime.Now.AddSeconds(10);
+			while (!done() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			Assert.True(done());
+		}
+	}
+}
