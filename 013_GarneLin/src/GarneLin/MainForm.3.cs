@@ -230,6 +230,7 @@ namespace GarneLin
                         {
                             CreateDefaultTest();
                             SaveTestAs(ForceLoadTest);
+                            CurrentTest = CurrentTest;
                             ForceLoadTest = null;
                         }
                     }
