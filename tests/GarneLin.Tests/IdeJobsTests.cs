@@ -153,6 +153,18 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void DroppedFilesOpenInTheirEditors()
+		{
+			string png = Path.Combine(dir, "dropped.png"), csv = Path.Combine(dir, "dropped.csv");
+			new System.Drawing.Bitmap(2, 2).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+			File.WriteAllText(csv, "a,b\r\n1,2\r\n");
+			DataObject data = new DataObject(DataFormats.FileDrop, new[] { png, csv });
+			Call(form, "MainForm_DragDrop", form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			Assert.NotNull(Editor<ImageEditor>(png));
+			Assert.NotNull(Editor<SpreadSheetEditor>(csv));
+		}
+
+		[Fact]
 		public void ObjectTreeSelectionShowsInPropertiesPane()
 		{
 			OwnTest("Objects");
