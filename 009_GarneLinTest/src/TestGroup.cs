@@ -170,7 +170,8 @@ namespace GarneLin.Test
         /// <summary>
         /// Adds a file reference, stored relative to the test folder where possible.
         /// </summary>
-        /// <returns>Index of the new file in TestFiles, or -1 if the group already has it.</returns>
+        /// <returns>Index of the new file in TestFiles (which a tree refreshed by the change may have
+        /// sorted), or -1 if the group already has it.</returns>
         public int AddFile(string path)
         {
             if (test != null)
@@ -192,7 +193,7 @@ namespace GarneLin.Test
             {
                 test.IsModified = true;
             }
-            return testFiles.Count - 1;
+            return testFiles.IndexOf(file);
         }
 
         /// <returns>Index of the new group in Groups, or -1 if a group of that name exists.</returns>
@@ -213,7 +214,7 @@ namespace GarneLin.Test
             {
                 test.IsModified = true;
             }
-            return groups.Count - 1;
+            return groups.IndexOf(newGroup);
         }
 
         /// <summary>

@@ -66,6 +66,8 @@ namespace GarneLin.Tests
             Assert.StartsWith("hi", Output(form));
             Assert.Contains("no button", Field<Control>(form, "errorView").Text);
             Assert.Contains(form.MdiChildren, f => f is GarneLin.Editor.ReportViewer);
+            Assert.True(form.CurrentTest.TestFiles.FindOrCreateGroup("Reports").IsFilterGroup);
+            Assert.False(form.CurrentTest.TestFiles.FindOrCreateGroup("Scripts").IsFilterGroup);
 
             debugMode.Value = "InternalDebugger";
             Field<Control>(form, "outputLogView").Text = "";
