@@ -40,6 +40,13 @@ namespace ICSharpCode.TextEditor
             set { document.TextContent = value; }
         }
 
+        // Mono's Refresh repaints direct children only; the text area sits one level deeper.
+        public override void Refresh()
+        {
+            base.Refresh();
+            textAreaControl.TextArea.Invalidate();
+        }
+
         protected override void OnFontChanged(EventArgs e)
         {
             base.OnFontChanged(e);
