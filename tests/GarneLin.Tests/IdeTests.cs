@@ -18,7 +18,7 @@ namespace GarneLin.Tests
 		static string startPath = Path.Combine(Path.GetTempPath(), "garnelin-ide-" + Guid.NewGuid().ToString("N"), "Start", "Start.sstest");
 		internal static MainForm form;
 		static TestDoc startTest;
-		static string startScript;
+		static string startScript, startTab;
 		string dir = Path.Combine(Path.GetTempPath(), "garnelin-ide-" + Guid.NewGuid().ToString("N"));
 		static List<Timer> timers = new List<Timer>();
 
@@ -33,6 +33,7 @@ namespace GarneLin.Tests
 			Application.DoEvents();
 			startTest = form.CurrentTest;
 			startScript = form.MdiChildren.OfType<DocumentEditor>().Select(e => e.TestFile.GetAbsolutePath()).FirstOrDefault();
+			startTab = form.MdiChildren.OfType<DocumentEditor>().Select(e => ((Form)e).Text).FirstOrDefault();
 		}
 
 		public IdeTests()
@@ -97,6 +98,7 @@ namespace GarneLin.Tests
 			Assert.Equal(startPath, startTest.TestPath);
 			Assert.True(File.Exists(startPath));
 			Assert.Equal(startTest.GetScriptPath(), startScript);
+			Assert.Equal(Path.GetFileName(startScript), startTab);
 			Assert.True(File.Exists(startScript));
 			Assert.Same(form.CurrentTest, Methodology.CurrentTest);
 		}

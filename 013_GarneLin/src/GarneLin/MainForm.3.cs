@@ -229,8 +229,10 @@ namespace GarneLin
                         if (AutoCreateTest)
                         {
                             CreateDefaultTest();
+                            DocumentManager.CloseAllDocuments();
                             SaveTestAs(ForceLoadTest);
                             CurrentTest = CurrentTest;
+                            Methodology.CurrentMethodology.OnNewTestCreated(CurrentTest);
                             ForceLoadTest = null;
                         }
                     }
