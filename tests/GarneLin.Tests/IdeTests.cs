@@ -159,12 +159,15 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
-		public void ActivationDialogOffersNoActivationWhileNotActivated()
+		public void ActivationDialogOpensTheWizardAndStaysNotActivated()
 		{
-			bool activateEnabled = true;
-			List<string> texts = Answer("ActivationManager", DialogResult.OK, f => activateEnabled = f.Controls.Find("activateButton", true)[0].Enabled);
+			bool wizardSeen = false;
+			Answer("ActivationWizard", DialogResult.Cancel, f => wizardSeen = true);
+			List<string> texts = Answer("ActivationManager", DialogResult.OK, f => ((Button)f.Controls.Find("activateButton", true)[0]).PerformClick());
 			Command("Activation");
-			Assert.False(activateEnabled);
+			Assert.True(wizardSeen);
+			Assert.Contains("Not Activated", texts);
+			Assert.False(GarneLin.DNA.Frontend.LicenseManager.GetInstance().LicenseValid);
 		}
 
 		[Fact]

@@ -45,10 +45,10 @@ namespace GarneLin
         /// </summary>
         private void UpdateStatus()
         {
-            // Both buttons start disabled, and only the valid-licence branches below turn either
-            // on.
+            // Activation is offered unless a valid licence's status turns it off; deactivation
+            // only by the valid-licence branches below.
             deactivateButton.Enabled = false;
-            activateButton.Enabled = false;
+            activateButton.Enabled = true;
             if (LicenseManager.GetInstance().LicenseValid)
             {
                 object uiStatusValue = LicenseManager.GetInstance().GetPropertyValue("ACTIVATIONSTATUS", null);
