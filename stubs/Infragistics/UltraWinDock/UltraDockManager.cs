@@ -235,8 +235,14 @@ namespace Infragistics.Win.UltraWinDock
         }
     }
 
+    // An unpinned pane slides out as its dock area's own panel (Rebuild), so this flyout host stays hidden.
     public class AutoHideControl : Panel
     {
+        public AutoHideControl()
+        {
+            Visible = false;
+        }
+
         public UltraDockManager Owner { get; set; }
     }
 
