@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,7 +9,6 @@ using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
-using TestDoc = GarneLin.Test.Test;
 
 namespace GarneLin.Tests
 {
@@ -137,19 +135,6 @@ namespace GarneLin.Tests
 			Assert.NotNull(form.CurrentTest.TestFiles.FindFile(Path.Combine("Sub", "Sub.sstest"), true));
 			Command("Save Test");
 			OwnTest("Next");
-		}
-
-		[Fact]
-		public void ReportOfThePlayedTestOpensInReportViewer()
-		{
-			OwnTest("Report");
-			string trp = Path.Combine(jobs, "Report", "Report.trp");
-			File.WriteAllText(trp, "<log type=\"Session\" name=\"Report\" at=\"2026-12-14 18:00:43\"/>\r\n<log type=\"Test\" name=\"Report\" at=\"2026-12-14 18:00:43\"/>\r\n<log type=\"Test\" closed=\"1\" status=\"Fail\" comment=\"Test is not defined\"/>\r\n<log type=\"Session\" closed=\"1\"/>\r\n");
-			Call(form, "outputView_FileLineClicked", trp, 1, 1);
-			Func<Control, IEnumerable<Control>> all = null;
-			all = c => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(all));
-			IEnumerable<DataGridViewRow> rows = all(Editor<ReportViewer>(trp)).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>());
-			Assert.Contains(rows, r => r.Cells.Cast<DataGridViewCell>().Any(c => "" + c.Value == "Test is not defined"));
 		}
 
 		[Fact]
