@@ -12,7 +12,7 @@ namespace GarneLin.Debugger
     /// </summary>
     public class Debugger
     {
-        private static readonly ILog log = LogManager.GetLogger(typeof(Debugger));
+        private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         public delegate void DebugFinishedEvent();
         public event DebugFinishedEvent OnDebugFinished;

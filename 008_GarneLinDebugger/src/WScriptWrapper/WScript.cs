@@ -13,7 +13,7 @@ namespace WScriptWrapper
     [ComVisible(true)]
     public class WScript
     {
-        private static log4net.ILog log = log4net.LogManager.GetLogger(typeof(WScript));
+        private static log4net.ILog log = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         private ScriptHost host;
         private Arguments arguments;

@@ -11,7 +11,7 @@ namespace SeS.Wrappers
 	/// </summary>
 	public class COMTypeBrowser
 	{
-		private static log4net.ILog log = log4net.LogManager.GetLogger(typeof(COMTypeBrowser));
+		private static log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
 		public string Name;
 		public string Description;

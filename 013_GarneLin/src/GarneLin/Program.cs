@@ -8,7 +8,7 @@ namespace GarneLin
 {
 	static class Program
 	{
-		private static readonly ILog log = LogManager.GetLogger(typeof(Program));
+		private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
 		/// <summary>
 		/// GarneLin.exe [path]: a .sstest path opens that test (a test is created there when the

@@ -14,7 +14,7 @@ namespace GarneLin.Editor
     /// </summary>
     public class SpreadSheetEditor : Form, DocumentEditor
     {
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(SpreadSheetEditor));
+        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         private List<CloseEventHandler> events_OnEditorClosed = new List<CloseEventHandler>();
         private TabControl tabSheets = new TabControl();
