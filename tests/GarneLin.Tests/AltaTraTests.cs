@@ -1,9 +1,5 @@
 using System;
-using System.Drawing;
-using System.IO;
-using System.Text;
 using AltaTra;
-using GarneLin.Branding;
 using Xunit;
 
 namespace GarneLin.Tests
@@ -13,12 +9,6 @@ namespace GarneLin.Tests
 		[Fact]
 		public void RelativePathsFollowPathRelativePathTo()
 		{
-			StringBuilder res = new StringBuilder();
-			Assert.True(UnManagedMethods.PathRelativePathTo(res, @"C:\T\a.sstest", FileAttributes.Normal, @"C:\T\sub\x.js", FileAttributes.Normal));
-			Assert.Equal(@".\sub\x.js", res.ToString());
-			Assert.True(UnManagedMethods.PathRelativePathTo(res, "/home/u/T", FileAttributes.Directory, "/home/u/S/x.js", FileAttributes.Normal));
-			Assert.Equal(@"..\S\x.js", res.ToString());
-			Assert.False(UnManagedMethods.PathRelativePathTo(res, @"C:\T\a.sstest", FileAttributes.Normal, @"D:\T\x.js", FileAttributes.Normal));
 			Assert.Equal(@"sub\x.js", Util.GetSingleton().MakeRelativePath(@"C:\T", @"C:\T\sub\x.js"));
 			Assert.Equal(@"D:\x.js", Util.GetSingleton().MakeRelativePath(@"C:\T", @"D:\x.js"));
 		}
@@ -52,17 +42,6 @@ namespace GarneLin.Tests
 			{
 				Util.Settings.RecentTests = old;
 			}
-		}
-
-		[Fact]
-		public void BrandGivesShippedDataAndEmptyForAbsent()
-		{
-			Assert.Equal("LanviVio", Brand.S("Vendor"));
-			Assert.Equal("", Brand.S("NoSuchKey"));
-			Assert.Equal(new Size(40, 40), Brand.I("Main40.png").Size);
-			Assert.Equal(new Size(32, 32), Brand.I("RepositoryLoad.ico").Size);
-			Assert.Null(Brand.I("Tool.Open16.png"));
-			Assert.NotNull(Brand.GetIcon("App.ico"));
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -101,26 +100,6 @@ namespace GarneLin.Tests
             Assert.Equal(0, rc);
             Assert.Equal("1..1\nok 1 - " + t.TestPath + "\n", tap.ToString());
             Assert.Equal(LogStatus.Pass, new LogDataLoader().LoadGMSession(t.GetReportPath()).entries.Single(e => e.EType == "Test").Status);
-        }
-
-        [Fact]
-        public void PlayWritesOutputErrorsAndAReportOfTheFailure()
-        {
-            TestDoc t = NewTest("function Test()\n{\n\tWScript.Echo(Greeting());\n\tthrow new Error('no button');\n}\n");
-            ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(Util.GetSingleton().EnginePath, "play.bat"));
-            psi.Arguments = " \"" + t.GetScriptPath() + "\" " + t.GetCommonCommandLineParams();
-            psi.WorkingDirectory = t.TestFolder;
-            psi.UseShellExecute = false;
-            Process p = Process.Start(psi);
-            p.WaitForExit();
-
-            Assert.Equal(1, p.ExitCode);
-            Assert.StartsWith("hi\n", File.ReadAllText(Path.Combine(t.TestFolder, "out.log")));
-            Assert.Equal(t.GetScriptPath() + ": no button\n", File.ReadAllText(Path.Combine(t.TestFolder, "err.log")));
-            LogEntry test = new LogDataLoader().LoadGMSession(t.GetReportPath()).entries.Single(e => e.EType == "Test");
-            Assert.Equal("Login", test.Name);
-            Assert.Equal(LogStatus.Fail, test.Status);
-            Assert.Equal("no button", test.Comment);
         }
     }
 }

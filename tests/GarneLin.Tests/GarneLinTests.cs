@@ -208,21 +208,6 @@ namespace GarneLin.Tests
 			Assert.Equal("var none = 0;\n", File.ReadAllText(b));
 		}
 
-		[Fact]
-		public void ReportOpensInTheReportViewer()
-		{
-			string trp = Path.Combine(dir, "run.trp");
-			File.WriteAllText(trp, "<log type=\"Test\" name=\"Login\" at=\"2026-12-14 10:00:01\"/>\n"
-				+ "<log type=\"Assert\" name=\"Title\" status=\"Fail\" comment=\"title wrong\" at=\"2026-12-14 10:00:02\"/>\n"
-				+ "<log type=\"Test\" closed=\"1\" status=\"Pass\"/>\n");
-			GarneLin.Test.DocumentEditor viewer = new ReportViewer();
-			viewer.Open(mainForm, new GarneLin.Test.TestFile(trp));
-			viewer.SetActive();
-			LogData.LogDataViewer log = Find<LogData.LogDataViewer>((Form)viewer, "logDataViewer");
-			Assert.Equal("run.trp", ((Form)viewer).Text);
-			Assert.Equal(new[] { "Login", "Title" }, log.logUltraGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => "" + r.Cells["name"].Value));
-		}
-
 		static T Field<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);

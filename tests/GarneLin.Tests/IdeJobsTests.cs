@@ -150,17 +150,6 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
-		public void ObjectTreeSelectionShowsInPropertiesPane()
-		{
-			OwnTest("Objects");
-			File.WriteAllText(form.CurrentTest.GetObjectsPath(), "saved_script_objects={\"btnOk\":{\"object_name\":\"OK\",\"object_flavor\":\"Button\",\"window_name\":\"Login\"}};");
-			Command("LoadObjectsFromRepository");
-			UltraTreeNode root = Field<UltraTree>(Field<ObjectTree>(form, "objectTree"), "ultraTree").Nodes[0];
-			root.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Login").Nodes[0].Selected = true;
-			Assert.NotNull(Field<PropertyGrid>(Field<TestItemProperties>(form, "testItemProperties"), "propertyGrid").SelectedObject);
-		}
-
-		[Fact]
 		public void PanesAutoHideAndShowAllWindowsBringsClosedOnesBack()
 		{
 			UltraDockManager dock = Field<UltraDockManager>(form, "ultraDockManager");

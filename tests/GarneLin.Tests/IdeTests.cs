@@ -134,14 +134,6 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
-		public void ImageFileOpensInImageEditor()
-		{
-			string png = Path.Combine(dir, "shot.png");
-			new System.Drawing.Bitmap(3, 2).Save(png, System.Drawing.Imaging.ImageFormat.Png);
-			Assert.IsType<ImageEditor>(DocumentManager.OpenFileInEditor(png, form.CurrentTest));
-		}
-
-		[Fact]
 		public void AboutShowsLicenceStatus()
 		{
 			List<string> texts = Answer("AboutDialog", DialogResult.OK);

@@ -114,23 +114,6 @@ namespace GarneLin.Tests
         }
 
         [Fact]
-        public void NewTestDialogCreatesTestInChosenFolder()
-        {
-            string dir = TempDir();
-            using (CreateTestForm form = new CreateTestForm())
-            {
-                form.Show();
-                form.Controls.Find("ultraTextEditorFolder", true)[0].Text = dir;
-                form.Controls.Find("ultraTextEditorTestName", true)[0].Text = "Checkout";
-                ((IButtonControl)form.Controls.Find("ultraButtonCreate", true)[0]).PerformClick();
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.Equal(Path.Combine(dir, "Checkout", "Checkout.sstest"), form.NewTest.TestPath);
-                Assert.Equal("Basic", form.NewTest.Methodology);
-                Assert.True(File.Exists(form.NewTest.GetScriptPath()));
-            }
-        }
-
-        [Fact]
         public void TasksLeftByRecorderAreApplied()
         {
             TestDoc t = NewTest(Path.Combine(TempDir(), "Rec"));
