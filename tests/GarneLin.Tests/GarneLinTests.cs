@@ -16,7 +16,7 @@ namespace GarneLin.Tests
 {
 	public class GarneLinTests : IDisposable
 	{
-		const string Script = "function alpha()\n{\n\treturn 1;\n}\n\n/* two\n   lines */\nvar b = alpha() + alpha();\n";
+		const string Script = "function alpha()\n{\n\treturn 1;\n}\n\n/* two\n   lines */\nvar b = alpha() + alpha();\n//#region Helpers\nvar c = 1;\n//#endregion\n";
 
 		Form mainForm = new Form();
 		Form editorForm = new Form();
@@ -133,9 +133,9 @@ namespace GarneLin.Tests
 			IDocument doc = editor.Document;
 			doc.FoldingManager.FoldingStrategy = new JsFoldingStrategy(null);
 			doc.FoldingManager.UpdateFoldings("main.js", null);
-			Assert.Equal(new[] { 1, 5 }, doc.FoldingManager.FoldMarker.ConvertAll(m => m.StartLine));
-			Assert.Equal(new[] { 3, 6 }, doc.FoldingManager.FoldMarker.ConvertAll(m => m.EndLine));
-			doc.FoldingManager.FoldMarker[0].IsFolded = true;
+			Assert.Equal(new[] { 1, 5, 8 }, doc.FoldingManager.FoldMarker.ConvertAll(m => m.StartLine));
+			Assert.Equal(new[] { 3, 6, 10 }, doc.FoldingManager.FoldMarker.ConvertAll(m => m.EndLine));
+			doc.FoldingManager.FoldMarker[2].IsFolded = true;
 
 			GarneLin.Test.UserSettings settings = new GarneLin.Test.UserSettings();
 			settings.Files.D("main.js")["Folding"] = doc.FoldingManager.FoldingStrategy;
@@ -148,9 +148,9 @@ namespace GarneLin.Tests
 			other.Text = Script;
 			other.Document.FoldingManager.FoldingStrategy = (IFoldingStrategy)settings.Files.D("main.js").Get("Folding", (object)null);
 			other.Document.FoldingManager.UpdateFoldings("main.js", null);
-			Assert.True(other.Document.FoldingManager.FoldMarker[0].IsFolded);
-			Assert.False(other.Document.FoldingManager.FoldMarker[1].IsFolded);
-			Assert.Equal(4, other.Document.GetFirstLogicalLine(2));
+			Assert.True(other.Document.FoldingManager.FoldMarker[2].IsFolded);
+			Assert.False(other.Document.FoldingManager.FoldMarker[0].IsFolded);
+			Assert.Equal(11, other.Document.GetFirstLogicalLine(9));
 		}
 
 		ListBox Complete(string text, char typed)

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
+using AltaTra.JavaScript;
 using ICSharpCode.TextEditor.Document;
 
 namespace GarneLin.Editor.FoldingStrategy
 {
     /// <summary>
-    /// Folds JavaScript blocks ({ ... }) and block comments that span more than one line.
-    /// Strings and comments are skipped; braces inside regular expression literals count.
+    /// Folds the parser's blocks ({ ... }, [ ... ], block comments and //#region) that span more than one line.
     /// </summary>
     public class JsFoldingStrategy : FoldingBase
     {
@@ -20,39 +20,13 @@ namespace GarneLin.Editor.FoldingStrategy
 
         protected override void AddFoldMarkers(IDocument document, List<FoldMarker> markers)
         {
-            string text = document.TextContent;
-            Stack<int> open = new Stack<int>();
-            int i = 0;
-            while (i < text.Length)
+            foreach (JavaScriptWrapper.BlockInfo block in JavaScriptWrapper.ParseFromString(document.TextContent, "").Blocks)
             {
-                char ch = text[i];
-                if (ch == '/' && i + 1 < text.Length && text[i + 1] == '/')
-                {
-                    while (i < text.Length && text[i] != '\n')
-                        i++;
-                }
-                else if (ch == '/' && i + 1 < text.Length && text[i + 1] == '*')
-                {
-                    int end = text.IndexOf("*/", i + 2);
-                    end = end < 0 ? text.Length : end + 2;
-                    AddRegion(document, markers, i, end, "/*...*/");
-                    i = end;
-                }
-                else if (ch == '"' || ch == '\'')
-                {
-                    i++;
-                    while (i < text.Length && text[i] != ch && text[i] != '\n')
-                        i += text[i] == '\\' ? 2 : 1;
-                    i++;
-                }
-                else
-                {
-                    if (ch == '{')
-                        open.Push(i);
-                    else if (ch == '}' && open.Count > 0)
-                        AddRegion(document, markers, open.Pop(), i + 1, "{...}");
-                    i++;
-                }
+                // The parser counts lines from 1; a region ends on the line after its //#endregion.
+                bool region = block.type == JavaScriptWrapper.BlockInfo.BlockType.Region;
+                int endLine = block.lineEnd - (region ? 2 : 1);
+                if (endLine > block.lineStart - 1)
+                    markers.Add(new FoldMarker(document, block.lineStart - 1, block.lineStartCharIndex, endLine, block.lineEndCharIndex + 1, "...", false));
             }
         }
     }
