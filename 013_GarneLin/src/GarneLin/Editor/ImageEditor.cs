@@ -30,8 +30,9 @@ namespace GarneLin.Editor
             this.testFile = testFile;
             MdiParent = parent;
             Text = testFile.Name;
-            // A copy in memory, so that the file stays free for other programs.
-            pictureBox.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(testFile.GetAbsolutePath())));
+            // A 32bpp copy in memory, so that the file stays free for other programs and Mono's
+            // libgdiplus draws it (a 24bpp bitmap stays blank in the picture box).
+            pictureBox.Image = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(testFile.GetAbsolutePath()))));
             Show();
             return true;
         }
