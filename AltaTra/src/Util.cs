@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using log4net;
 
 namespace AltaTra
 {
@@ -13,6 +16,7 @@ namespace AltaTra
 	/// </summary>
 	public class Util
 	{
+		private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 		private static Util singleton;
 		private static Form spyForm;
 
@@ -60,7 +64,8 @@ namespace AltaTra
 		}
 
 		/// <summary>
-		/// Starts a command line ("file" args) through the shell, waiting for its end if wait is set.
+		/// Starts a command line ("file" args) through the shell, waiting for its end if wait is set;
+		/// null when no program here can start or open the file.
 		/// </summary>
 		public Process CreateProcess(string commandLine, string workingDirectory, bool wait)
 		{
@@ -76,7 +81,16 @@ namespace AltaTra
 			info.UseShellExecute = true;
 			if (workingDirectory != null)
 				info.WorkingDirectory = workingDirectory;
-			Process p = Process.Start(info);
+			Process p;
+			try
+			{
+				p = Process.Start(info);
+			}
+			catch (Win32Exception e)
+			{
+				log.Error("No program here opens " + commandLine, e);
+				return null;
+			}
 			if (wait && p != null)
 				p.WaitForExit();
 			return p;
