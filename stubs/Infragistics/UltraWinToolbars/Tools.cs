@@ -419,7 +419,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 combo.MaxLength = MaxLength;
             combo.DropDown += delegate { FillChoices(combo); };
             combo.SelectedIndexChanged += delegate { if (!filling && combo.SelectedItem != null) ((ComboBoxTool)Shared).SetText(combo.SelectedItem.ToString(), true); };
-            combo.TextUpdate += delegate { ((ComboBoxTool)Shared).SetText(combo.Text, true); };
+            // The items are updated with the typed text, which puts the caret back at the start: it is kept.
+            combo.TextUpdate += delegate { int caret = combo.SelectionStart; ((ComboBoxTool)Shared).SetText(combo.Text, true); combo.SelectionStart = caret; };
             return combo;
         }
 

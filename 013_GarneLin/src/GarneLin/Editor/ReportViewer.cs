@@ -265,7 +265,7 @@ namespace GarneLin.Editor
             comboBoxTool1.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             comboBoxTool1.SharedProps.MinWidth = 250;
             comboBoxTool1.ValueList = valueList1;
-            comboBoxTool2.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            comboBoxTool2.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
             comboBoxTool2.SharedProps.MinWidth = 150;
             comboBoxTool2.ValueList = valueList2;
             appearance5.Image = "LoadLayout.ico";
