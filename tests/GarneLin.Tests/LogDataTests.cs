@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -107,6 +108,20 @@ namespace GarneLin.Tests
             RowsCollection children = g.Rows[0].GetChildRows(g.DisplayLayout.Bands["Level1"]);
             Assert.Equal(new[] { "Title", "Button", "Note" }, new[] { children[0].Cells["name"].Value, children[1].Cells["name"].Value, children[2].Cells["name"].Value });
             Assert.True(g.Rows[0].Expanded);
+        }
+
+        [Fact]
+        public void ColumnHiddenInTheChooserHidesInChildRowsToo()
+        {
+            LogDataViewer v = Viewer(LogDataViewer.ReportLayoutType.Hierarchical);
+            v.ChooseColumns();
+            CheckedListBox list = (CheckedListBox)Field<UltraGridColumnChooser>(v, "ultraGridColumnChooser").Controls[0];
+            list.SetItemChecked(list.FindStringExact("Comment"), false);
+            v.logUltraGrid.Refresh();
+            DataGridView view = (DataGridView)v.logUltraGrid.Controls[0];
+            Func<string, int> col = h => view.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == h).Index;
+            DataGridViewRow button = view.Rows.Cast<DataGridViewRow>().Single(r => "Button".Equals(r.Cells[col("Name")].Value));
+            Assert.Equal("Fail", button.Cells[col("Status")].Value);
         }
 
         [Fact]

@@ -266,13 +266,14 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void AddRow(UltraGridRow r, int level)
         {
-            List<UltraGridColumn> cols = r.Band.Columns.Visible();
-            int o = Offset(r.Band);
-            DataGridViewRow dr = NewRow(i => i - o >= 0 && i - o < cols.Count ? CellFor(r, cols[i - o]) : null);
-            for (int i = 0; i < cols.Count && i + o < view.Columns.Count; i++)
+            UltraGridColumn[] cols = ColumnsShown(r.Band);
+            DataGridViewRow dr = NewRow(i => cols[i] != null ? CellFor(r, cols[i]) : null);
+            for (int i = 0; i < cols.Length; i++)
             {
                 UltraGridColumn c = cols[i];
-                DataGridViewCell cell = dr.Cells[i + o];
+                if (c == null)
+                    continue;
+                DataGridViewCell cell = dr.Cells[i];
                 object value = r.GetCellValue(c);
                 if (cell is DataGridViewImageCell)
                     cell.Value = value as Image;
@@ -300,9 +301,10 @@ namespace Infragistics.Win.UltraWinGrid
         private void AddHeaderRow(UltraGridBand band, int level)
         {
             DataGridViewRow dr = AddTextRow(null, level, null);
-            List<UltraGridColumn> cols = band.Columns.Visible();
-            for (int i = 0; i < cols.Count && i + Offset(band) < view.Columns.Count; i++)
-                dr.Cells[i + Offset(band)].Value = cols[i].Header.Caption;
+            UltraGridColumn[] cols = ColumnsShown(band);
+            for (int i = 0; i < cols.Length; i++)
+                if (cols[i] != null)
+                    dr.Cells[i].Value = cols[i].Header.Caption;
             dr.DefaultCellStyle.BackColor = SystemColors.Control;
             shown[shown.Count - 1] = band;
         }
@@ -318,6 +320,24 @@ namespace Infragistics.Win.UltraWinGrid
             dr.ReadOnly = true;
             Add(dr, text);
             return dr;
+        }
+
+        // A band's visible columns by view column: a key of the top band's under that column (nowhere while the top band
+        // hides it), other keys in order from Offset.
+        private UltraGridColumn[] ColumnsShown(UltraGridBand band)
+        {
+            UltraGridColumn[] at = new UltraGridColumn[view.Columns.Count];
+            ColumnsCollection top = DisplayLayout.Bands[0].Columns;
+            List<UltraGridColumn> shownTop = top.Visible();
+            List<UltraGridColumn> cols = band.Columns.Visible();
+            int o = Offset(band);
+            for (int i = 0; i < cols.Count; i++)
+            {
+                int v = top.Exists(cols[i].Key) ? shownTop.IndexOf(top[cols[i].Key]) : i + o;
+                if (v >= 0 && v < at.Length)
+                    at[v] = cols[i];
+            }
+            return at;
         }
 
         // A child band of other columns than the top band starts right of the top band's leading image column.
@@ -414,9 +434,8 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridRow r = shown[rowIndex] as UltraGridRow;
             if (r == null)
                 return null;
-            List<UltraGridColumn> cols = r.Band.Columns.Visible();
-            columnIndex -= Offset(r.Band);
-            return columnIndex >= 0 && columnIndex < cols.Count ? r.Cells[cols[columnIndex]] : null;
+            UltraGridColumn[] cols = ColumnsShown(r.Band);
+            return columnIndex < cols.Length && cols[columnIndex] != null ? r.Cells[cols[columnIndex]] : null;
         }
 
         private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
