@@ -1,8 +1,11 @@
-// Stand-in for Infragistics: UltraGridDocumentExporter, writes the grid's rows as text lines to a plain PDF (XPS is not supported).
+// Stand-in for Infragistics: UltraGridDocumentExporter, writes the grid's rows as text lines to a plain PDF or XPS document.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
+using System.IO.Compression;
+using System.Security;
 using System.Text;
 
 namespace Infragistics.Win.UltraWinGrid.DocumentExport
@@ -21,8 +24,6 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
 
         public void Export(UltraGrid grid, string fileName, GridExportFileFormat format)
         {
-            if (format != GridExportFileFormat.Pdf)
-                throw new NotSupportedException("Only PDF export is available");
             List<string> lines = new List<string>();
             if (grid.DisplayLayout.Bands.Count > 0)
             {
@@ -32,7 +33,10 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
                 lines.Add(string.Join(" | ", head.ToArray()));
                 AddRows(grid.Rows, lines, "");
             }
-            WritePdf(fileName, lines);
+            if (format == GridExportFileFormat.Xps)
+                WriteXps(fileName, lines);
+            else
+                WritePdf(fileName, lines);
         }
 
         private static void AddRows(RowsCollection rows, List<string> lines, string indent)
@@ -84,6 +88,63 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
                     write(o.ToString("D10") + " 00000 n \n");
                 write("trailer\n<< /Size " + (objects.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
             }
+        }
+
+        // A package of one fixed document with a page of LinesPerPage glyph lines each, in a TrueType font embedded beside them.
+        private static void WriteXps(string fileName, List<string> lines)
+        {
+            const string Xps = "http://schemas.microsoft.com/xps/2005/06";
+            string fontFile = FontFile();
+            int pages = Math.Max(1, (lines.Count + LinesPerPage - 1) / LinesPerPage);
+            using (ZipArchive zip = new ZipArchive(File.Create(fileName), ZipArchiveMode.Create))
+            {
+                Action<string, string> part = (name, text) =>
+                {
+                    using (StreamWriter w = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false)))
+                        w.Write(text);
+                };
+                part("[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\">" +
+                    "<Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/>" +
+                    "<Default Extension=\"fdseq\" ContentType=\"application/vnd.ms-package.xps-fixeddocumentsequence+xml\"/>" +
+                    "<Default Extension=\"fdoc\" ContentType=\"application/vnd.ms-package.xps-fixeddocument+xml\"/>" +
+                    "<Default Extension=\"fpage\" ContentType=\"application/vnd.ms-package.xps-fixedpage+xml\"/>" +
+                    "<Default Extension=\"ttf\" ContentType=\"application/vnd.ms-opentype\"/></Types>");
+                part("_rels/.rels", Relationship(Xps + "/fixedrepresentation", "/FixedDocumentSequence.fdseq"));
+                part("FixedDocumentSequence.fdseq", "<FixedDocumentSequence xmlns=\"" + Xps + "\"><DocumentReference Source=\"/Documents/1/FixedDocument.fdoc\"/></FixedDocumentSequence>");
+                StringBuilder doc = new StringBuilder("<FixedDocument xmlns=\"" + Xps + "\">");
+                for (int p = 1; p <= pages; p++)
+                {
+                    doc.Append("<PageContent Source=\"/Documents/1/Pages/" + p + ".fpage\"/>");
+                    // A4 landscape in 1/96 inch, 9 pt text on 11 pt lines as in the PDF.
+                    StringBuilder page = new StringBuilder("<FixedPage xmlns=\"" + Xps + "\" Width=\"1122.5\" Height=\"793.7\" xml:lang=\"und\">");
+                    for (int i = (p - 1) * LinesPerPage; i < lines.Count && i < p * LinesPerPage; i++)
+                        if (lines[i].Length > 0)
+                            page.AppendFormat(CultureInfo.InvariantCulture, "<Glyphs Fill=\"#FF000000\" FontUri=\"/Resources/Font.ttf\" FontRenderingEmSize=\"12\" OriginX=\"40\" OriginY=\"{0:0.##}\" UnicodeString=\"{1}{2}\"/>",
+                                48 + (i % LinesPerPage) * 14.67, lines[i].StartsWith("{") ? "{}" : "", SecurityElement.Escape(lines[i]));
+                    part("Documents/1/Pages/" + p + ".fpage", page + "</FixedPage>");
+                    part("Documents/1/Pages/_rels/" + p + ".fpage.rels", Relationship(Xps + "/required-resource", "/Resources/Font.ttf"));
+                }
+                part("Documents/1/FixedDocument.fdoc", doc + "</FixedDocument>");
+                using (Stream font = zip.CreateEntry("Resources/Font.ttf").Open())
+                using (FileStream f = File.OpenRead(fontFile))
+                    f.CopyTo(font);
+            }
+        }
+
+        private static string Relationship(string type, string target)
+        {
+            return "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"R0\" Type=\"" + type + "\" Target=\"" + target + "\"/></Relationships>";
+        }
+
+        // DejaVu Sans (Debian's fontconfig brings it), Arial on Windows, else the first TrueType font of the font folders.
+        private static string FontFile()
+        {
+            foreach (string name in new string[] { "DejaVuSans.ttf", "arial.ttf", "*.ttf" })
+                foreach (string dir in new string[] { Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "/usr/share/fonts" })
+                    if (dir.Length > 0 && Directory.Exists(dir))
+                        foreach (string f in Directory.GetFiles(dir, name, SearchOption.AllDirectories))
+                            return f;
+            throw new FileNotFoundException("No TrueType font for the XPS glyphs");
         }
     }
 }
