@@ -84,6 +84,19 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void RecentListLoadedAtStartShowsInTheMenuAndGrows()
+		{
+			string first = OwnTest("Recent");
+			Call(form, "LoadMRU");
+			ToolStripDropDownButton file = Field<UltraToolbarsDockArea>(form, "_MainForm_Toolbars_Dock_Area_Top").Controls.OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripDropDownButton>()).First();
+			file.ShowDropDown();
+			Assert.Contains(first, file.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+			file.HideDropDown();
+			string next = OwnTest("Recent2");
+			Assert.StartsWith(next + ";" + first, File.ReadAllText(Path.Combine(MainForm.GetAppDataPath(), AltaTra.EngineSettings.DefaultMethodology + ".mru.txt")));
+		}
+
+		[Fact]
 		public void SaveAllWritesTestSettingsAndEditedScript()
 		{
 			string path = OwnTest("Saved");

@@ -403,6 +403,8 @@ namespace Infragistics.Win.UltraWinToolbars
             menuButton.DropDownItems.Add(new ToolStripSeparator());
             menuButton.DropDownOpening += delegate { FillApplicationMenu(menuButton); };
             header.Items.Add(menuButton);
+            Link(ribbon.ApplicationMenu.ToolAreaLeft.Tools);
+            Link(ribbon.ApplicationMenu.ToolAreaRight.Tools);
             Link(ribbon.QuickAccessToolbar.NonInheritedTools);
             foreach (ToolBase tool in ribbon.QuickAccessToolbar.NonInheritedTools)
                 header.Items.Add(MakeItem(tool, false, false, true));
