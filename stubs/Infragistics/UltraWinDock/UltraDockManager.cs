@@ -367,8 +367,8 @@ namespace Infragistics.Win.UltraWinDock
                 Splitter splitter = new Splitter();
                 splitter.Dock = dock;
                 splitter.SplitterMoved += delegate { area.Size = panel.Size; };
-                Insert(panel, ref index);
                 Insert(splitter, ref index);
+                Insert(panel, ref index);
             }
             HostControl.ResumeLayout();
         }
