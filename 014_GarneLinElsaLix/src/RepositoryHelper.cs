@@ -1070,10 +1070,6 @@ namespace GarneLin.ElsaLix
                             filesToUpload.Remove(s);
                         }
                     }
-                    else
-                    {
-                        UploadFileToFolder(s, folderId);
-                    }
                     
                 }
             }

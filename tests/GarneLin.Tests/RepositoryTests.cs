@@ -240,6 +240,7 @@ namespace GarneLin.Tests
             string script = Path.Combine(test.TestFolder, test.ScriptPath);
             File.AppendAllText(script, "\n// changed\n");
             File.SetLastWriteTime(script, DateTime.Now.AddSeconds(5));
+            File.WriteAllText(Path.Combine(test.TestFolder, "run.log"), "not chosen: excluded extension");
 
             List<string> uploads = null;
             using (new Dialogs()
@@ -251,6 +252,11 @@ namespace GarneLin.Tests
 
             Assert.Contains(script, uploads);
             Assert.DoesNotContain(Path.Combine(test.TestFolder, test.ObjectsPath), uploads);
+            BasicHttpBinding_IImportExport service = SpiraHelper.SpiraService;
+            RemoteDocument[] documents = service.Document_RetrieveFolders().SelectMany(f => service.Document_RetrieveForFolder(f.ProjectAttachmentFolderId.Value, true, null, null, 1, true, 100, true)).ToArray();
+            Assert.Equal("2", documents.Single(d => d.FilenameOrUrl == Path.GetFileName(script)).CurrentVersion);
+            Assert.All(documents.Where(d => d.FilenameOrUrl != Path.GetFileName(script)), d => Assert.Equal("1", d.CurrentVersion));
+            Assert.DoesNotContain(documents, d => d.FilenameOrUrl == "run.log");
         }
 
         [Fact]
