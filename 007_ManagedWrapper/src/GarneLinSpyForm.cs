@@ -189,13 +189,11 @@ namespace AltaTra
 		{
 			if (e.Button != MouseButtons.Left)
 				return;
+			Highlight(Rectangle.Empty);
 			object obj = info.FindObjectUnderCursor();
-			HWNDWrapper hwnd = obj == null ? null : info.GetHWND(obj);
-			if (hwnd == null || Array.IndexOf(frame, Control.FromHandle(hwnd.Handle)) >= 0)
-				return;
-			found = obj;
-			status.Text = info.ToString(obj);
-			Highlight(info.GetRectangle(obj));
+			found = obj == null || info.GetHWND(obj) == null ? null : obj;
+			status.Text = found == null ? "" : info.ToString(found);
+			Highlight(found == null ? Rectangle.Empty : info.GetRectangle(found));
 		}
 
 		/// <summary>
