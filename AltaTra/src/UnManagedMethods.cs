@@ -57,10 +57,10 @@ namespace AltaTra
 		{
 			for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
 			{
-				Control c = Application.OpenForms[i];
-				if (!c.Visible || !c.Bounds.Contains(point))
+				Form form = Application.OpenForms[i];
+				if (!form.Visible || !form.TopLevel || form.WindowState == FormWindowState.Minimized || !form.Bounds.Contains(point))
 					continue;
-				Control child;
+				Control c = form, child;
 				while ((child = c.GetChildAtPoint(c.PointToClient(point), GetChildAtPointSkip.Invisible)) != null)
 					c = child;
 				return c.Handle;
