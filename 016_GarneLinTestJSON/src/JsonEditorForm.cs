@@ -12,6 +12,8 @@ namespace GarneLin.Test.JSON
         public JsonEditorForm()
         {
             InitializeComponent();
+            // Mono's PropertyGrid has a menu of its own, which would open instead of contextMenuStrip.
+            propertyGrid.ContextMenu = null;
             InitModel();
         }
 
