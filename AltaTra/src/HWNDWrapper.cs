@@ -58,6 +58,12 @@ namespace AltaTra
 		public void Restore()
 		{
 			Form f = Control.FromHandle(handle) as Form;
+			// Mono sees a window minimized only once the window manager has answered: a minimize still on its way is waited for.
+			for (int i = 0; f != null && f.WindowState != FormWindowState.Minimized && i < 20; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(5);
+			}
 			if (f != null && f.WindowState == FormWindowState.Minimized)
 				f.WindowState = FormWindowState.Normal;
 		}
