@@ -202,6 +202,11 @@ namespace GarneLin.Debugger
             {
                 log.Error("Cannot show the current statement in " + path, ex);
             }
+            finally
+            {
+                new AltaTra.HWNDWrapper(mainForm.Handle).Restore();
+                mainForm.Activate();
+            }
         }
 
         private void RemoveCurrentStatement()
