@@ -43,6 +43,9 @@ namespace MarshalCOM
         private readonly object sync = new object();
         private readonly Queue<Action> requests = new Queue<Action>();
         private DebugInformation paused;
+        private DebugCallStack pausedStack;
+        private DebugCallStack thrownStack;
+        private JsValue thrownValue;
         private Thread scriptThread;
         private tagBREAKRESUME_ACTION? resume;
         private bool stopped;
@@ -77,6 +80,13 @@ namespace MarshalCOM
             abortRequested = false;
             js.Engine.Debugger.Step += (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_STEP);
             js.Engine.Debugger.Break += (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_BREAKPOINT);
+            // An error stop comes once the error has left the script: it shows the call stack where the error was thrown first.
+            js.Engine.Debugger.ExceptionThrown += (sender, e) =>
+            {
+                if (!ReferenceEquals(thrownValue, e.ThrownValue))
+                    thrownStack = e.CallStack;
+                thrownValue = e.ThrownValue;
+            };
             halt = (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_DEBUGGER_HALT);
         }
 
@@ -134,6 +144,7 @@ namespace MarshalCOM
             lock (sync)
             {
                 paused = info;
+                pausedStack = info != null ? info.CallStack : thrownStack;
                 scriptThread = Thread.CurrentThread;
                 resume = null;
                 stopped = true;
@@ -149,6 +160,7 @@ namespace MarshalCOM
                     if (requests.Count == 0)
                     {
                         paused = null;
+                        pausedStack = null;
                         stopped = false;
                         break;
                     }
@@ -200,9 +212,9 @@ namespace MarshalCOM
         {
             Serve(() =>
             {
-                if (paused == null)
+                if (pausedStack == null)
                     return;
-                foreach (CallFrame frame in paused.CallStack)
+                foreach (CallFrame frame in pausedStack)
                 {
                     ScriptDocument doc = script.FindDocument(frame.Location.SourceFile);
                     if (doc == null)
