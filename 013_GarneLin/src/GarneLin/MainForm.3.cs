@@ -559,6 +559,8 @@ namespace GarneLin
             LoadError(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(CurrentTest.GetScriptPath()), "err.log"));
 
             this.WindowState = formWindowState;  // preserve state
+            new AltaTra.HWNDWrapper(this.Handle).Restore();
+            Activate();
         }
 
         private void DoFlashObject(string objName, string locatorId)
