@@ -222,7 +222,7 @@ namespace GarneLin.Tests
 				Until(() => locals.Nodes.Count > 0);
 				watch.Rows.Insert(0, "a + b", "");
 				Call(watchView, "grid_CellEndEdit", watch, new DataGridViewCellEventArgs(0, 0));
-				Assert.Equal("5", watch.Rows[0].Cells[1].Value);
+				Until(() => "5".Equals(watch.Rows[0].Cells[1].Value));
 				Assert.Equal("add", locals.Nodes[0].Cells["Name"].Value);
 				Assert.Equal("5", ((TooltipResolver)form).Resolve("a + b"));
 				Command("Debug.StepOver");

@@ -89,8 +89,12 @@ namespace GarneLin.Debugger.Views {
     #endregion //DebugView interface
 
     private void grid_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
-      SaveWatches();
-      ShowValue(grid.Rows[e.RowIndex]);
+      // Mono ends the edit of the grid's last row while it is still the new row, whose cells read empty.
+      UIRefresher a = delegate {
+        SaveWatches();
+        ShowValue(grid.Rows[e.RowIndex]);
+      };
+      this.BeginInvoke(a);
     }
 
     private void grid_UserDeletedRow(object sender, DataGridViewRowEventArgs e) {
