@@ -1493,12 +1493,6 @@ namespace GarneLin.Debugger
 
                 scriptEngine.SetScriptState(SCRIPTSTATE.SCRIPTSTATE_STARTED);
 
-                if (wscript_ != null)
-                {
-                    wscript_.DisconnectAll();
-                    wscript_ = null;
-                }
-
                 scriptEngine.Close();
                 scriptEngine = null;
 
@@ -1522,6 +1516,12 @@ namespace GarneLin.Debugger
                     engn.Close();
                 }
                 catch (Exception) { };
+            }
+
+            if (wscript_ != null)
+            {
+                wscript_.DisconnectAll();
+                wscript_ = null;
             }
 
             if (OnDebugFinishedEvt != null) OnDebugFinishedEvt();
