@@ -38,6 +38,7 @@ namespace GarneLin.Debugger
                     view.Init(this);
             }
             scriptHost = new ScriptHost(mainForm);
+            scriptHost.StdErr = new WScriptWrapper.EchoWriter(scriptHost);
             scriptHost.OnDebugOutput += new ScriptHost.DebugOutputEvent(ScriptHost_OnDebugOutput);
             scriptHost.OnDebugStopped += new ScriptHost.DebugStoppedEventHandler(ScriptHost_OnDebugStopped);
             scriptHost.OnDebugFinished += new ScriptHost.DebugFinishedEventHandler(ScriptHost_OnDebugFinished);

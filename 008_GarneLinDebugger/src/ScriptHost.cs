@@ -1862,6 +1862,8 @@ namespace GarneLin.Debugger
 
         public bool ScriptIsBusy { get { return scriptIsBusy_; } set { this.scriptIsBusy_ = value; } }
 
+        public TextWriter StdErr { get; set; } = Console.Error;
+
         private Thread runningDebuggerThread;
 
         private Thread mainThread;

@@ -75,6 +75,14 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void StdErrLinesReachTheOutput()
+		{
+			Run("WScript.StdErr.WriteLine('oops');\n");
+			Assert.True(finished.WaitOne(10000));
+			Assert.Equal("oops" + Environment.NewLine, output.Text.ToString());
+		}
+
+		[Fact]
 		public void BreakpointStopsAtItsFileAndLine()
 		{
 			Run(Script, 2);

@@ -60,7 +60,7 @@ namespace WScriptWrapper
 
         public TextWriter StdErr
         {
-            get { return Console.Error; }
+            get { return host.StdErr; }
         }
 
         // A ProgID names its stand-in class, found in the assembly named after the ProgID's library ("Scripting.FileSystemObject").
@@ -98,6 +98,28 @@ namespace WScriptWrapper
         public int Length
         {
             get { return args.Length; }
+        }
+    }
+
+    // StdErr of the IDE's in-process host: each line goes to the host's output, as an echo does.
+    [ComVisible(true)]
+    public class EchoWriter : TextWriter
+    {
+        private ScriptHost host;
+
+        public EchoWriter(ScriptHost host)
+        {
+            this.host = host;
+        }
+
+        public override System.Text.Encoding Encoding
+        {
+            get { return System.Text.Encoding.Unicode; }
+        }
+
+        public override void WriteLine(string value)
+        {
+            host.AddEcho(value);
         }
     }
 }
