@@ -38,6 +38,7 @@ namespace GarneLin.Debugger
                     view.Init(this);
             }
             scriptHost = new ScriptHost(mainForm);
+            scriptHost.StdErr = new WScriptWrapper.EchoWriter(scriptHost);
             scriptHost.OnDebugOutput += new ScriptHost.DebugOutputEvent(ScriptHost_OnDebugOutput);
             scriptHost.OnDebugStopped += new ScriptHost.DebugStoppedEventHandler(ScriptHost_OnDebugStopped);
             scriptHost.OnDebugFinished += new ScriptHost.DebugFinishedEventHandler(ScriptHost_OnDebugFinished);
@@ -201,6 +202,11 @@ namespace GarneLin.Debugger
             catch (Exception ex)
             {
                 log.Error("Cannot show the current statement in " + path, ex);
+            }
+            finally
+            {
+                new AltaTra.HWNDWrapper(mainForm.Handle).Restore();
+                mainForm.Activate();
             }
         }
 

@@ -1493,12 +1493,6 @@ namespace GarneLin.Debugger
 
                 scriptEngine.SetScriptState(SCRIPTSTATE.SCRIPTSTATE_STARTED);
 
-                if (wscript_ != null)
-                {
-                    wscript_.DisconnectAll();
-                    wscript_ = null;
-                }
-
                 scriptEngine.Close();
                 scriptEngine = null;
 
@@ -1522,6 +1516,12 @@ namespace GarneLin.Debugger
                     engn.Close();
                 }
                 catch (Exception) { };
+            }
+
+            if (wscript_ != null)
+            {
+                wscript_.DisconnectAll();
+                wscript_ = null;
             }
 
             if (OnDebugFinishedEvt != null) OnDebugFinishedEvt();
@@ -1861,6 +1861,8 @@ namespace GarneLin.Debugger
         #endregion
 
         public bool ScriptIsBusy { get { return scriptIsBusy_; } set { this.scriptIsBusy_ = value; } }
+
+        public TextWriter StdErr { get; set; } = Console.Error;
 
         private Thread runningDebuggerThread;
 
