@@ -36,7 +36,6 @@ function Play(args, errors)
 	{
 		result.status = "Fail";
 		result.comment = "" + (e && e.message ? e.message : e);
-		WScript.Echo(script + ": " + result.comment);
 		errors.WriteLine(script + ": " + result.comment);
 	}
 	report.WriteLine(Record(result));

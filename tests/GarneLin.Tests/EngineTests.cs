@@ -71,11 +71,10 @@ namespace GarneLin.Tests
             debugMode.Value = "InternalDebugger";
             Field<Control>(form, "outputLogView").Text = "";
             Call(form, "InvokeGlobalCommand", "Play", form.CurrentTest);
-            // The player echoes the failure and writes it to WScript.StdErr, which the IDE's host shows in Output too.
-            string failed = t.GetScriptPath() + ": no button";
-            for (DateTime end = DateTime.Now.AddSeconds(20); !Output(form).Replace("\r", "").EndsWith(failed + "\n" + failed) && DateTime.Now < end; )
+            // The player writes the failure to WScript.StdErr, which the IDE's host shows in Output.
+            for (DateTime end = DateTime.Now.AddSeconds(20); !Output(form).EndsWith("no button") && DateTime.Now < end; )
                 Application.DoEvents();
-            Assert.Equal("hi\n" + failed + "\n" + failed, Output(form).Replace("\r", ""));
+            Assert.Equal("hi\n" + t.GetScriptPath() + ": no button", Output(form).Replace("\r", ""));
         }
 
         [Fact]
