@@ -46,7 +46,7 @@ namespace GarneLin.Editor
         {
             if (MdiParent != null)
             {
-                this.BringToFront();
+                this.Activate();
             }
         }
 

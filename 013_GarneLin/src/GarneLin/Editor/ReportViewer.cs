@@ -523,7 +523,7 @@ namespace GarneLin.Editor
             // no MDI parent.
             if (MdiParent != null)
             {
-                this.BringToFront();
+                this.Activate();
                 logDataViewer.LoadLogFile(testFile.GetAbsolutePath());
             }
         }

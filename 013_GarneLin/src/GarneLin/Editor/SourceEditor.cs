@@ -1085,7 +1085,7 @@ namespace GarneLin.Editor
 
         void Test.DocumentEditor.SetActive()
         {
-            if (MdiParent != null) this.BringToFront();
+            if (MdiParent != null) this.Activate();
         }
 
         bool Test.DocumentEditor.Save()

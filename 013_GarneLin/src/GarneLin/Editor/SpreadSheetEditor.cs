@@ -208,7 +208,7 @@ namespace GarneLin.Editor
         {
             if (MdiParent != null)
             {
-                this.BringToFront();
+                this.Activate();
             }
         }
 
