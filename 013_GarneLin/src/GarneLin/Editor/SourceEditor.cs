@@ -993,6 +993,7 @@ namespace GarneLin.Editor
                 if (Util.Settings.AutoReloadModifiedFiles || (MessageBox.Show(this, "File has been changed: " + FileCaption + "\nReload?", "SeS IDE", MessageBoxButtons.YesNo) == DialogResult.Yes))
                 {
                     ReloadFile();
+                    textEditorControl.Document.FoldingManager.UpdateFoldings(FullPath, null);
                 }
             }
             alreadyNotified = false;
