@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
@@ -45,7 +46,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
             {
                 List<string> cells = new List<string>();
                 foreach (UltraGridColumn c in r.Band.Columns.Visible())
-                    cells.Add(c.FormatValue(r.GetCellValue(c)));
+                    cells.Add(r.GetCellValue(c) is Image ? "" : c.FormatValue(r.GetCellValue(c)));
                 lines.Add(indent + string.Join(" | ", cells.ToArray()));
                 foreach (RowsCollection child in r.ChildRowsCollections())
                     AddRows(child, lines, indent + "    ");
