@@ -254,7 +254,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band { get; private set; }
         public UltraGridRow ParentRow { get; private set; }
         public int Count { get { Sync(); return rows.Count; } }
-        internal bool Loaded { get { return syncedVersion == layout.RowsVersion; } }
+        internal bool Loaded { get { return syncedVersion >= 0; } }
         public UltraGridRow this[int index] { get { Sync(); return rows[index]; } }
         public SummaryValuesCollection SummaryValues { get { return new SummaryValuesCollection(this); } }
 
