@@ -178,7 +178,8 @@ namespace MarshalCOM
                 case tagBREAKRESUME_ACTION.BREAKRESUMEACTION_STEP_INTO:
                     return StepMode.Into;
                 case tagBREAKRESUME_ACTION.BREAKRESUMEACTION_STEP_OVER:
-                    return StepMode.Over;
+                    // At a function's return Jint still counts the returning call: stepping over it goes on in the caller.
+                    return info != null && info.ReturnValue != null ? StepMode.Out : StepMode.Over;
                 case tagBREAKRESUME_ACTION.BREAKRESUMEACTION_STEP_OUT:
                     return StepMode.Out;
                 default:
