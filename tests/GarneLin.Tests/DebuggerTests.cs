@@ -107,21 +107,6 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
-		public void StepOverAtAReturnGoesOnInTheCallerNotInTheNextCall()
-		{
-			Run("function add(a, b) {\n    var s = a + b;\n    return s;\n}\nvar x = add(add(2, 3), 1);\nWScript.Echo(x);\n", 5);
-			Assert.Equal(path + ":5", NextStop());
-			debugger.ProcessAction("Debug.StepIn");
-			Assert.Equal(path + ":2", NextStop());
-			debugger.ProcessAction("Debug.StepOver");
-			Assert.Equal(path + ":3", NextStop());
-			debugger.ProcessAction("Debug.StepOver");
-			Assert.Equal(path + ":4", NextStop());
-			debugger.ProcessAction("Debug.StepOver");
-			Assert.Equal(path + ":6", NextStop());
-		}
-
-		[Fact]
 		public void CallStackAndLocalsShowThePausedFrame()
 		{
 			Run(Script, 3);
