@@ -13,6 +13,17 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private Appearance activeCellAppearance = new Appearance();
         private Appearance activeRowAppearance = new Appearance();
+        private readonly UltraGridLayout layout;
+        private MergedCellStyle mergedCellStyle;
+
+        public UltraGridOverride()
+        {
+        }
+
+        internal UltraGridOverride(UltraGridLayout layout)
+        {
+            this.layout = layout;
+        }
 
         public Appearance ActiveCellAppearance { get { return activeCellAppearance; } set { activeCellAppearance = value; } }
         public Appearance ActiveRowAppearance { get { return activeRowAppearance; } set { activeRowAppearance = value; } }
@@ -38,7 +49,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ShowExpansionIndicator ExpansionIndicator { get; set; }
         public HeaderClickAction HeaderClickAction { get; set; }
         public HeaderStyle HeaderStyle { get; set; }
-        public MergedCellStyle MergedCellStyle { get; set; }
+        public MergedCellStyle MergedCellStyle { get { return mergedCellStyle; } set { mergedCellStyle = value; if (layout != null) layout.OnDisplayChanged(); } }
         public DefaultableBoolean RowSelectors { get; set; }
     }
 
@@ -94,7 +105,7 @@ namespace Infragistics.Win.UltraWinGrid
             this.grid = grid;
             Bands = new BandsCollection();
             BandsSerializer = new BandsSerializer(this);
-            Override = new UltraGridOverride();
+            Override = new UltraGridOverride(this);
             GroupByBox = new GroupByBox();
             RowScrollRegions = new RowScrollRegionsCollection(grid.ActiveRowScrollRegion);
         }
@@ -269,7 +280,7 @@ namespace Infragistics.Win.UltraWinGrid
         // Back to the settings a new grid has; the bands stay bound to the data source.
         public void Reset()
         {
-            Override = new UltraGridOverride();
+            Override = new UltraGridOverride(this);
             filters.Clear();
             foreach (UltraGridBand b in Bands)
             {
