@@ -63,6 +63,8 @@ namespace AltaTra
 			finder.BorderStyle = BorderStyle.FixedSingle;
 			finder.AutoSize = true;
 			finder.Padding = new Padding(4);
+			// Mono sizes a label with GDI text measurement without its padding and then draws no text.
+			finder.UseCompatibleTextRendering = true;
 			finder.Cursor = Cursors.Cross;
 			finder.MouseMove += new MouseEventHandler(finder_MouseMove);
 			finder.MouseUp += new MouseEventHandler(finder_MouseUp);
