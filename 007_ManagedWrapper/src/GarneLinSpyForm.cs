@@ -38,7 +38,7 @@ namespace AltaTra
 			Text = "Spy - " + info.GetSpyCaption();
 			for (int i = 0; i < frame.Length; i++)
 			{
-				frame[i] = new Form();
+				frame[i] = new FrameForm();
 				frame[i].FormBorderStyle = FormBorderStyle.None;
 				frame[i].ShowInTaskbar = false;
 				frame[i].StartPosition = FormStartPosition.Manual;
@@ -236,6 +236,20 @@ namespace AltaTra
 			HWNDWrapper ha = info.GetHWND(a), hb = info.GetHWND(b);
 			return ha != null && hb != null && ha.Handle == hb.Handle && info.ToString(a) == info.ToString(b)
 				&& info.GetRectangle(a) == info.GetRectangle(b);
+		}
+
+		// A side of the highlight frame, a pop-up: Mono leaves it to no window manager, which held a normal window to 110 by 22 pixels.
+		private class FrameForm : Form
+		{
+			protected override CreateParams CreateParams
+			{
+				get
+				{
+					CreateParams cp = base.CreateParams;
+					cp.Style |= unchecked((int)0x80000000);	// WS_POPUP
+					return cp;
+				}
+			}
 		}
 
 		private void GarneLinSpyForm_FormClosed(object sender, FormClosedEventArgs e)
