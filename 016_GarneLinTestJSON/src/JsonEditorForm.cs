@@ -69,6 +69,8 @@ namespace GarneLin.Test.JSON
             if (gridPropDesc is SeSActionItemTypeDescriptor)
             {
                 SeSJsonActionInfo actionInfo = e.ClickedItem.Tag as SeSJsonActionInfo;
+                // Mono keeps the menu open over the action's dialog.
+                contextMenuStrip.Close();
                 // The Tag was set to the action in contextMenuStrip_Opening.
                 JsonActionResult ar = (gridPropDesc as SeSActionItemTypeDescriptor).DoAction(this, actionInfo);
                 if (ar != null && (ar.IsReloadAll() || ar.IsReloadParent()))
