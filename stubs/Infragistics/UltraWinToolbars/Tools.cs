@@ -448,7 +448,7 @@ namespace Infragistics.Win.UltraWinToolbars
             else if (combo.DropDownStyle != ComboBoxStyle.DropDownList)
                 combo.Text = Text;
             filling = false;
-            combo.Width = InstanceProps.Width > 0 ? InstanceProps.Width : 110;
+            combo.Width = Math.Max(InstanceProps.Width > 0 ? InstanceProps.Width : 110, SharedProps.MinWidth);
         }
     }
 
