@@ -45,6 +45,7 @@ namespace MarshalCOM
         private DebugInformation paused;
         private DebugCallStack pausedStack;
         private DebugCallStack thrownStack;
+        private Dictionary<CallFrame, List<KeyValuePair<string, JsValue>>> thrownLocals;
         private JsValue thrownValue;
         private Thread scriptThread;
         private tagBREAKRESUME_ACTION? resume;
@@ -80,11 +81,16 @@ namespace MarshalCOM
             abortRequested = false;
             js.Engine.Debugger.Step += (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_STEP);
             js.Engine.Debugger.Break += (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_BREAKPOINT);
-            // An error stop comes once the error has left the script: it shows the call stack where the error was thrown first.
+            // An error stop comes once the error has left the script: it shows the call stack, and its functions' locals, where the error was thrown first.
             js.Engine.Debugger.ExceptionThrown += (sender, e) =>
             {
                 if (!ReferenceEquals(thrownValue, e.ThrownValue))
+                {
                     thrownStack = e.CallStack;
+                    thrownLocals = new Dictionary<CallFrame, List<KeyValuePair<string, JsValue>>>();
+                    foreach (CallFrame frame in thrownStack)
+                        thrownLocals[frame] = Locals(frame);
+                }
                 thrownValue = e.ThrownValue;
             };
             halt = (sender, info) => Pause(info, tagBREAKREASON.BREAKREASON_DEBUGGER_HALT);
@@ -233,18 +239,11 @@ namespace MarshalCOM
                 CallFrame callFrame = Target(frame) as CallFrame;
                 if (callFrame != null)
                 {
-                    HashSet<string> seen = new HashSet<string>(script.HostNames);
-                    bool inFunction = callFrame.FunctionLocation != null;
-                    foreach (DebugScope scope in callFrame.ScopeChain)
-                    {
-                        if (inFunction && (scope.ScopeType == DebugScopeType.Global || scope.ScopeType == DebugScopeType.Script))
-                            continue;
-                        foreach (string name in scope.BindingNames)
-                        {
-                            if (seen.Add(name))
-                                AddVar(name, scope.GetBindingValue(name));
-                        }
-                    }
+                    List<KeyValuePair<string, JsValue>> locals;
+                    if (paused != null || !thrownLocals.TryGetValue(callFrame, out locals))
+                        locals = Locals(callFrame);
+                    foreach (KeyValuePair<string, JsValue> local in locals)
+                        AddVar(local.Key, local.Value);
                 }
                 ObjectInstance obj = Target(prop) as ObjectInstance;
                 if (obj != null && !(obj is Jint.Native.Function.Function))
@@ -253,6 +252,24 @@ namespace MarshalCOM
                         AddVar(key.ToString(), obj.Get(key));
                 }
             });
+        }
+
+        private List<KeyValuePair<string, JsValue>> Locals(CallFrame callFrame)
+        {
+            List<KeyValuePair<string, JsValue>> locals = new List<KeyValuePair<string, JsValue>>();
+            HashSet<string> seen = new HashSet<string>(script.HostNames);
+            bool inFunction = callFrame.FunctionLocation != null;
+            foreach (DebugScope scope in callFrame.ScopeChain)
+            {
+                if (inFunction && (scope.ScopeType == DebugScopeType.Global || scope.ScopeType == DebugScopeType.Script))
+                    continue;
+                foreach (string name in scope.BindingNames)
+                {
+                    if (seen.Add(name))
+                        locals.Add(new KeyValuePair<string, JsValue>(name, scope.GetBindingValue(name)));
+                }
+            }
+            return locals;
         }
 
         private void AddVar(string name, JsValue value)

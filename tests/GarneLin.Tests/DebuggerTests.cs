@@ -146,5 +146,14 @@ namespace GarneLin.Tests
 			Assert.True(locals.Refreshed.WaitOne(10000));
 			Assert.Equal(path + "(3,0): noSuchFunction is not defined" + Environment.NewLine, output.Text.ToString());
 		}
+
+		[Fact]
+		public void ScriptErrorInAFunctionShowsItsLocals()
+		{
+			Run("function f(a) {\n    var b = 2;\n    noSuchFunction(a);\n}\nf(1);\n");
+			Assert.True(locals.Refreshed.WaitOne(10000));
+			ScriptHost.CallStackFrames frames = host.GetCallStack();
+			Assert.Equal(new[] { "a=1", "b=2" }, host.GetLocals(frames[0].stackFrame).Where(v => v.name != "arguments").Select(v => v.name + "=" + v.value));
+		}
 	}
 }
