@@ -98,6 +98,7 @@ namespace ICSharpCode.TextEditor.Document
             {
                 text = new StringBuilder(value ?? "");
                 SplitLines();
+                bookmarkManager.Marks.RemoveAll(mark => mark.LineNumber >= lines.Count);
                 undoStack.ClearAll();
                 foldingManager.Clear();
                 OnDocumentChanged();
