@@ -338,7 +338,8 @@ namespace Infragistics.Win.UltraWinToolbars
             if (area == null)
                 return;
             area.SuspendLayout();
-            area.Controls.Clear();
+            while (area.Controls.Count > 0)
+                area.Controls[0].Dispose();
             if (ribbon.Visible)
                 BuildRibbon(area);
             else
