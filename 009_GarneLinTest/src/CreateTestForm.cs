@@ -27,7 +27,7 @@ namespace GarneLin.Test {
                     this.ultraComboEditorMethodology.SelectedIndex = this.ultraComboEditorMethodology.Items.Count - 1;
                 }
             }
-            this.ultraTextEditorFolder.Text = Util.Settings.GetDefaultFolderAbsolute();
+            this.ultraTextEditorFolder.Text = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             this.UpdateTestPath();
         }
 
