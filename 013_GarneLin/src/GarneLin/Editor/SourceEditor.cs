@@ -1016,6 +1016,7 @@ namespace GarneLin.Editor
                 {
                     SaveFile();
                 }
+                IsModified = false;
             }
 
             // The watcher is switched off before the close event, so no reload prompt can appear
