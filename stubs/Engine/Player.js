@@ -4,6 +4,7 @@ var g_userFunctionsFileName = "user.js";
 var g_reportFileName = "script.js.trp";
 var g_iterationsCount = 1;
 var fso = WScript.CreateObject("Scripting.FileSystemObject");
+var included = null;
 
 // args: the script's path and "-eval:<statement>" settings; errors: where failures are written. Returns the exit code.
 function Play(args, errors)
@@ -36,7 +37,7 @@ function Play(args, errors)
 	{
 		result.status = "Fail";
 		result.comment = "" + (e && e.message ? e.message : e);
-		errors.WriteLine(script + ": " + result.comment);
+		errors.WriteLine(included + ": " + result.comment);
 	}
 	report.WriteLine(Record(result));
 	report.WriteLine(Record({ type: "Session", closed: "1" }));
@@ -59,6 +60,7 @@ function Flash(errors)
 
 function Include(path)
 {
+	included = path;
 	if (fso.FileExists(path))
 		(0, eval)(fso.OpenTextFile(path).ReadAll());
 }
