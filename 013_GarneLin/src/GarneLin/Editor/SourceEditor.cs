@@ -931,6 +931,7 @@ namespace GarneLin.Editor
                 // view; tfolder is empty when the file is not part of the current test.
                 AltaTra.JavaScript.JavaScriptWrapper js =
                     AltaTra.JavaScript.JavaScriptWrapper.ParseFromFile(FullPath, tfolder, true);
+                ReportWarning(null);
                 if (js != null && js.Errors.Count > 0)
                 {
                     foreach (AltaTra.JavaScript.JavaScriptWrapper.ErrorInfo error in js.Errors)
