@@ -159,7 +159,7 @@ namespace GarneLin.Tests
 			editor.ActiveTextAreaControl.Caret.Position = editor.Document.OffsetToPosition(text.Length);
 			CodeCompletionWindow window = CodeCompletionWindow.ShowCompletionWindow(editorForm, editor, Path.Combine(dir, "main.js"),
 				new GarneLin.Editor.CodeCompletion.CodeCompletionDataProvider(), typed, true, false);
-			return (ListBox)window.Controls[0];
+			return window.Controls.OfType<ListBox>().First();
 		}
 
 		static void DoubleClick(Control c)

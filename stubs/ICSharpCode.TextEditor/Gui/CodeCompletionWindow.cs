@@ -132,12 +132,12 @@ namespace ICSharpCode.TextEditor.Gui.CompletionWindow
             listBox.KeyDown += delegate(object s, KeyEventArgs e) { e.Handled = ProcessKey(e.KeyData); };
             listBox.KeyPress += delegate(object s, KeyPressEventArgs e) { if (!char.IsControl(e.KeyChar)) { textArea.InsertString(e.KeyChar.ToString()); CharTyped(e.KeyChar); e.Handled = true; } };
             listBox.SelectedIndexChanged += delegate { declaration.Text = listBox.SelectedItem != null ? ((ICompletionData)listBox.SelectedItem).Description : ""; };
-            Controls.Add(listBox);
             declaration.Dock = DockStyle.Fill;
             declaration.BorderStyle = BorderStyle.FixedSingle;
             declaration.BackColor = SystemColors.Info;
             declaration.Visible = showDeclarationWindow;
             Controls.Add(declaration);
+            Controls.Add(listBox);
             ClientSize = new Size(showDeclarationWindow ? 520 : 260, Math.Min(10, data.Length) * listBox.ItemHeight + 4);
             Point caret = textArea.Caret.ScreenPosition;
             Location = textArea.PointToScreen(new Point(caret.X, caret.Y + textArea.TextView.FontHeight));
