@@ -188,9 +188,8 @@ namespace GarneLin.Test
                 if (cinfo != null)
                 {
                     de = (DocumentEditor)cinfo.Invoke(new object[] { });
-                    if (de != null)
+                    if (de != null && de.Open(MainForm, pf))
                     {
-                        de.Open(MainForm, pf);
                         helpProvider.SetHelpNavigator((Control)de, HelpNavigator.KeywordIndex);
                         helpProvider.SetShowHelp((Control)de, true);
                         RegisterDocument(de);

@@ -163,6 +163,17 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void DataSheetThatCannotBeReadIsNotKeptOpen()
+		{
+			string xls = Path.Combine(dir, "broken.xls");
+			File.WriteAllText(xls, "not a workbook");
+			Answer("MessageBoxForm", DialogResult.OK);
+			DocumentManager.OpenFileInEditor(xls, form.CurrentTest);
+			Assert.DoesNotContain(DocumentManager.ActiveDocuments.Cast<DocumentEditor>(), d => d.TestFile.GetAbsolutePath() == xls);
+			DocumentManager.SaveAllDocuments();
+		}
+
+		[Fact]
 		public void PanesAutoHideAndShowAllWindowsBringsClosedOnesBack()
 		{
 			UltraDockManager dock = Field<UltraDockManager>(form, "ultraDockManager");
