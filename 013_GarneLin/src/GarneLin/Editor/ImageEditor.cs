@@ -32,7 +32,15 @@ namespace GarneLin.Editor
             Text = testFile.Name;
             // A 32bpp copy in memory, so that the file stays free for other programs and Mono's
             // libgdiplus draws it (a 24bpp bitmap stays blank in the picture box).
-            pictureBox.Image = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(testFile.GetAbsolutePath()))));
+            try
+            {
+                pictureBox.Image = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(testFile.GetAbsolutePath()))));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Open " + testFile.Name);
+                return false;
+            }
             Show();
             return true;
         }
