@@ -24,7 +24,7 @@ var _SeSJsonEditorSchema = {
 		"window_name": {"displayName": "Window Name", "description": "Name of a window that contains the object.", "category": "Window"},
 		"window_text": {"displayName": "Window Text", "description": "Text of a window that contains the object.", "category": "Window"},
 		"window_class": {"displayName": "Window Class", "description": "Class of a window that contains the object.", "category": "Window"},
-		"location": {"displayName": "Location", "description": "Object path within AUT hierarchy.", "category": "Location"},
+		"location": {"displayName": "Path", "description": "Object path within AUT hierarchy.", "category": "Location"},
 		"ordinal": {"expectedType": "int", "displayName": "Ordinal", "description": "Ordinal of the object.", "category": "Location"},
 		"$$": {"description": "Object parameter", "category": "Parameters"}
 	},
