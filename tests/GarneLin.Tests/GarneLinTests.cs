@@ -234,6 +234,8 @@ namespace GarneLin.Tests
 			IdeTests.OpenTest(t.TestPath);
 			SourceEditor se = (SourceEditor)GarneLin.Test.DocumentManager.OpenFileInEditor(script, form.CurrentTest);
 			TextArea area = Field<TextEditorControl>(se, "textEditorControl").ActiveTextAreaControl.TextArea;
+			area.Caret.Position = new TextLocation(0, 0);
+			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(area, new object[] { new KeyEventArgs(Keys.Control | Keys.Space) });
 			area.Caret.Position = new TextLocation(1, 1);
 			System.Reflection.MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 			keyPress.Invoke(area, new object[] { new KeyPressEventArgs('1') });

@@ -826,9 +826,12 @@ namespace GarneLin.Editor
                 int pos =
                     this.textEditorControl.Document.PositionToOffset(
                     this.textEditorControl.ActiveTextAreaControl.Caret.Position);
-                char ch = this.textEditorControl.Document.TextContent[pos - 1];
-                ICSharpCode.TextEditor.Gui.CompletionWindow.CodeCompletionWindow.ShowCompletionWindow(
-                    this, textEditorControl, fullPath, codeCompletionDataProvider, ch, true, false);
+                if (pos > 0)
+                {
+                    char ch = this.textEditorControl.Document.TextContent[pos - 1];
+                    ICSharpCode.TextEditor.Gui.CompletionWindow.CodeCompletionWindow.ShowCompletionWindow(
+                        this, textEditorControl, fullPath, codeCompletionDataProvider, ch, true, false);
+                }
                 e.SuppressKeyPress = true;
             }
             else if (e.Control == true && e.KeyCode == Keys.C)
