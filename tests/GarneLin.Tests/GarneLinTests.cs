@@ -159,7 +159,7 @@ namespace GarneLin.Tests
 			editor.ActiveTextAreaControl.Caret.Position = editor.Document.OffsetToPosition(text.Length);
 			CodeCompletionWindow window = CodeCompletionWindow.ShowCompletionWindow(editorForm, editor, Path.Combine(dir, "main.js"),
 				new GarneLin.Editor.CodeCompletion.CodeCompletionDataProvider(), typed, true, false);
-			return (ListBox)window.Controls[0];
+			return window.Controls.OfType<ListBox>().First();
 		}
 
 		static void DoubleClick(Control c)
@@ -234,6 +234,8 @@ namespace GarneLin.Tests
 			IdeTests.OpenTest(t.TestPath);
 			SourceEditor se = (SourceEditor)GarneLin.Test.DocumentManager.OpenFileInEditor(script, form.CurrentTest);
 			TextArea area = Field<TextEditorControl>(se, "textEditorControl").ActiveTextAreaControl.TextArea;
+			area.Caret.Position = new TextLocation(0, 0);
+			typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(area, new object[] { new KeyEventArgs(Keys.Control | Keys.Space) });
 			area.Caret.Position = new TextLocation(1, 1);
 			System.Reflection.MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 			keyPress.Invoke(area, new object[] { new KeyPressEventArgs('1') });
