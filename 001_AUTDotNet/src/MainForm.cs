@@ -8,6 +8,8 @@ namespace AUTDotNet
         public MainForm()
         {
             InitializeComponent();
+            // Mono's TextBox has a built-in edit menu that hides the ContextMenuStrip; setting ContextMenu drops it
+            textBox.ContextMenu = null;
             for (int i = 1; i <= Program.maxItems; i++)
             {
                 listBox.Items.Add("List item " + i);
