@@ -26,6 +26,11 @@ namespace WScriptWrapper
                 Console.Error.WriteLine("Usage: cscript [//option...] script [arguments]");
                 return 1;
             }
+            if (!File.Exists(script))
+            {
+                Console.Error.WriteLine("Input Error: Can not find script file \"" + Path.GetFullPath(script) + "\".");
+                return 1;
+            }
 
             ScriptHost host = new ScriptHost(null);
             ManualResetEvent finished = new ManualResetEvent(false);
