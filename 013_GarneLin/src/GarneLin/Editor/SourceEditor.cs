@@ -791,7 +791,7 @@ namespace GarneLin.Editor
                     }
                     catch (Exception) {
                     }
-                    if (sFontSize.Length > 0 && textEditorControl.Font.SizeInPoints != iFontSize)
+                    if (iFontSize > 0 && textEditorControl.Font.SizeInPoints != iFontSize)
                     {
                         System.Drawing.Font font = new System.Drawing.Font(this.textEditorControl.Font.Name, iFontSize);
                         this.textEditorControl.Font = font;
