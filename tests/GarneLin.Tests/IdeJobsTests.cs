@@ -111,6 +111,18 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void ScriptSavedAsCopyLeavesTheScriptToAnEditorOfItsOwn()
+		{
+			OwnTest("ScriptCopy");
+			string script = form.CurrentTest.GetScriptPath(), copy = Path.Combine(Path.GetDirectoryName(script), "Copy.js");
+			SourceEditor editor = Editor<SourceEditor>(script);
+			Answer("DialogForm", DialogResult.None, Choose(Field<SaveFileDialog>(editor, "saveFileDialog"), copy));
+			Call(editor, "ultraToolbarsManager_ToolClick", null, new ToolClickEventArgs(Field<UltraToolbarsManager>(editor, "ultraToolbarsManager").Tools["SaveAs"], null));
+			Assert.True(File.Exists(copy));
+			Assert.NotSame(editor, DocumentManager.OpenFileInEditor(script, form.CurrentTest));
+		}
+
+		[Fact]
 		public void SaveTestAsWritesTheCopyAndKeepsItOpen()
 		{
 			string path = OwnTest("Original");

@@ -682,6 +682,7 @@ namespace GarneLin.Editor
                         // unmodified files that already exist.
                         IsModified = true;
                         SaveFile();
+                        testFile = new Test.TestFile(FullPath) { test = testFile.test };
                     }
                     break;
 
