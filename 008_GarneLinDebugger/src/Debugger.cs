@@ -187,6 +187,8 @@ namespace GarneLin.Debugger
 
         private void ShowStatement(string path, uint offset, uint numChars)
         {
+            // Mono reads a minimized main window as Normal once a tab is opened or switched, so it is restored first.
+            new AltaTra.HWNDWrapper(mainForm.Handle).Restore();
             try
             {
                 currentDocument = DocumentManager.OpenFileInEditor(path, DocumentManager.CurrentTest) as DebugDocument;
@@ -205,7 +207,6 @@ namespace GarneLin.Debugger
             }
             finally
             {
-                new AltaTra.HWNDWrapper(mainForm.Handle).Restore();
                 mainForm.Activate();
             }
         }

@@ -77,9 +77,9 @@ namespace GarneLin.Tests
 		[Fact]
 		public void StdErrLinesReachTheOutput()
 		{
-			Run("WScript.StdErr.WriteLine('oops');\n");
+			Run("WScript.StdErr.Write('oo'); WScript.StdErr.WriteLine('ps'); WScript.StdErr.WriteLine(42);\n");
 			Assert.True(finished.WaitOne(10000));
-			Assert.Equal("oops" + Environment.NewLine, output.Text.ToString());
+			Assert.Equal("oops" + Environment.NewLine + "42" + Environment.NewLine, output.Text.ToString());
 		}
 
 		[Fact]

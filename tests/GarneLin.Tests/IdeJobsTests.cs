@@ -97,6 +97,19 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void RecentTestThatIsGoneIsDroppedAndTheOthersStay()
+		{
+			string kept = OwnTest("Kept");
+			string gone = OwnTest("Gone");
+			File.Delete(gone);
+			ListTool mru = (ListTool)Field<UltraToolbarsManager>(form, "ultraToolbarsManager").Ribbon.ApplicationMenu.ToolAreaRight.Tools["MRU"];
+			Answer("MessageBoxForm", DialogResult.OK);
+			Call(form, "ultraToolbarsManager_ToolClick", null, new ToolClickEventArgs(mru, mru.ListToolItems.Cast<ListToolItem>().First(i => i.Text == gone)));
+			Assert.Equal(kept, mru.ListToolItems.Cast<ListToolItem>().First().Text);
+			Assert.DoesNotContain(gone, mru.ListToolItems.Cast<ListToolItem>().Select(i => i.Text));
+		}
+
+		[Fact]
 		public void SaveAllWritesTestSettingsAndEditedScript()
 		{
 			string path = OwnTest("Saved");

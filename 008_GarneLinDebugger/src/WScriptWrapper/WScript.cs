@@ -117,9 +117,18 @@ namespace WScriptWrapper
             get { return System.Text.Encoding.Unicode; }
         }
 
-        public override void WriteLine(string value)
+        private System.Text.StringBuilder line = new System.Text.StringBuilder();
+
+        // Every Write and WriteLine of a TextWriter ends in Write(char).
+        public override void Write(char value)
         {
-            host.AddEcho(value);
+            if (value != '\n')
+                line.Append(value);
+            else
+            {
+                host.AddEcho(line.ToString().TrimEnd('\r'));
+                line.Length = 0;
+            }
         }
     }
 }

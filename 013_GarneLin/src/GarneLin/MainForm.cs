@@ -576,7 +576,7 @@ namespace GarneLin
 				{
 					if (listItem.Text != nText)
 					{
-						of.Write(";" + listItem.Text);
+						of.Write((removed && i == 2 ? "" : ";") + listItem.Text);
 						i++;
 
 						if (i > maxRecent)
