@@ -145,7 +145,24 @@ namespace ProcessDebugManagerLib
 
         public void GetScriptDispatch(string pstrItemName, out object ppdisp)
         {
-            ppdisp = new ScriptExpando(Engine);
+            ppdisp = new ScriptExpando(this);
+        }
+
+        // Code the host has evaluated is a document of its own, as in the Windows engine; it stops at its first statement, where the host learns of it and sets its breakpoints.
+        internal object Eval(string code)
+        {
+            ScriptDocument doc = new ScriptDocument("eval code " + Documents.Count, code);
+            Documents.Add(doc);
+            BreakPoint first = new BreakPoint(doc.Name, 1, doc.StatementColumn(1));
+            Engine.Debugger.BreakPoints.Set(first);
+            try
+            {
+                return Engine.Evaluate(code, doc.Name).ToObject();
+            }
+            finally
+            {
+                Engine.Debugger.BreakPoints.RemoveAt(first.Location);
+            }
         }
 
         public void Close()
@@ -290,11 +307,13 @@ namespace ProcessDebugManagerLib
 
     internal class ScriptExpando : IExpando
     {
+        private readonly JScript script;
         private readonly Engine engine;
 
-        public ScriptExpando(Engine engine)
+        public ScriptExpando(JScript script)
         {
-            this.engine = engine;
+            this.script = script;
+            engine = script.Engine;
         }
 
         public MethodInfo GetMethod(string name, BindingFlags bindingAttr)
@@ -310,6 +329,8 @@ namespace ProcessDebugManagerLib
 
         public object InvokeMember(string name, BindingFlags invokeAttr, Binder binder, object target, object[] args, ParameterModifier[] modifiers, CultureInfo culture, string[] namedParameters)
         {
+            if (name == "eval" && args.Length == 1 && args[0] is string)
+                return script.Eval((string)args[0]);
             return engine.Invoke(name, args).ToObject();
         }
 

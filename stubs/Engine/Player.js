@@ -61,8 +61,9 @@ function Flash(errors)
 function Include(path)
 {
 	included = path;
+	// The host includes the file as a document of its own, so that it is debugged too.
 	if (fso.FileExists(path))
-		(0, eval)(fso.OpenTextFile(path).ReadAll());
+		WScript.Include(path);
 }
 
 function Record(attrs)

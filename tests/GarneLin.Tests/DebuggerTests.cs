@@ -92,6 +92,17 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void BreakpointInAnIncludedFileStopsAtItsFileAndLine()
+		{
+			string lib = Path.ChangeExtension(path, ".user.js");
+			File.WriteAllText(lib, Script);
+			host.Breakpoints.AddBreakpoint(1, 0, 0, lib);
+			Run("WScript.Include('" + lib + "');\n");
+			Assert.Equal(lib + ":2", NextStop());
+			File.Delete(lib);
+		}
+
+		[Fact]
 		public void StepInOutAndOverMoveToTheExpectedLines()
 		{
 			Run(Script, 5);

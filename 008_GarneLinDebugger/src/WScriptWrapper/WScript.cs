@@ -17,6 +17,7 @@ namespace WScriptWrapper
 
         private ScriptHost host;
         private Arguments arguments;
+        private System.Collections.Generic.List<string> including = new System.Collections.Generic.List<string>();
 
         public WScript(ScriptHost host, string[] args)
         {
@@ -46,11 +47,20 @@ namespace WScriptWrapper
 
         public void Include(string path)
         {
-            // The script file itself is inlined after its own Include line.
-            if (host.IsSamePath(path, host.ScriptFileName))
+            // The script file itself is inlined after its own Include line, and so is each included file: that line names its file to the debugger.
+            path = Path.GetFullPath(path);
+            if (host.IsSamePath(path, host.ScriptFileName) || including.Contains(path))
                 return;
             log.Debug("Include:" + path);
-            host.GetScriptExpandoObject().InvokeMember("eval", BindingFlags.InvokeMethod, null, null, new object[] { File.ReadAllText(path) }, null, null, null);
+            including.Add(path);
+            try
+            {
+                host.GetScriptExpandoObject().InvokeMember("eval", BindingFlags.InvokeMethod, null, null, new object[] { "WScript.Include(\"" + path.Replace("\\", "\\\\") + "\");\n" + File.ReadAllText(path) }, null, null, null);
+            }
+            finally
+            {
+                including.Remove(path);
+            }
         }
 
         public string ScriptFullName
