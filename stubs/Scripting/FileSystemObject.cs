@@ -36,9 +36,10 @@ namespace Scripting
             return Path.Combine(path, name);
         }
 
+        // Windows releases a stopped script's streams with its engine; here one left open does not hold the file from the next run.
         public TextStream CreateTextFile(string path, bool overwrite)
         {
-            return new TextStream(new StreamWriter(new FileStream(path, overwrite ? FileMode.Create : FileMode.CreateNew)));
+            return new TextStream(new StreamWriter(new FileStream(path, overwrite ? FileMode.Create : FileMode.CreateNew, FileAccess.Write, FileShare.ReadWrite)));
         }
 
         public TextStream OpenTextFile(string path)
