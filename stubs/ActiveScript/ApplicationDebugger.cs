@@ -129,8 +129,9 @@ namespace MarshalCOM
                 return StepMode.Into;
             script.Engine.Debugger.Skip -= halt;
             int line = info.Location.Start.Line;
-            int pos = info.CurrentNode != null ? info.CurrentNode.Start : doc.Offset(line, info.Location.Start.Column);
-            int chars = info.CurrentNode != null ? info.CurrentNode.End - pos : 0;
+            // A function's return point has no node: it is where the body ends, and its closing brace is the statement shown.
+            int pos = info.CurrentNode != null ? info.CurrentNode.Start : doc.Offset(line, info.Location.Start.Column) - 1;
+            int chars = info.CurrentNode != null ? info.CurrentNode.End - pos : 1;
             return Stop(info, reason, doc, line, info.Location.Start.Column, pos, chars, 0, null);
         }
 
