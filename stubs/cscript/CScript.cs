@@ -14,11 +14,14 @@ namespace WScriptWrapper
         {
             string script = null;
             List<string> scriptArgs = new List<string>();
+            // Host options (//X, //D, //nologo) are taken wherever they stand, as WSH takes them: they never reach the script.
             foreach (string arg in args)
             {
+                if (arg.StartsWith("//"))
+                    continue;
                 if (script != null)
                     scriptArgs.Add(arg);
-                else if (!arg.StartsWith("//"))
+                else
                     script = arg;
             }
             if (script == null)
