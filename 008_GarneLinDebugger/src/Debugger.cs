@@ -25,6 +25,7 @@ namespace GarneLin.Debugger
         private DebugDocument currentDocument;
         private List<DebugDocument> knownDocuments = new List<DebugDocument>();
         private bool started;
+        private string lastAction;
 
         public Debugger(Form mainForm, DebugView watchView, DebugView localsView, DebugView outputView)
         {
@@ -75,6 +76,7 @@ namespace GarneLin.Debugger
             scriptHost.ScriptFileName = scriptPath;
             scriptHost.CurrentDirectory = currentDirectory;
             LoadBreakpoints();
+            lastAction = "Debug.Run";
             started = true;
             scriptHost.DoInit(arguments);
             return true;
@@ -85,7 +87,15 @@ namespace GarneLin.Debugger
             if (!started)
                 return;
             if (key != "Debug.Break")
+            {
                 RemoveCurrentStatement();
+                lastAction = key;
+            }
+            Resume(key);
+        }
+
+        private void Resume(string key)
+        {
             switch (key)
             {
                 case "Debug.Run":
@@ -165,10 +175,11 @@ namespace GarneLin.Debugger
 
         private void ScriptHost_OnDebugStopped(ScriptHost.SourceDocInfo doc, uint position, uint numChars, string errMsg)
         {
-            // The host runs the script behind a line of its own that includes it; a stop there only registers the document.
+            // The host runs the script behind a line of its own that includes it; a stop there only registers the document,
+            // and the script goes on as it was last told to, so that a step goes on into an included file.
             if (errMsg == null && doc != null && position < doc.firstLineLength)
             {
-                scriptHost.DoContinue();
+                Resume(lastAction);
                 return;
             }
             if (errMsg != null)

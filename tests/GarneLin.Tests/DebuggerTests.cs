@@ -103,6 +103,18 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void StepInAtAnIncludeGoesOnIntoTheIncludedFile()
+		{
+			string lib = Path.ChangeExtension(path, ".user.js");
+			File.WriteAllText(lib, Script);
+			Run("WScript.Include('" + lib + "');\n", 1);
+			Assert.Equal(path + ":1", NextStop());
+			debugger.ProcessAction("Debug.StepIn");
+			Assert.Equal(lib + ":1", NextStop());
+			File.Delete(lib);
+		}
+
+		[Fact]
 		public void StepInOutAndOverMoveToTheExpectedLines()
 		{
 			Run(Script, 5);
