@@ -127,6 +127,9 @@ namespace MarshalCOM
             ScriptDocument doc = script.FindDocument(info.Location.SourceFile);
             if (doc == null)
                 return StepMode.Into;
+            // The Windows engine does not step onto a function's declaration: the step goes on to the next statement.
+            if (reason == tagBREAKREASON.BREAKREASON_STEP && info.CurrentNode is Acornima.Ast.FunctionDeclaration)
+                return StepMode.Into;
             script.Engine.Debugger.Skip -= halt;
             int line = info.Location.Start.Line;
             // A function's return point has no node: it is where the body ends, and its closing brace is the statement shown.

@@ -110,7 +110,7 @@ namespace GarneLin.Tests
 			Run("WScript.Include('" + lib + "');\n", 1);
 			Assert.Equal(path + ":1", NextStop());
 			debugger.ProcessAction("Debug.StepIn");
-			Assert.Equal(lib + ":1", NextStop());
+			Assert.Equal(lib + ":5", NextStop());
 			File.Delete(lib);
 		}
 
