@@ -321,7 +321,8 @@ namespace MarshalCOM
                 }
                 catch (Exception ex)
                 {
-                    result = ex.Message;
+                    // Jint wraps the script's error in one of its own that only says the evaluation failed.
+                    result = (ex.InnerException ?? ex).Message;
                 }
             });
             return result;
