@@ -134,7 +134,8 @@ namespace MarshalCOM
             int line = info.Location.Start.Line;
             // A function's return point has no node: it is where the body ends, and its closing brace is the statement shown.
             int pos = info.CurrentNode != null ? info.CurrentNode.Start : doc.Offset(line, info.Location.Start.Column) - 1;
-            int chars = info.CurrentNode != null ? info.CurrentNode.End - pos : 1;
+            // A statement is marked on its first line only, so that an if, for or while is shown by its head and not with its whole body.
+            int chars = info.CurrentNode != null ? Math.Min(info.CurrentNode.End, doc.Offset(line, doc.LineText(line).Length)) - pos : 1;
             return Stop(info, reason, doc, line, info.Location.Start.Column, pos, chars, 0, null);
         }
 
