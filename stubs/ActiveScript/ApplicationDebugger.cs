@@ -231,7 +231,7 @@ namespace MarshalCOM
                     ScriptDocument doc = script.FindDocument(frame.Location.SourceFile);
                     if (doc == null)
                         continue;
-                    string context = string.IsNullOrEmpty(frame.FunctionName) || frame.FunctionName == "(anonymous)" && frame.FunctionLocation == null ? "JScript global code" : frame.FunctionName;
+                    string context = string.IsNullOrEmpty(frame.FunctionName) || frame.FunctionLocation == null ? "JScript global code" : frame.FunctionName;
                     addCallStack(context, frame.Location.Start.Line - 1, doc.Name, doc.Lines, doc.Text.Length, Handle(doc), Handle(frame));
                 }
             });
