@@ -127,10 +127,15 @@ namespace MarshalCOM
             ScriptDocument doc = script.FindDocument(info.Location.SourceFile);
             if (doc == null)
                 return StepMode.Into;
+            // The Windows engine does not step onto a function's declaration: the step goes on to the next statement.
+            if (reason == tagBREAKREASON.BREAKREASON_STEP && info.CurrentNode is Acornima.Ast.FunctionDeclaration)
+                return StepMode.Into;
             script.Engine.Debugger.Skip -= halt;
             int line = info.Location.Start.Line;
-            int pos = info.CurrentNode != null ? info.CurrentNode.Start : doc.Offset(line, info.Location.Start.Column);
-            int chars = info.CurrentNode != null ? info.CurrentNode.End - pos : 0;
+            // A function's return point has no node: it is where the body ends, and its closing brace is the statement shown.
+            int pos = info.CurrentNode != null ? info.CurrentNode.Start : doc.Offset(line, info.Location.Start.Column) - 1;
+            // A statement is marked on its first line only, so that an if, for or while is shown by its head and not with its whole body.
+            int chars = info.CurrentNode != null ? Math.Min(info.CurrentNode.End, doc.Offset(line, doc.LineText(line).Length)) - pos : 1;
             return Stop(info, reason, doc, line, info.Location.Start.Column, pos, chars, 0, null);
         }
 
@@ -226,7 +231,7 @@ namespace MarshalCOM
                     ScriptDocument doc = script.FindDocument(frame.Location.SourceFile);
                     if (doc == null)
                         continue;
-                    string context = string.IsNullOrEmpty(frame.FunctionName) || frame.FunctionName == "(anonymous)" && frame.FunctionLocation == null ? "JScript global code" : frame.FunctionName;
+                    string context = string.IsNullOrEmpty(frame.FunctionName) || frame.FunctionLocation == null ? "JScript global code" : frame.FunctionName;
                     addCallStack(context, frame.Location.Start.Line - 1, doc.Name, doc.Lines, doc.Text.Length, Handle(doc), Handle(frame));
                 }
             });
@@ -317,7 +322,8 @@ namespace MarshalCOM
                 }
                 catch (Exception ex)
                 {
-                    result = ex.Message;
+                    // Jint wraps the script's error in one of its own that only says the evaluation failed.
+                    result = (ex.InnerException ?? ex).Message;
                 }
             });
             return result;
