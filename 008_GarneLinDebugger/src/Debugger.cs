@@ -176,10 +176,11 @@ namespace GarneLin.Debugger
         private void ScriptHost_OnDebugStopped(ScriptHost.SourceDocInfo doc, uint position, uint numChars, string errMsg)
         {
             // The host runs the script behind a line of its own that includes it; a stop there only registers the document,
-            // and the script goes on as it was last told to, so that a step goes on into an included file.
+            // and the script goes on as it was last told to, so that a step goes on into an included file; a step over
+            // goes back out of it to the line that included it.
             if (errMsg == null && doc != null && position < doc.firstLineLength)
             {
-                Resume(lastAction);
+                Resume(lastAction == "Debug.StepOver" ? "Debug.StepOut" : lastAction);
                 return;
             }
             if (errMsg != null)

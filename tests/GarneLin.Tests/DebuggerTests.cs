@@ -115,6 +115,18 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void StepOverAtAnIncludeGoesOnAfterIt()
+		{
+			string lib = Path.ChangeExtension(path, ".user.js");
+			File.WriteAllText(lib, Script);
+			Run("WScript.Include('" + lib + "');\nvar after = 1;\n", 1);
+			Assert.Equal(path + ":1", NextStop());
+			debugger.ProcessAction("Debug.StepOver");
+			Assert.Equal(path + ":2", NextStop());
+			File.Delete(lib);
+		}
+
+		[Fact]
 		public void StepInOutAndOverMoveToTheExpectedLines()
 		{
 			Run(Script, 5);
