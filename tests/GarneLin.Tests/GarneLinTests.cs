@@ -90,6 +90,19 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void FindNextInSelectionGoesOnToTheNextMatch()
+		{
+			editor.ActiveTextAreaControl.SelectionManager.SetSelection(editor.Document.OffsetToPosition(Script.IndexOf("var b")), editor.Document.OffsetToPosition(Script.IndexOf("//#region")));
+			frmFind find = new frmFind();
+			find.Init("", editor);
+			Find<CheckBox>(find, "ultraCheckSearchInSelection").Checked = true;
+			Find<Control>(find, "ultraTextSearchTerm").Text = "alpha";
+			find.FindNext();
+			find.FindNext();
+			Assert.Equal(Script.LastIndexOf("alpha"), editor.ActiveTextAreaControl.SelectionManager.SelectionCollection[0].Offset);
+		}
+
+		[Fact]
 		public void ReplaceAllRewritesEveryMatch()
 		{
 			frmReplace replace = new frmReplace(editor);

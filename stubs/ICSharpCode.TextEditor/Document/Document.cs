@@ -479,6 +479,8 @@ namespace ICSharpCode.TextEditor.Document
 
         public void ClearSelection()
         {
+            if (selectionCollection.Count == 0)
+                return;
             selectionCollection.Clear();
             OnSelectionChanged();
         }
