@@ -135,6 +135,7 @@ namespace ICSharpCode.TextEditor
             Controls.Add(hScrollBar);
             vScrollBar.ValueChanged += delegate { textArea.Invalidate(); };
             hScrollBar.ValueChanged += delegate { textArea.Invalidate(); };
+            selectionManager.SelectionChanged += delegate { textArea.Invalidate(); };
             motherTextEditorControl.Document.DocumentChanged += delegate { AdjustScrollBars(); };
             motherTextEditorControl.Document.FoldingManager.FoldingsChanged += delegate { AdjustScrollBars(); };
             textArea.Resize += delegate { AdjustScrollBars(); };
