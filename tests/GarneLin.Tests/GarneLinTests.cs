@@ -103,6 +103,19 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void FindOpenedAgainKeepsSearchingInTheSelection()
+		{
+			frmFind find = new frmFind();
+			find.Init("", editor);
+			editor.ActiveTextAreaControl.SelectionManager.SetSelection(editor.Document.OffsetToPosition(Script.IndexOf("var b")), editor.Document.OffsetToPosition(Script.IndexOf("//#region")));
+			find.Init("", editor);
+			Find<CheckBox>(find, "ultraCheckSearchInSelection").Checked = true;
+			Find<Control>(find, "ultraTextSearchTerm").Text = "alpha";
+			find.FindNext();
+			Assert.True(Find<CheckBox>(find, "ultraCheckSearchInSelection").Checked);
+		}
+
+		[Fact]
 		public void ReplaceAllRewritesEveryMatch()
 		{
 			frmReplace replace = new frmReplace(editor);

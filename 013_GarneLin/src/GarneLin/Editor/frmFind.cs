@@ -234,8 +234,8 @@ namespace GarneLin.Editor
 
         /// <summary>
         /// Resets the search state and centers the dialog over the editor's third ancestor. For
-        /// example, an ancestor at X 100 and 800 wide with a 400-wide dialog gives X 300. Each call
-        /// adds another SelectionChanged subscription.
+        /// example, an ancestor at X 100 and 800 wide with a 400-wide dialog gives X 300. The
+        /// SelectionChanged subscription moves from the previous editor to this one.
         /// </summary>
         public void Init(string findText, TextEditorControl f)
         {
@@ -248,6 +248,8 @@ namespace GarneLin.Editor
             startPosition = 0;
             caretOldPosition = 0;
             partsNumber = 1;
+            if (textEditor != null)
+                textEditor.ActiveTextAreaControl.SelectionManager.SelectionChanged -= new EventHandler(SelectionManager_SelectionChanged);
             textEditor = f;
             ultraTextSearchTerm.Text = findText;
             isNewSelectionSearch = true;
