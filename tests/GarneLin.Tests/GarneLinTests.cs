@@ -130,6 +130,18 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void ReplaceOpenedAgainKeepsSearchingInTheSelection()
+		{
+			editor.ActiveTextAreaControl.SelectionManager.SetSelection(editor.Document.OffsetToPosition(Script.IndexOf("var b")), editor.Document.OffsetToPosition(Script.IndexOf("//#region")));
+			new frmReplace(editor).Dispose();
+			frmReplace replace = new frmReplace(editor);
+			replace.Show();
+			Find<Control>(replace, "ultraTextSearchTerm").Text = "alpha";
+			((IButtonControl)Find<Control>(replace, "ultraButtonFindNext")).PerformClick();
+			Assert.True(Find<CheckBox>(replace, "ultraCheckReplaceInSelection").Checked);
+		}
+
+		[Fact]
 		public void ReplaceChangesTheFoundMatchOnly()
 		{
 			frmReplace replace = new frmReplace(editor);

@@ -126,6 +126,8 @@ namespace GarneLin.Editor
             {
                 this.components.Dispose();
             }
+            if (disposing && (this.textEditor != null))
+                this.textEditor.ActiveTextAreaControl.SelectionManager.SelectionChanged -= new EventHandler(this.SelectionManager_SelectionChanged);
             base.Dispose(disposing);
         }
 
