@@ -76,7 +76,8 @@ namespace AltaTra
 
 		/// <summary>
 		/// While the application has the focus, the key sends WM_HOTKEY (wParam id, lParam
-		/// modifiers in the low word and the key in the high word) to the window.
+		/// modifiers in the low word and the key in the high word) to the window. The hot keys of
+		/// a destroyed window are released, as Windows does.
 		/// </summary>
 		public static bool RegisterHotKey(IntPtr hWnd, int id, KeyModifiers modifiers, Keys key)
 		{
@@ -84,6 +85,9 @@ namespace AltaTra
 			Keys keyData = key | ((modifiers & KeyModifiers.Alt) != 0 ? Keys.Alt : 0)
 				| ((modifiers & KeyModifiers.Control) != 0 ? Keys.Control : 0)
 				| ((modifiers & KeyModifiers.Shift) != 0 ? Keys.Shift : 0);
+			foreach (KeyValuePair<IntPtr, int> gone in new List<KeyValuePair<IntPtr, int>>(hotKeys.Keys))
+				if (Control.FromHandle(gone.Key) == null)
+					hotKeys.Remove(gone);
 			if (hotKeys.ContainsValue(keyData) && !(hotKeys.ContainsKey(k) && hotKeys[k] == keyData))
 				return false;
 			hotKeys[k] = keyData;
