@@ -131,7 +131,13 @@ namespace ICSharpCode.TextEditor.Gui.CompletionWindow
             listBox.DoubleClick += delegate { InsertSelected('\0'); };
             listBox.KeyDown += delegate(object s, KeyEventArgs e) { e.Handled = ProcessKey(e.KeyData); };
             listBox.KeyPress += delegate(object s, KeyPressEventArgs e) { if (!char.IsControl(e.KeyChar)) { textArea.InsertString(e.KeyChar.ToString()); CharTyped(e.KeyChar); e.Handled = true; } };
-            listBox.SelectedIndexChanged += delegate { declaration.Text = listBox.SelectedItem != null ? ((ICompletionData)listBox.SelectedItem).Description : ""; };
+            listBox.SelectedIndexChanged += delegate
+            {
+                declaration.Text = listBox.SelectedItem != null ? ((ICompletionData)listBox.SelectedItem).Description : "";
+                // The description box is as tall as its text, also where the list is shorter.
+                if (showDeclarationWindow)
+                    ClientSize = new Size(ClientSize.Width, Math.Max(Math.Min(10, completionData.Length) * listBox.ItemHeight + 4, TextRenderer.MeasureText(declaration.Text, declaration.Font, new Size(ClientSize.Width - listBox.Width, 0), TextFormatFlags.WordBreak).Height + 4));
+            };
             declaration.Dock = DockStyle.Fill;
             declaration.BorderStyle = BorderStyle.FixedSingle;
             declaration.BackColor = SystemColors.Info;
