@@ -689,26 +689,20 @@ namespace ICSharpCode.TextEditor
                 g.FillRectangle(brush, x1, y, x2 - x1, textView.FontHeight);
         }
 
+        // Each character is drawn in its own column (drawn as one string, a word's ligatures such as
+        // "fi" and "fl" made it shorter than its columns, so the caret and selection missed its text).
         private void DrawRun(Graphics g, string text, int start, int length, int xOrigin, int y, Font font, Color color)
         {
             int cw = textView.CharWidth;
-            int runStart = start;
-            for (int i = start; i <= start + length; i++)
+            for (int i = start; i < start + length; i++)
             {
-                bool end = i == start + length;
-                if (!end && text[i] != ' ' && text[i] != '\t')
-                    continue;
-                if (i > runStart)
-                    TextRenderer.DrawText(g, text.Substring(runStart, i - runStart), font, new Point(xOrigin + VisualColumn(text, runStart) * cw, y), color, TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix);
-                if (!end)
-                {
-                    int x = xOrigin + VisualColumn(text, i) * cw;
-                    if (text[i] == ' ' && motherTextEditorControl.ShowSpaces)
-                        g.FillRectangle(Brushes.LightGray, x + cw / 2, y + textView.FontHeight / 2, 1, 1);
-                    else if (text[i] == '\t' && motherTextEditorControl.ShowTabs)
-                        TextRenderer.DrawText(g, "\u00bb", font, new Point(x, y), Color.LightGray, TextFormatFlags.NoPadding);
-                }
-                runStart = i + 1;
+                int x = xOrigin + VisualColumn(text, i) * cw;
+                if (text[i] == ' ' && motherTextEditorControl.ShowSpaces)
+                    g.FillRectangle(Brushes.LightGray, x + cw / 2, y + textView.FontHeight / 2, 1, 1);
+                else if (text[i] == '\t' && motherTextEditorControl.ShowTabs)
+                    TextRenderer.DrawText(g, "\u00bb", font, new Point(x, y), Color.LightGray, TextFormatFlags.NoPadding);
+                else if (text[i] != ' ' && text[i] != '\t')
+                    TextRenderer.DrawText(g, text[i].ToString(), font, new Point(x, y), color, TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix);
             }
         }
 
