@@ -246,6 +246,18 @@ namespace GarneLin.Tests
 			Assert.Equal("var none = 0;\n", File.ReadAllText(b));
 		}
 
+		[Fact]
+		public void FindInFilesKeepsTheSearchInItsHistory()
+		{
+			string term = "term" + Guid.NewGuid().ToString("N");
+			Find_and_Replace dialog = new Find_and_Replace();
+			dialog.Show();
+			Find<Control>(dialog, "ultraComboEditorFindWhat").Text = term;
+			((IButtonControl)Find<Control>(dialog, "ultraButtonFind")).PerformClick();
+			using (Find_and_Replace again = new Find_and_Replace())
+				Assert.Contains(term, Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(again, "ultraComboEditorFindWhat").Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+		}
+
 		static T Field<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);

@@ -436,9 +436,8 @@ namespace FindInFiles
 
         private void ultraButtonFind_Click(object sender, EventArgs e)
         {
-            // The rest of this handler still runs after Close: the search, history saving and
-            // SearchEnd.
-            Close();
+            // Hidden, not closed, until the history is saved: closing disposes the combos it is read from.
+            Hide();
 
             List<string> fileTypeList = new List<string>();
 
@@ -490,6 +489,7 @@ namespace FindInFiles
             {
                 SearchEnd();
             }
+            Close();
         }
 
         private void ultraComboEditorReplaceTabDirectoryPath_TextChanged(object sender, EventArgs e)
@@ -557,14 +557,14 @@ namespace FindInFiles
         private void ultraButtonReplace_Click(object sender, EventArgs e)
         {
             // Replace writes to the files, so the user must confirm first. Choosing No returns
-            // before Close, so the dialog stays open.
+            // before Hide, so the dialog stays open.
             if (MessageBox.Show("File replace operation can not be undone.\nAre you sure you want to continue?", "Confirmation",
                     MessageBoxButtons.YesNo) == DialogResult.No)
             {
                 return;
             }
 
-            Close();
+            Hide();
 
             // ReplaceStart receives both strings before any file is touched. An empty replaceText
             // is passed through as is.
@@ -616,6 +616,7 @@ namespace FindInFiles
             {
                 ReplaceEnd();
             }
+            Close();
         }
 
         private void ultraComboEditorReplaceTabDirectoryPath_BeforeExitEditMode(object sender, Infragistics.Win.BeforeExitEditModeEventArgs e)
