@@ -434,7 +434,7 @@ namespace GarneLin.Test {
                 // matches no case.
                 string commandTag = "" + e.ClickedItem.Tag;
 
-                contextMenuStripObjectTree.Close();
+                ((ContextMenuStrip)sender).Close();
 
                 bool continueMethod = true;
 
