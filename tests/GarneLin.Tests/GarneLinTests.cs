@@ -247,6 +247,14 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void FindInDirectoryWithoutFileTypeSearchesSubFolders()
+		{
+			Directory.CreateDirectory(Path.Combine(dir, "sub"));
+			File.WriteAllText(Path.Combine(dir, "sub", "c.txt"), "alpha\n");
+			Assert.Single(new FindReplaceInFiles().FindInDirectory(dir, "alpha", new List<string>(), StringComparison.Ordinal, false, false));
+		}
+
+		[Fact]
 		public void FindInFilesKeepsTheSearchInItsHistory()
 		{
 			string term = "term" + Guid.NewGuid().ToString("N");

@@ -234,7 +234,7 @@ namespace FindInFiles
             // find all files in the dir
             if (extensions.Count == 0)
             {
-                pathsArray.Add(Directory.GetFiles(dirPath));
+                pathsArray.Add(Directory.GetFiles(dirPath, "*", opt));
             }
             // find sorted files
             else
@@ -264,7 +264,7 @@ namespace FindInFiles
             // find all files in the dir
             if (extensions.Count == 0)
             {
-                pathsArray.Add(Directory.GetFiles(dirPath));
+                pathsArray.Add(Directory.GetFiles(dirPath, "*", opt));
             }
             // find sorted files
             else
