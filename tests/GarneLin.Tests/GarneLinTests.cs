@@ -90,6 +90,32 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void FindNextInSelectionGoesOnToTheNextMatch()
+		{
+			editor.ActiveTextAreaControl.SelectionManager.SetSelection(editor.Document.OffsetToPosition(Script.IndexOf("var b")), editor.Document.OffsetToPosition(Script.IndexOf("//#region")));
+			frmFind find = new frmFind();
+			find.Init("", editor);
+			Find<CheckBox>(find, "ultraCheckSearchInSelection").Checked = true;
+			Find<Control>(find, "ultraTextSearchTerm").Text = "alpha";
+			find.FindNext();
+			find.FindNext();
+			Assert.Equal(Script.LastIndexOf("alpha"), editor.ActiveTextAreaControl.SelectionManager.SelectionCollection[0].Offset);
+		}
+
+		[Fact]
+		public void FindOpenedAgainKeepsSearchingInTheSelection()
+		{
+			frmFind find = new frmFind();
+			find.Init("", editor);
+			editor.ActiveTextAreaControl.SelectionManager.SetSelection(editor.Document.OffsetToPosition(Script.IndexOf("var b")), editor.Document.OffsetToPosition(Script.IndexOf("//#region")));
+			find.Init("", editor);
+			Find<CheckBox>(find, "ultraCheckSearchInSelection").Checked = true;
+			Find<Control>(find, "ultraTextSearchTerm").Text = "alpha";
+			find.FindNext();
+			Assert.True(Find<CheckBox>(find, "ultraCheckSearchInSelection").Checked);
+		}
+
+		[Fact]
 		public void ReplaceAllRewritesEveryMatch()
 		{
 			frmReplace replace = new frmReplace(editor);
@@ -101,6 +127,18 @@ namespace GarneLin.Tests
 			Assert.Single(messages);
 			editor.Undo();
 			Assert.Contains("alpha", editor.Text);
+		}
+
+		[Fact]
+		public void ReplaceOpenedAgainKeepsSearchingInTheSelection()
+		{
+			editor.ActiveTextAreaControl.SelectionManager.SetSelection(editor.Document.OffsetToPosition(Script.IndexOf("var b")), editor.Document.OffsetToPosition(Script.IndexOf("//#region")));
+			new frmReplace(editor).Dispose();
+			frmReplace replace = new frmReplace(editor);
+			replace.Show();
+			Find<Control>(replace, "ultraTextSearchTerm").Text = "alpha";
+			((IButtonControl)Find<Control>(replace, "ultraButtonFindNext")).PerformClick();
+			Assert.True(Find<CheckBox>(replace, "ultraCheckReplaceInSelection").Checked);
 		}
 
 		[Fact]
@@ -206,6 +244,26 @@ namespace GarneLin.Tests
 			finder.ReplaceInFiles(new[] { a, b }, "alpha", "gamma", StringComparison.Ordinal, true);
 			Assert.Equal(Script.Replace("alpha", "gamma"), File.ReadAllText(a).Replace("\r\n", "\n"));
 			Assert.Equal("var none = 0;\n", File.ReadAllText(b));
+		}
+
+		[Fact]
+		public void FindInDirectoryWithoutFileTypeSearchesSubFolders()
+		{
+			Directory.CreateDirectory(Path.Combine(dir, "sub"));
+			File.WriteAllText(Path.Combine(dir, "sub", "c.txt"), "alpha\n");
+			Assert.Single(new FindReplaceInFiles().FindInDirectory(dir, "alpha", new List<string>(), StringComparison.Ordinal, false, false));
+		}
+
+		[Fact]
+		public void FindInFilesKeepsTheSearchInItsHistory()
+		{
+			string term = "term" + Guid.NewGuid().ToString("N");
+			Find_and_Replace dialog = new Find_and_Replace();
+			dialog.Show();
+			Find<Control>(dialog, "ultraComboEditorFindWhat").Text = term;
+			((IButtonControl)Find<Control>(dialog, "ultraButtonFind")).PerformClick();
+			using (Find_and_Replace again = new Find_and_Replace())
+				Assert.Contains(term, Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(again, "ultraComboEditorFindWhat").Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
 		}
 
 		static T Field<T>(object o, string name)
