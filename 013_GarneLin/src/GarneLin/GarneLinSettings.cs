@@ -31,6 +31,7 @@ namespace GarneLin
 			propertyGrid.ToolbarVisible = false;
 			buttonResetLayout.Text = "Reset Layout";
 			buttonResetLayout.SetBounds(8, 386, 110, 25);
+			buttonResetLayout.DialogResult = DialogResult.Abort;
 			buttonResetLayout.Click += delegate { if (ResetLayout != null) ResetLayout(); };
 			buttonBuildOcr.Text = "Build OCR Font Database";
 			buttonBuildOcr.SetBounds(124, 386, 170, 25);

@@ -784,7 +784,6 @@ namespace GarneLin
         public void OnResetLayout()
         {
             forceResetLayout = true;
-            Application.Restart();
         }
 
         public void OnBuildOcrFontDatabase()
@@ -831,6 +830,11 @@ namespace GarneLin
                 ApplyAppSettings();
                 ApplyUserSettings();
                 SaveLayout();
+            }
+            // Reset Layout closes the dialog first: Mono's Restart from within a modal dialog ends no message loop, leaving the old process running
+            if (forceResetLayout)
+            {
+                Application.Restart();
             }
             return false;
         }
