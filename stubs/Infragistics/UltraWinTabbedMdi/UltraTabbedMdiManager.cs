@@ -109,6 +109,10 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             MdiParent.Controls.Add(strip);
             MdiParent.Controls.SetChildIndex(strip, 0);
             MdiParent.MdiChildActivate += delegate { ChildActivated(); };
+            // Mono drops a maximize made while a child is being shown (the first child of an empty area stayed a small window), so a child is maximized when it is added.
+            foreach (Control client in MdiParent.Controls)
+                if (client is MdiClient)
+                    client.ControlAdded += delegate(object sender, ControlEventArgs e) { if (AllowMaximize) ((Form)e.Control).WindowState = FormWindowState.Maximized; };
         }
 
         private MdiTab FindTab(Form form)
