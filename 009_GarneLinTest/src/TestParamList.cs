@@ -101,7 +101,7 @@ namespace GarneLin.Test
             {
                 foreach (TestParam param in list)
                 {
-                    props.Add(new TestParamPropertyDescriptor(param));
+                    props.Add(new TestParamPropertyDescriptor(param, context != null ? context.Instance as Test : null));
                 }
             }
             return props;
@@ -110,11 +110,13 @@ namespace GarneLin.Test
         class TestParamPropertyDescriptor : PropertyDescriptor
         {
             private TestParam param;
+            private Test test;
 
-            public TestParamPropertyDescriptor(TestParam param)
+            public TestParamPropertyDescriptor(TestParam param, Test test)
                 : base(param.Name, null)
             {
                 this.param = param;
+                this.test = test;
             }
 
             public override string Description
@@ -145,6 +147,8 @@ namespace GarneLin.Test
             public override void SetValue(object component, object value)
             {
                 param.DefaultValue = "" + value;
+                if (test != null)
+                    test.IsModified = true;
             }
 
             public override bool CanResetValue(object component)

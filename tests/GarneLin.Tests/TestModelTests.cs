@@ -237,5 +237,22 @@ namespace GarneLin.Tests
                 Assert.Contains("\"object_name\": \"Cancel\"", File.ReadAllText(t.GetObjectsPath()).Replace("\":\"", "\": \""));
             }
         }
+
+        [Fact]
+        public void TestParamEditedInSettingsMarksTestModified()
+        {
+            TestDoc t = NewTest(Path.Combine(TempDir(), "Params"));
+            t.TestParams.Add(new TestParam { Name = "User", Variable = "g_user", DefaultValue = "bob" });
+            using (PropertyGrid grid = new PropertyGrid { SelectedObject = t })
+            {
+                GridItem root = grid.SelectedGridItem;
+                while (root.Parent != null) root = root.Parent;
+                GridItem item = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Single(i => i.Label == "TestParams");
+                ITypeDescriptorContext context = (ITypeDescriptorContext)item;
+                context.PropertyDescriptor.Converter.GetProperties(context, item.Value)["User"].SetValue(item.Value, "carol");
+            }
+            Assert.Equal("carol", t.TestParams.GetParamByName("User").DefaultValue);
+            Assert.True(t.IsModified);
+        }
     }
 }
