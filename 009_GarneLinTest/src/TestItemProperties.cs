@@ -7,6 +7,12 @@ namespace GarneLin.Test {
     public partial class TestItemProperties : UserControl {
         public TestItemProperties() {
             InitializeComponent();
+            // An edited group or file (its name, path or filter) changes its test.
+            propertyGrid.PropertyValueChanged += delegate {
+                TestItem item = propertyGrid.SelectedObject as TestItem;
+                if (item != null && item.test != null)
+                    item.test.IsModified = true;
+            };
         }
 
         public void ShowObject(object obj) {

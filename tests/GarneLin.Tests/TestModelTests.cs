@@ -254,5 +254,17 @@ namespace GarneLin.Tests
             Assert.Equal("carol", t.TestParams.GetParamByName("User").DefaultValue);
             Assert.True(t.IsModified);
         }
+
+        [Fact]
+        public void GroupRenamedInPropertiesMarksTestModified()
+        {
+            TestDoc t = NewTest(Path.Combine(TempDir(), "Rename"));
+            TestItemProperties props = new TestItemProperties();
+            props.ShowObject(t.TestFiles.Groups[0]);
+            PropertyGrid grid = Field<PropertyGrid>(props, "propertyGrid");
+            t.TestFiles.Groups[0].Name = "Sources";
+            typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new PropertyValueChangedEventArgs(grid.SelectedGridItem, "Scripts") });
+            Assert.True(t.IsModified);
+        }
     }
 }
