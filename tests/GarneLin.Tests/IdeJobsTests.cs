@@ -147,6 +147,18 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
+		public void ExitOfNewTestCancelledInSaveAsKeepsWindow()
+		{
+			OwnTest("Unsaved");
+			form.CurrentTest.IsNew = true;
+			Answer("MessageBoxForm", DialogResult.Yes);
+			Answer("DialogForm", DialogResult.Cancel);
+			Command("Exit");
+			form.CurrentTest.IsNew = false;
+			Assert.True(form.Visible);
+		}
+
+		[Fact]
 		public void TestTreeAddsGroupOpensFileAndCreatesSubTest()
 		{
 			string path = OwnTest("Tree");

@@ -730,7 +730,7 @@ namespace GarneLin
                     SaveUserSettings();
                     if (CurrentTest.IsNew)
                     {
-                        DoSaveTestAs();
+                        return DoSaveTestAs();
                     }
                     else
                     {
