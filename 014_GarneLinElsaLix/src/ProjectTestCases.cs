@@ -515,15 +515,15 @@ namespace GarneLin.ElsaLix
         public void SelectTestCaseFolderByID(int TestCaseFolderID)
         {
             String IdentLevel;
-            // -1 selects the project root node "A"; any other id must be a folder loaded for the
-            // current project, or the dictionary lookup throws KeyNotFoundException.
+            // -1 selects the project root node "A"; an id that is not a folder loaded for the
+            // current project (e.g. the server is down) selects nothing.
             if (TestCaseFolderID == -1)
             {
                 IdentLevel = "A";
             }
-            else
+            else if (!this.FolderIdToIdentLevel.TryGetValue(""+TestCaseFolderID, out IdentLevel))
             {
-                IdentLevel = this.FolderIdToIdentLevel[""+TestCaseFolderID];
+                return;
             }
             UltraTreeNode rootNode = this.ultraTreeTestFolders.GetNodeByKey(IdentLevel);
             if (rootNode != null)

@@ -231,6 +231,18 @@ namespace GarneLin.Tests
         }
     
         [Fact]
+        public void SaveDialogOfASavedTestOpensWithTheServerDown()
+        {
+            SaveConnection(Path.Combine(dir, "Repository"));
+            TestDoc test = TestDoc.GetDefault();
+            Assert.True(test.Save(Path.Combine(dir, "Work", "Login")));
+            SaveToServer(test);
+            server.Stop();
+            SpiraHelper.Disconnect();
+            new SaveToRepository(User, Password, url, test).Dispose();
+        }
+
+        [Fact]
         public void ChangedFileIsChosenForUploadOnTheNextSave()
         {
             SaveConnection(Path.Combine(dir, "Repository"));
