@@ -315,6 +315,7 @@ namespace GarneLin.ElsaLix
                 ultraTreeTestCases.Nodes.Clear();
                 ultraTreeTestFolders.Nodes.Clear();
                 IdentLevelToId.Clear();
+                FolderIdToIdentLevel.Clear();
                 this.Cursor = Cursors.WaitCursor;
                 log.Debug("Loading Test Folders");
                 OnStatusChanged("Loadind Test Folders");

@@ -186,6 +186,19 @@ namespace GarneLin.Tests
             browser.Dispose();
         }
     
+        [Fact]
+        public void ProjectChosenAgainShowsItsFolders()
+        {
+            SaveConnection(Path.Combine(dir, "Repository"));
+            ProjectTestCases browser = new ProjectTestCases();
+            browser.Init(false);
+            browser.SelectProjectByID(1);
+            browser.SelectProjectByID(2);
+            browser.SelectProjectByID(1);
+            Assert.Equal(new[] { "Functional Tests", "Regression" }, Find<UltraTree>(browser, "ultraTreeTestFolders").Nodes[0].Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+            browser.Dispose();
+        }
+
         // Saves the test through SaveToRepository: project 1, the test's parent folder as the new
         // repository, test case "Login" (2); returns the files FilesToCommit chose for upload.
         List<string> SaveToServer(TestDoc test)
