@@ -878,9 +878,8 @@ namespace GarneLin.ElsaLix
             }
             else
             {
-                filepath2 = SpiraConfig.Load().DefaultRepositoryPath;
                 loadPath = System.IO.Path.Combine(path1, attachmentNode.SpiraFolder.Name);
-                
+                filepath2 = loadPath;
             }
             // Make sure the local directory exists
             if (!System.IO.Directory.Exists(filepath2))
@@ -888,7 +887,7 @@ namespace GarneLin.ElsaLix
                 System.IO.Directory.CreateDirectory(filepath2);
             }
             // Get Files List local
-            List<string> localFiles = RepositoryHelper.GetLocalFiles(RepositoryHelper.GetPathFromRepository(attachmentNode));
+            List<string> localFiles = RepositoryHelper.GetLocalFiles(filepath2);
             // Read Local Repository File to determine which files available locally
 
             string entriesJSONPath = RepositoryHelper.GetEntriesJsonPath(attachmentNode);

@@ -293,6 +293,10 @@ namespace GarneLin.Tests
             SaveToServer(test);
             string newFolder = Path.Combine(dir, "Elsewhere");
             SaveConnection(newFolder);
+            // A file of another repository under the same default path is not offered for upload.
+            Directory.CreateDirectory(Path.Combine(newFolder, "Other"));
+            File.WriteAllText(Path.Combine(newFolder, "Other", "other.js"), "");
+            List<string> uploads = null;
 
             LoadFromRepository dialog = new LoadFromRepository(User, Password, url);
             using (Dialogs dialogs = new Dialogs()
@@ -303,11 +307,12 @@ namespace GarneLin.Tests
                     dialog.projectTestCases.SelectTestCaseByID(2);
                     Click(f, "ultraButtonLoad");
                 })
-                .On("FilesToCommit", f => Click(f, "ultraButtonOK")))
+                .On("FilesToCommit", f => { Click(f, "ultraButtonOK"); uploads = ((FilesToCommit)f).FilesToUpload.ToList(); }))
             {
                 Assert.Equal(DialogResult.OK, dialog.ShowDialog());
                 Assert.Empty(dialogs.Messages);
             }
+            Assert.Empty(uploads);
 
             TestDoc loaded = TestDoc.Load(dialog.LoadedTestPath);
             Assert.StartsWith(newFolder, loaded.TestPath);
