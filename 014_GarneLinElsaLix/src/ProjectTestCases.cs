@@ -315,6 +315,7 @@ namespace GarneLin.ElsaLix
                 ultraTreeTestCases.Nodes.Clear();
                 ultraTreeTestFolders.Nodes.Clear();
                 IdentLevelToId.Clear();
+                FolderIdToIdentLevel.Clear();
                 this.Cursor = Cursors.WaitCursor;
                 log.Debug("Loading Test Folders");
                 OnStatusChanged("Loadind Test Folders");
@@ -515,15 +516,15 @@ namespace GarneLin.ElsaLix
         public void SelectTestCaseFolderByID(int TestCaseFolderID)
         {
             String IdentLevel;
-            // -1 selects the project root node "A"; any other id must be a folder loaded for the
-            // current project, or the dictionary lookup throws KeyNotFoundException.
+            // -1 selects the project root node "A"; an id that is not a folder loaded for the
+            // current project (e.g. the server is down) selects nothing.
             if (TestCaseFolderID == -1)
             {
                 IdentLevel = "A";
             }
-            else
+            else if (!this.FolderIdToIdentLevel.TryGetValue(""+TestCaseFolderID, out IdentLevel))
             {
-                IdentLevel = this.FolderIdToIdentLevel[""+TestCaseFolderID];
+                return;
             }
             UltraTreeNode rootNode = this.ultraTreeTestFolders.GetNodeByKey(IdentLevel);
             if (rootNode != null)
@@ -877,9 +878,8 @@ namespace GarneLin.ElsaLix
             }
             else
             {
-                filepath2 = SpiraConfig.Load().DefaultRepositoryPath;
                 loadPath = System.IO.Path.Combine(path1, attachmentNode.SpiraFolder.Name);
-                
+                filepath2 = loadPath;
             }
             // Make sure the local directory exists
             if (!System.IO.Directory.Exists(filepath2))
@@ -887,7 +887,7 @@ namespace GarneLin.ElsaLix
                 System.IO.Directory.CreateDirectory(filepath2);
             }
             // Get Files List local
-            List<string> localFiles = RepositoryHelper.GetLocalFiles(RepositoryHelper.GetPathFromRepository(attachmentNode));
+            List<string> localFiles = RepositoryHelper.GetLocalFiles(filepath2);
             // Read Local Repository File to determine which files available locally
 
             string entriesJSONPath = RepositoryHelper.GetEntriesJsonPath(attachmentNode);

@@ -186,6 +186,19 @@ namespace GarneLin.Tests
             browser.Dispose();
         }
     
+        [Fact]
+        public void ProjectChosenAgainShowsItsFolders()
+        {
+            SaveConnection(Path.Combine(dir, "Repository"));
+            ProjectTestCases browser = new ProjectTestCases();
+            browser.Init(false);
+            browser.SelectProjectByID(1);
+            browser.SelectProjectByID(2);
+            browser.SelectProjectByID(1);
+            Assert.Equal(new[] { "Functional Tests", "Regression" }, Find<UltraTree>(browser, "ultraTreeTestFolders").Nodes[0].Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+            browser.Dispose();
+        }
+
         // Saves the test through SaveToRepository: project 1, the test's parent folder as the new
         // repository, test case "Login" (2); returns the files FilesToCommit chose for upload.
         List<string> SaveToServer(TestDoc test)
@@ -231,6 +244,18 @@ namespace GarneLin.Tests
         }
     
         [Fact]
+        public void SaveDialogOfASavedTestOpensWithTheServerDown()
+        {
+            SaveConnection(Path.Combine(dir, "Repository"));
+            TestDoc test = TestDoc.GetDefault();
+            Assert.True(test.Save(Path.Combine(dir, "Work", "Login")));
+            SaveToServer(test);
+            server.Stop();
+            SpiraHelper.Disconnect();
+            new SaveToRepository(User, Password, url, test).Dispose();
+        }
+
+        [Fact]
         public void ChangedFileIsChosenForUploadOnTheNextSave()
         {
             SaveConnection(Path.Combine(dir, "Repository"));
@@ -268,6 +293,10 @@ namespace GarneLin.Tests
             SaveToServer(test);
             string newFolder = Path.Combine(dir, "Elsewhere");
             SaveConnection(newFolder);
+            // A file of another repository under the same default path is not offered for upload.
+            Directory.CreateDirectory(Path.Combine(newFolder, "Other"));
+            File.WriteAllText(Path.Combine(newFolder, "Other", "other.js"), "");
+            List<string> uploads = null;
 
             LoadFromRepository dialog = new LoadFromRepository(User, Password, url);
             using (Dialogs dialogs = new Dialogs()
@@ -278,11 +307,12 @@ namespace GarneLin.Tests
                     dialog.projectTestCases.SelectTestCaseByID(2);
                     Click(f, "ultraButtonLoad");
                 })
-                .On("FilesToCommit", f => Click(f, "ultraButtonOK")))
+                .On("FilesToCommit", f => { Click(f, "ultraButtonOK"); uploads = ((FilesToCommit)f).FilesToUpload.ToList(); }))
             {
                 Assert.Equal(DialogResult.OK, dialog.ShowDialog());
                 Assert.Empty(dialogs.Messages);
             }
+            Assert.Empty(uploads);
 
             TestDoc loaded = TestDoc.Load(dialog.LoadedTestPath);
             Assert.StartsWith(newFolder, loaded.TestPath);
