@@ -327,5 +327,19 @@ namespace GarneLin.Tests
 			typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
 			Assert.Equal(new[] { Path.Combine(dir, "a.js") + " 1 8" }, clicked);
 		}
+
+		// Mono reports a window that the window manager maximized as Normal; it is then as large as the screen.
+		[Fact]
+		public void WindowAsLargeAsTheScreenIsKeptMaximizedWithItsEarlierBounds()
+		{
+			string key = "Software\\GarneLinTests\\" + Guid.NewGuid().ToString("N");
+			Form f = new Form { StartPosition = FormStartPosition.Manual, Bounds = new System.Drawing.Rectangle(10, 10, 400, 300) };
+			new PersistWindowState { Parent = f, RegistryPath = key };
+			f.Show();
+			f.Size = Screen.FromControl(f).WorkingArea.Size;
+			f.Close();
+			Microsoft.Win32.RegistryKey kept = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(key);
+			Assert.Equal(new object[] { (int)FormWindowState.Maximized, 400 }, new[] { kept.GetValue("WindowState"), kept.GetValue("Width") });
+		}
 	}
 }

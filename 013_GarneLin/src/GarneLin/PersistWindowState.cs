@@ -36,8 +36,18 @@ namespace GarneLin
 
 		private void OnBoundsChanged(object sender, EventArgs e)
 		{
-			if (parent.WindowState == FormWindowState.Normal)
+			if (WindowState == FormWindowState.Normal)
 				normalBounds = parent.Bounds;
+		}
+
+		// Mono on X11 reports a maximized window as Normal: a window as large as its screen's working area is maximized.
+		private FormWindowState WindowState
+		{
+			get
+			{
+				Rectangle area = Screen.FromControl(parent).WorkingArea;
+				return parent.WindowState == FormWindowState.Normal && parent.Width >= area.Width && parent.Height >= area.Height ? FormWindowState.Maximized : parent.WindowState;
+			}
 		}
 
 		private void OnLoad(object sender, EventArgs e)
@@ -46,7 +56,8 @@ namespace GarneLin
 			if (key == null)
 				return;
 			parent.StartPosition = FormStartPosition.Manual;
-			parent.Bounds = new Rectangle((int)key.GetValue("Left", parent.Left), (int)key.GetValue("Top", parent.Top), (int)key.GetValue("Width", parent.Width), (int)key.GetValue("Height", parent.Height));
+			normalBounds = new Rectangle((int)key.GetValue("Left", parent.Left), (int)key.GetValue("Top", parent.Top), (int)key.GetValue("Width", parent.Width), (int)key.GetValue("Height", parent.Height));
+			parent.Bounds = normalBounds;
 			parent.WindowState = (FormWindowState)(int)key.GetValue("WindowState", (int)FormWindowState.Normal);
 		}
 
@@ -59,7 +70,7 @@ namespace GarneLin
 			key.SetValue("Top", normalBounds.Top);
 			key.SetValue("Width", normalBounds.Width);
 			key.SetValue("Height", normalBounds.Height);
-			key.SetValue("WindowState", (int)(parent.WindowState == FormWindowState.Minimized ? FormWindowState.Normal : parent.WindowState));
+			key.SetValue("WindowState", (int)(WindowState == FormWindowState.Minimized ? FormWindowState.Normal : WindowState));
 		}
 	}
 }
