@@ -77,6 +77,8 @@ namespace Infragistics.Win.UltraWinDock
         public void Close()
         {
             Closed = true;
+            if (Parent != null && !Parent.Area.pinned && Parent.SelectedTabIndex == Index)
+                Parent.Area.expanded = false;
             if (Manager != null)
                 Manager.Rebuild();
         }
