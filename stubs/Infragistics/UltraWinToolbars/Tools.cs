@@ -180,7 +180,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             if (props.DisplayStyle == ToolDisplayStyle.TextOnlyAlways)
                 item.DisplayStyle = ToolStripItemDisplayStyle.Text;
-            else if ((props.DisplayStyle == ToolDisplayStyle.ImageOnlyOnToolbars || placement.ImageOnly) && !placement.OnMenu && item.Image != null)
+            else if ((props.DisplayStyle == ToolDisplayStyle.ImageOnlyOnToolbars && !placement.Large || placement.ImageOnly) && !placement.OnMenu && item.Image != null)
                 item.DisplayStyle = ToolStripItemDisplayStyle.Image;
             else
                 item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
