@@ -135,6 +135,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 strip.TabPages.Add(tab.Page);
                 strip.Visible = true;
                 child.TextChanged += delegate { tab.Page.Text = child.Text; };
+                child.Resize += delegate { if (AllowMaximize && child == MdiParent.ActiveMdiChild && child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized; };
                 child.FormClosed += delegate
                 {
                     tabs.Remove(tab);
