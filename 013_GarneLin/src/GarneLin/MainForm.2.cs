@@ -834,6 +834,8 @@ namespace GarneLin
             // Reset Layout closes the dialog first: Mono's Restart from within a modal dialog ends no message loop, leaving the old process running
             if (forceResetLayout)
             {
+                // Mono's Exit raises no FormClosed: the window is closed first, so its documents keep their state and end their threads
+                Close();
                 Application.Restart();
             }
             return false;
