@@ -110,9 +110,13 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             MdiParent.Controls.SetChildIndex(strip, 0);
             MdiParent.MdiChildActivate += delegate { ChildActivated(); };
             // Mono drops a maximize made while a child is being shown (the first child of an empty area stayed a small window), so a child is maximized when it is added.
+            // Mono's Ctrl+Tab brings the next child to the front without MdiChildActivate, so the tab is also selected when the children are laid out again.
             foreach (Control client in MdiParent.Controls)
                 if (client is MdiClient)
+                {
                     client.ControlAdded += delegate(object sender, ControlEventArgs e) { if (AllowMaximize) ((Form)e.Control).WindowState = FormWindowState.Maximized; };
+                    client.Layout += delegate { if (MdiParent.ActiveMdiChild != null && FindTab(MdiParent.ActiveMdiChild) != null) ChildActivated(); };
+                }
         }
 
         private MdiTab FindTab(Form form)
