@@ -432,6 +432,9 @@ namespace Infragistics.Win.UltraWinToolbars
             combo.Items.Clear();
             foreach (string choice in ((ComboBoxTool)Shared).GetChoices())
                 combo.Items.Add(choice);
+            // A drop-down list shows only its items, so a value set outside the list (the report viewer's path) is listed too, to be shown.
+            if (combo.DropDownStyle == ComboBoxStyle.DropDownList && Text.Length > 0 && !combo.Items.Contains(Text))
+                combo.Items.Add(Text);
             combo.Text = text;
             filling = wasFilling;
         }
