@@ -33,6 +33,19 @@ namespace Infragistics.Win.UltraWinTree
 
         internal TreeNodeCollection NativeNodes { get { return base.Nodes; } }
 
+        // Windows gives a control's context menu the shortcut keys pressed in the control, and its ItemClicked; Mono does not.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (ContextMenuStrip != null)
+                foreach (ToolStripItem item in ContextMenuStrip.Items)
+                    if (item is ToolStripMenuItem && ((ToolStripMenuItem)item).ShortcutKeys == keyData && item.Available && item.Enabled)
+                    {
+                        typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(item) });
+                        return true;
+                    }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         public new TreeNodesCollection Nodes { get { return nodes; } }
 
         public UltraTreeColumnSettings ColumnSettings { get { return columnSettings; } }
