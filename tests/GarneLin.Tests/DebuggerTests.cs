@@ -92,25 +92,17 @@ namespace GarneLin.Tests
 		}
 
 		[Fact]
-		public void BreakpointInAnIncludedFileStopsAtItsFileAndLine()
+		public void StepInAtAnIncludeGoesIntoTheIncludedFileAndItsBreakpointsStop()
 		{
 			string lib = Path.ChangeExtension(path, ".user.js");
 			File.WriteAllText(lib, Script);
 			host.Breakpoints.AddBreakpoint(1, 0, 0, lib);
-			Run("WScript.Include('" + lib + "');\n");
-			Assert.Equal(lib + ":2", NextStop());
-			File.Delete(lib);
-		}
-
-		[Fact]
-		public void StepInAtAnIncludeGoesOnIntoTheIncludedFile()
-		{
-			string lib = Path.ChangeExtension(path, ".user.js");
-			File.WriteAllText(lib, Script);
 			Run("WScript.Include('" + lib + "');\n", 1);
 			Assert.Equal(path + ":1", NextStop());
 			debugger.ProcessAction("Debug.StepIn");
 			Assert.Equal(lib + ":5", NextStop());
+			debugger.ProcessAction("Debug.Run");
+			Assert.Equal(lib + ":2", NextStop());
 			File.Delete(lib);
 		}
 

@@ -1,6 +1,7 @@
 namespace WScriptWrapper
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Reflection;
     using System.Runtime.InteropServices;
@@ -17,7 +18,7 @@ namespace WScriptWrapper
 
         private ScriptHost host;
         private Arguments arguments;
-        private System.Collections.Generic.List<string> including = new System.Collections.Generic.List<string>();
+        private List<string> including = new List<string>();
 
         public WScript(ScriptHost host, string[] args)
         {
