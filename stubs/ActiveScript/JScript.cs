@@ -157,7 +157,17 @@ namespace ProcessDebugManagerLib
             Engine.Debugger.BreakPoints.Set(first);
             try
             {
-                return Engine.Evaluate(code, doc.Name).ToObject();
+                Prepared<Acornima.Ast.Script> script;
+                try
+                {
+                    script = Engine.PrepareScript(code, doc.Name);
+                }
+                catch (ScriptPreparationException ex) when (ex.InnerException is Acornima.ParseErrorException parse)
+                {
+                    // The first line is the host's own, naming the file: a syntax error is told at the file's line, as the script's eval tells it.
+                    throw new JavaScriptException(Engine.Construct("SyntaxError", parse.Description + " (" + (parse.LineNumber - 1) + ":" + (parse.Column + 1) + ")"));
+                }
+                return Engine.Evaluate(script).ToObject();
             }
             finally
             {
