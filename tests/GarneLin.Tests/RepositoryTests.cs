@@ -252,7 +252,13 @@ namespace GarneLin.Tests
             SaveToServer(test);
             server.Stop();
             SpiraHelper.Disconnect();
-            new SaveToRepository(User, Password, url, test).Dispose();
+            // The dialog opens on the test, with nothing to save into, and the test keeps its server ids.
+            using (SaveToRepository dialog = new SaveToRepository(User, Password, url, test))
+            {
+                Assert.Equal(test.TestPath, dialog.projectTestCases.ultraTextEditorFolderPath.Text);
+                Assert.False(Find<Button>(dialog, "ultraButtonSaveToRepository").Enabled);
+            }
+            Assert.Equal(new[] { "1", "2", "1" }, new[] { "g_serverProjectId", "g_serverTestCaseId", "g_serverTestCaseFolderId" }.Select(p => test.TestParams.GetParamByVariableName(p).DefaultValue));
         }
 
         [Fact]
