@@ -433,7 +433,7 @@ namespace LogData
                             UltraDataRow rw = ultraDataSource.Rows[i];
                             if (rw["EType"].ToString() == "Test")
                             {
-                                if (rw["Item"] != row["Test"])
+                                if (!Equals(rw["Item"], row["Test"]))
                                     break;
                                 rw["Progress"] = "Damaged";
                                 break;
