@@ -206,7 +206,8 @@ namespace LogData
 										}
 									}
 									cur.Data.Add(dataCur);
-									dataCur.EData = reader.ReadContentAsString();
+									if (reader.NodeType != XmlNodeType.Element)
+										dataCur.EData = reader.ReadContentAsString();
 								}
 								else
 								{
