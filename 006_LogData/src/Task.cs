@@ -88,11 +88,17 @@ namespace LogData
 
 		public void Stop()
 		{
-			if (task_state == TaskState.Running)
+			bool changed = false;
+			lock (this)
 			{
-				task_state = TaskState.Canceling;
-				FireStatusChangedEvent(task_state);
+				if (task_state == TaskState.Running)
+				{
+					task_state = TaskState.Canceling;
+					changed = true;
+				}
 			}
+			if (changed)
+				FireStatusChangedEvent(TaskState.Canceling);
 		}
 
 		public void FireStatusChangedEvent(TaskEventArgs args)
@@ -202,9 +208,8 @@ namespace LogData
 			lock (this)
 			{
 				task_state = TaskState.Stopped;
-
-				FireStatusChangedEvent(task_state);
 			}
+			FireStatusChangedEvent(TaskState.Stopped);
 		}
 
 		public bool WaitTaskCompletion()
