@@ -174,8 +174,7 @@ namespace GarneLin.Test
             catch(Exception ex)
             {
                 log.Error("Save error ", ex);
-                string m = ex.Message + ":" + ex.StackTrace;
-                return m;
+                return null;
             }
             finally
             {
