@@ -425,7 +425,12 @@ namespace GarneLin.Test
          {
             foreach (MethodologyInfo mi in MethodologiesList.Methodologies)
             {
-               Assembly a = Assembly.LoadFrom(MakeAbsolutePath(mi.MethodologyTypeAssembly));
+               Assembly a = null;
+               try {
+                  a = Assembly.LoadFrom(MakeAbsolutePath(mi.MethodologyTypeAssembly));
+               } catch (Exception e) {
+                  log.Debug("Error loading extension assembly:", e);
+               }
                if (a != null) {
                   Type type = a.GetType(mi.MethodologyTypeName);
                   if (type != null) {
