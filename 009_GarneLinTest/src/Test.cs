@@ -860,6 +860,7 @@ namespace GarneLin.Test
 				if(toReturn == null || toReturn.TestFiles == null) 			// the callstack would have happened later if TestsFiles was null
 				{
 					MessageBox.Show(path + " is in old format and cannot be loaded.");
+					TestIsLoading = false;
 					return null;
 				}
 				
@@ -1070,18 +1071,19 @@ namespace GarneLin.Test
 				IsNew = false;
 				IsModified = false;
 
-				// File.OpenWrite does not truncate an existing file, so the old file is deleted
-				// first; otherwise a shorter new document would leave stray bytes from the old one
-				// at the end.
+				// The document is written to a temporary file first, and the old file is deleted
+				// and replaced only once the new one is complete.
+				string tmpPath = path + ".tmp";
+				Stream WriteFileStream = File.Create(tmpPath);
+				XmlSerializer mySerializer=new XmlSerializer(typeof(Test));
+				mySerializer.Serialize(WriteFileStream, this);
+				WriteFileStream.Close();
+
 				if(File.Exists(path))
 				{
 					File.Delete(path);
 				}
-
-				Stream WriteFileStream = File.OpenWrite(path);
-				XmlSerializer mySerializer=new XmlSerializer(typeof(Test));
-				mySerializer.Serialize(WriteFileStream, this);
-				WriteFileStream.Close();
+				File.Move(tmpPath, path);
 
 				SaveUserSettings();
 
