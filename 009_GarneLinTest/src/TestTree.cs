@@ -317,8 +317,8 @@ namespace GarneLin.Test
                         if (tDlg.ShowDialog(this) == DialogResult.OK)
                         {
                             group.AddFile(tDlg.NewTest.TestPath);
+                            group.Test.IsModified = true;
                         }
-                        group.Test.IsModified = true;
                         break;
                 }
             }
