@@ -54,7 +54,7 @@ namespace SeSNUnit {
             path = path.Replace("%GARNELIN%", GetGarneLinPath());
             path = path.Replace("%ENGINE%", System.IO.Path.Combine(GetGarneLinEnginePath(), ".."));
 
-            Process p = Process.Start("cscript.exe", System.IO.Path.Combine(GetGarneLinEnginePath(), "SeSExecutor.js") + " \"" + path + "\"");
+            Process p = Process.Start("cscript.exe", "\"" + System.IO.Path.Combine(GetGarneLinEnginePath(), "SeSExecutor.js") + "\" \"" + path + "\"");
             p.WaitForExit();
 
             string outLog = System.IO.Path.Combine(GetGarneLinEnginePath(), "out.log");
