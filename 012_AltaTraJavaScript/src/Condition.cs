@@ -434,7 +434,7 @@ namespace AltaTra.JavaScript
                 // ", ". Any other child count returns an empty string.
                 if (t.Children.Count == 2)
                 {
-                    s = ((BaseTree)(t.Children[0])).Text + "(";
+                    s = TreeToString((BaseTree)(t.Children[0])) + "(";
                     BaseTree back = (BaseTree)(t.Children[1]);
                     if (back.Children != null)
                     {
@@ -468,7 +468,7 @@ namespace AltaTra.JavaScript
                 string s = "";
                 if (t.Children.Count == 2)
                 {
-                    s = ((BaseTree)(t.Children[0])).Text + "[";
+                    s = TreeToString((BaseTree)(t.Children[0])) + "[";
                     BaseTree back = (BaseTree)(t.Children[1]);
                     if (back.Children != null)
                     {
@@ -476,7 +476,7 @@ namespace AltaTra.JavaScript
                         {
                             BaseTree c = (BaseTree)(back.Children[i]);
                             s += TreeToString(c);
-                            if (i + 1 < t.Children.Count)
+                            if (i + 1 < back.Children.Count)
                             {
                                 s += ", ";
                             }

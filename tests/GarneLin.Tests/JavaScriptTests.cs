@@ -72,6 +72,7 @@ namespace GarneLin.Tests
             Assert.Equal(" Greater Than ", list[1].ConditionalOperator);
             Assert.Equal("a<1&&b>2", Condition.BuildCondition(list, false));
             Assert.Equal("a Less Than 1 AND b Greater Than 2", Condition.BuildCondition(list, true));
+            Assert.Equal("o.m(1)==5&&o.a[1]==2", Condition.BuildCondition(Condition.LinearConditionsFromString("o.m(1)==5 && o.a[1]==2"), false));
         }
 
         [Fact]
