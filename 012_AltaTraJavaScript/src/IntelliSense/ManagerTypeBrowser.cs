@@ -284,7 +284,7 @@ namespace AltaTra.JavaScript.IntelliSense
                             //Is it a getter?
                             if (meth.Name.StartsWith("get_"))
                             {
-                                string docVal = DocForTypeMember(xmlDocument, t, 'P', meth.Name);
+                                string docVal = DocForTypeMember(xmlDocument, t, 'P', meth.Name.Substring(4));
 
                                 // Substring(4) drops "get_", so get_Count is listed as the
                                 // property Count.
