@@ -72,7 +72,11 @@ namespace AltaTra.JavaScript
                             desc = opse.Description;
                             cat = opse.Category;
                             // check its not supposed to be skipped.
-                            if (opse.SkipParam) continue;
+                            if (opse.SkipParam)
+                            {
+                                if (vi.container) parents[vi.context + "." + vi.name] = new ParamList();
+                                continue;
+                            }
                         }
                     }
                     #endregion
