@@ -68,6 +68,7 @@ namespace AltaTra.JavaScript
                 this.errorText = errorText;
                 if (ctCall.ChildCount == 2)
                 {
+                    valid = true;
                     name = (ctCall.Children[0] as CommonTree).Token.Text;
                     CommonTree param = ctCall.Children[1] as CommonTree;
                     if(param!=null && param.Children!=null)
@@ -522,11 +523,8 @@ namespace AltaTra.JavaScript
                         if (context.Length > 0)
                             context += ".";
 
-                        if (refreshCodeCompleteData)
+                        if (refreshCodeCompleteData && !String.IsNullOrEmpty(functionName))
                         {
-                            if (String.IsNullOrEmpty(functionName))
-                                return;
-
                             codeBrowser.AddSymbol(context, functionName, JavaScriptNodeType.FUNCTION, t, testFolder, cts);
 
                             if (t.Children != null)
@@ -539,7 +537,7 @@ namespace AltaTra.JavaScript
                                         foreach (CommonTree child in ct.Children)
                                         {
                                             string argumentName = child.Text;
-                                            codeBrowser.AddSymbol(context + "." + functionName, argumentName, JavaScriptNodeType.ARGUMENT, child, testFolder, cts);
+                                            codeBrowser.AddSymbol(context + functionName, argumentName, JavaScriptNodeType.ARGUMENT, child, testFolder, cts);
                                         }
                                         break;
                                     }
