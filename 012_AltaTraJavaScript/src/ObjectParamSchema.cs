@@ -100,6 +100,8 @@ namespace AltaTra.JavaScript
                 Stream file = File.Open(path, FileMode.Open);
                 XmlSerializer serializer = new XmlSerializer(typeof(ObjectParamSchema));
                 schema = (ObjectParamSchema)serializer.Deserialize(file);
+                // The deserializer runs the constructor first, so the defaults precede the file's entries.
+                schema.RemoveRange(0, new ObjectParamSchema().Count);
                 file.Close();
             }
             return schema;
