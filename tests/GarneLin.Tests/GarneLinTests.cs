@@ -261,9 +261,13 @@ namespace GarneLin.Tests
 			Find_and_Replace dialog = new Find_and_Replace();
 			dialog.Show();
 			Find<Control>(dialog, "ultraComboEditorFindWhat").Text = term;
+			Find<Control>(dialog, "ultraComboEditorFileTypes").Text = "*." + term;
 			((IButtonControl)Find<Control>(dialog, "ultraButtonFind")).PerformClick();
 			using (Find_and_Replace again = new Find_and_Replace())
+			{
 				Assert.Contains(term, Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(again, "ultraComboEditorFindWhat").Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+				Assert.Contains("*." + term, Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(again, "ultraComboEditorFileTypes").Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+			}
 		}
 
 		static T Field<T>(object o, string name)

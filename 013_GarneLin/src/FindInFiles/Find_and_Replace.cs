@@ -241,11 +241,11 @@ namespace FindInFiles
 
                 if (combotarget.Name == "ultraComboEditorFileTypes" || combotarget.Name == "ultraComboEditorReplaceTabFileTypes")
                 {
-                    // Items whose text equals one of the first two items is not written. The
+                    // Items whose text equals one of the two designer items is not written. The
                     // designer adds "*.*" and "*.js" first, and those two already exist on every
-                    // load. This assumes the combo holds at least two items.
-                    if (combotarget.Items[i].DisplayText != combotarget.Items[0].DisplayText
-                        && combotarget.Items[i].DisplayText != combotarget.Items[1].DisplayText)
+                    // load.
+                    if (combotarget.Items[i].DisplayText != "*.*"
+                        && combotarget.Items[i].DisplayText != "*.js")
                     {
                         sTemp += combotarget.Items[i].DisplayText;
                     }
