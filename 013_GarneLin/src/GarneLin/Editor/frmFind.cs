@@ -806,8 +806,8 @@ namespace GarneLin.Editor
             }
             catch (Exception ex)
             {
-                // Any failure during the search, including one from the nested whole-word calls,
-                // ends up here. The search state is left as it was.
+                // Any failure during the search ends up here; each queued whole-word retry has its
+                // own. The search state is left as it was.
                 MessageBox.Show(ex.Message.ToString(), "Error");
             }         
         }
@@ -988,10 +988,10 @@ namespace GarneLin.Editor
             }
             SelectText(textEditor, (offset + searchText.Length), 0); // selectnout až za nalezeným stringem
             caretOldPosition = textEditor.ActiveTextAreaControl.Caret.Offset; // uložím umístění caretu
-            // Each consecutive rejected hit adds one nested FindNext call. caretOldPosition was
-            // just updated, so that call continues from the caret instead of restarting. Rejected
-            // hits never set anyMatches.
-            FindNext(); // opět provést hledání
+            // Each rejected hit queues one FindNext call that runs after this one returns.
+            // caretOldPosition was just updated, so that call continues from the caret instead of
+            // restarting. Rejected hits never set anyMatches.
+            BeginInvoke(new MethodInvoker(FindNext)); // opět provést hledání
         }
 
         // Event that restart searching if searching in selection is enabled
@@ -1024,11 +1024,12 @@ namespace GarneLin.Editor
         {
             Hide();
             SaveHistory();
-            // Closing is always cancelled, so the instance survives for reuse, and the history is
-            // written on every close attempt.
-            e.Cancel = true;        
+            // Closing by the user is cancelled, so the instance survives for reuse, and the
+            // history is written on every close attempt.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             // Cleared so the next Init assigns the main form as owner again.
-            this.Owner = null;
+            if (e.Cancel)
+                this.Owner = null;
         }
 
         // Method for showing Find dialog and set Textbox to Focused
