@@ -86,12 +86,15 @@ namespace GarneLin.Editor
             isNewSelectionSearch = true;
             // The check box is enabled only while the editor has a selection, and starts checked
             // when one exists.
-            if (this.textEditor.ActiveTextAreaControl.SelectionManager.HasSomethingSelected)
+            if (this.textEditor != null)
             {
-                this.ultraCheckReplaceInSelection.Enabled = true;
-                this.ultraCheckReplaceInSelection.Checked = true;
+                if (this.textEditor.ActiveTextAreaControl.SelectionManager.HasSomethingSelected)
+                {
+                    this.ultraCheckReplaceInSelection.Enabled = true;
+                    this.ultraCheckReplaceInSelection.Checked = true;
+                }
+                this.textEditor.ActiveTextAreaControl.SelectionManager.SelectionChanged += new EventHandler(this.SelectionManager_SelectionChanged);
             }
-            this.textEditor.ActiveTextAreaControl.SelectionManager.SelectionChanged += new EventHandler(this.SelectionManager_SelectionChanged);
         }
 
         public frmReplace(ICSharpCode.TextEditor.TextEditorControl f)
@@ -140,11 +143,11 @@ namespace GarneLin.Editor
         {
             if (this.ultraTextReplacementText.Text.Length >= this.ultraTextSearchTerm.Text.Length)
             {
-                selEnd.Column += this.textEditor.Document.OffsetToPosition(this.ultraTextReplacementText.Text.Length - this.ultraTextSearchTerm.Text.Length).X;
+                selEnd.Column += this.ultraTextReplacementText.Text.Length - this.ultraTextSearchTerm.Text.Length;
             }
             else
             {
-                selEnd.Column -= this.textEditor.Document.OffsetToPosition(this.ultraTextSearchTerm.Text.Length - this.ultraTextReplacementText.Text.Length).X;
+                selEnd.Column -= this.ultraTextSearchTerm.Text.Length - this.ultraTextReplacementText.Text.Length;
             }
         }
 
