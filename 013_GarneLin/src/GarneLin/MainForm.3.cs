@@ -86,7 +86,7 @@ namespace GarneLin
 
                 if (this.ultraToolbarsManager.Ribbon.ApplicationMenu.ToolAreaLeft.Tools.IndexOf(ei.Key) < 0)
                 {
-                    if (ei.Position >= 0)
+                    if (ei.Position >= 0 && ei.Position <= this.ultraToolbarsManager.Ribbon.ApplicationMenu.ToolAreaLeft.Tools.Count)
                     {
                         this.ultraToolbarsManager.Ribbon.ApplicationMenu.ToolAreaLeft.Tools.InsertTool(ei.Position, ei.Key);
                     }
