@@ -202,7 +202,7 @@ namespace GarneLin
 
             bool accessOk = String.IsNullOrEmpty(CheckRegistryAccess(false));
 
-            if (accessOk)
+            if (!accessOk)
             {
                 // Dont do the registration.
                 return;
@@ -352,7 +352,7 @@ namespace GarneLin
 
 			foreach (string regKey in regKeys)
 			{
-				if (write && !RegKeyHasAccess(regKey, write))
+				if (!RegKeyHasAccess(regKey, write))
 				{					
 					if (write)
 						lackOfAccess += "Can't get full access to registry key: " + regKey + "\r\n";
