@@ -157,10 +157,7 @@ namespace GarneLin
 					LoadLayout();
 				}
 
-				if (SplashScreen.SplashScreen.SplashForm != null)
-				{
-					SplashScreen.SplashScreen.CloseForm();
-				}
+				SplashScreen.SplashScreen.CloseForm();
 
 				debugger = new GarneLin.Debugger.Debugger(this, watchView, localsView, outputLogView);
 				debugger.OnDebugFinished += new GarneLin.Debugger.Debugger.DebugFinishedEvent(Debugger_OnDebugFinished);

@@ -37,6 +37,10 @@ namespace SplashScreen
 		// This static holds the thread that our splash screen runs on,
 		// enabling it not to hang the main program thread
 		private static Thread ms_oThread = null;
+		// Guards the hand-over of the form between the splash thread and CloseForm.
+		private static readonly object ms_oLock = new object();
+		// Set when CloseForm runs before the splash thread has created the form.
+		private static bool ms_bCloseRequested = false;
 
 		// This sets the initial opacity increment of the form
 		private double m_dblOpacityIncrement = .05;
@@ -235,6 +239,7 @@ namespace SplashScreen
 				return;
 			// Runs a separate STA message loop so the splash keeps painting while the main thread
 			// starts up. As a background thread it does not keep the process alive.
+			ms_bCloseRequested = false;
 			ms_oThread = new Thread(new ThreadStart(SplashScreen.ShowForm));
 			ms_oThread.IsBackground = true;
 			ms_oThread.SetApartmentState(ApartmentState.STA);
@@ -251,8 +256,17 @@ namespace SplashScreen
 
 		static private void ShowForm()
 		{
-			ms_frmSplash = new SplashScreen();
-			Application.Run(ms_frmSplash);
+			SplashScreen frm = new SplashScreen();
+			lock (ms_oLock)
+			{
+				if (ms_bCloseRequested)
+				{
+					frm.Dispose();
+					return;
+				}
+				ms_frmSplash = frm;
+			}
+			Application.Run(frm);
 		}
 
 		/// <summary>
@@ -262,13 +276,20 @@ namespace SplashScreen
 		/// </summary>
 		public static void CloseForm()
 		{
+			lock (ms_oLock)
+			{
 			if (ms_frmSplash != null && ms_frmSplash.IsDisposed == false)
 			{
 				ms_frmSplash.m_dblOpacityIncrement = -ms_frmSplash.m_dblOpacityDecrement;
 			}
+			else if (ms_frmSplash == null && ms_oThread != null)
+			{
+				ms_bCloseRequested = true;
+			}
 
 			ms_oThread = null;	
 			ms_frmSplash = null;
+			}
 
 		}
 
@@ -373,7 +394,8 @@ namespace SplashScreen
 			else
 			{
 				m_bFirstLaunch = true;
-				this.lblTimeRemaining.Text = "";
+				if (!this.lblTimeRemaining.InvokeRequired)
+					this.lblTimeRemaining.Text = "";
 			}
 		}
 
@@ -446,6 +468,10 @@ namespace SplashScreen
 							this.lblTimeRemaining.Text = string.Format("{0} seconds remaining", iTimeLeft);
 					}
 				}
+			}
+			else if (this.lblTimeRemaining.Text != "")
+			{
+				this.lblTimeRemaining.Text = "";
 			}
 		}
 
