@@ -165,6 +165,7 @@ namespace GarneLin.ElsaLix
             {
                 MessageBox.Show(Resource.SQMErrorFoldersRetrieve, applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 log.Debug(Resource.SQMErrorFoldersRetrieve, ex);
+                return null;
             }
 
             RepositoryFolder localpathF;
@@ -206,7 +207,7 @@ namespace GarneLin.ElsaLix
             
             try
             {                
-                rdocs = SpiraHelper.SpiraService.Document_RetrieveForFolder((int)folderId, true, new RemoteFilter[1] { filter }, sort, 1, true, 10, true);
+                rdocs = SpiraHelper.SpiraService.Document_RetrieveForFolder((int)folderId, true, new RemoteFilter[1] { filter }, sort, 1, true, 19999, true);
             }
             catch (Exception ex)
             {
@@ -314,6 +315,7 @@ namespace GarneLin.ElsaLix
             }
 
             // Download the sub-folders
+            if (rdocFolders == null) return;
             foreach (RemoteDocumentFolder rdocSubFolder in rdocFolders)
             {
                 if (rdocSubFolder.ParentProjectAttachmentFolderIdSpecified)
@@ -466,6 +468,7 @@ namespace GarneLin.ElsaLix
             {
                 MessageBox.Show(Resource.SQMErrorFileOpen, applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 log.Debug(Resource.SQMErrorFileOpen,ex);
+                return;
             }
 
             // Write file at specified location.
@@ -631,7 +634,7 @@ namespace GarneLin.ElsaLix
             }
 
             // If is there no folder then return -1
-            if (folders.Length == 0)
+            if (folders == null || folders.Length == 0)
             {
                 return -1;
             }
@@ -658,6 +661,7 @@ namespace GarneLin.ElsaLix
             {
                 MessageBox.Show(Resource.SQMErrorFoldersRetrieve, applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 log.Debug(Resource.SQMErrorFoldersRetrieve,ex);
+                return -1;
             }
 
             // If a folder exists with the folder name specified then return it folderId
