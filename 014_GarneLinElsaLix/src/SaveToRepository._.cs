@@ -442,6 +442,9 @@ namespace GarneLin.ElsaLix
                         {
                             MessageBox.Show(Resource.SQMErrorFileAdd, applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             log.Debug(Resource.SQMErrorFileAdd, ex);
+                            this.ultraStatusBar.Panels[0].Text = "";
+                            this.Cursor = Cursors.Default;
+                            return;
                         }
 
                         //Stage 2: Update the automation attachment
