@@ -21,6 +21,8 @@ namespace GarneLin.Test.JSON
 		public static JsonObject ParseJS(String path)
 		{
 			JsonActionResult ar = LoadObjectData(path, null);
+			if (ar == null)
+				return null;
 			if (ar.IsSuccessfull())
 			{
 				return ar.ResultItem as JsonObject;
@@ -132,6 +134,8 @@ namespace GarneLin.Test.JSON
 			}
 
 			JsonActionResult jar = DoJSCall(item, json, action.id);
+			if (jar == null)
+				return null;
 			if (jar.IsReloadAll())
 			{
 				//Since we are dealing with a tree structure we just simply replace the necessary data in the tree
