@@ -95,7 +95,7 @@ namespace GarneLin.Test.JSON
 
             // Find out if this object has any contextual actions associated
             GridItem gridItem = propertyGrid.SelectedGridItem;
-            PropertyDescriptor gridPropDesc = gridItem.PropertyDescriptor;
+            PropertyDescriptor gridPropDesc = gridItem != null ? gridItem.PropertyDescriptor : null;
 
             if (gridPropDesc is SeSActionItemTypeDescriptor)
             {
