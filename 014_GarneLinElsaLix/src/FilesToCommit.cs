@@ -163,7 +163,7 @@ namespace GarneLin.ElsaLix {
             foreach (UltraGridRow row in ultraGridFilesLocal.Rows) {
                 // A checkbox edit may store a bool rather than the string written at load. Both
                 // turn into "True" through ToString, so one string compare covers either.
-                if (row.Cells[0].Value.ToString() == "True") {
+                if (row.Cells[SELECTED_COLUMN].Value.ToString() == "True") {
                     if (row.Cells[ACTION_COLUMN].Value.ToString() == "Download") {
                         // This rebuilds the original fileName from the Path and File Name cells
                         // split at load.
