@@ -207,7 +207,7 @@ namespace GarneLin.ElsaLix
             
             try
             {                
-                rdocs = SpiraHelper.SpiraService.Document_RetrieveForFolder((int)folderId, true, new RemoteFilter[1] { filter }, sort, 1, true, 19999, true);
+                rdocs = SpiraHelper.SpiraService.Document_RetrieveForFolder(folderId, true, new RemoteFilter[1] { filter }, sort, 1, true, 19999, true);
             }
             catch (Exception ex)
             {
@@ -507,11 +507,9 @@ namespace GarneLin.ElsaLix
         /// <returns></returns>
         public static RepositoryFolder GetRepositoryFromJSONFile(string path)
         {
-            string fileName = path;
-
             RepositoryFolder r = new RepositoryFolder();
 
-            string text = File.ReadAllText(fileName);
+            string text = File.ReadAllText(path);
 
             using (StringReader reader = new StringReader(text))
             {
@@ -767,7 +765,7 @@ namespace GarneLin.ElsaLix
                 documentUploaded.AttachmentTypeIdSpecified = true;
                 documentUploaded.AttachmentTypeId = 1;
                 documentUploaded.FilenameOrUrl = fi.Name;
-                documentUploaded.ProjectAttachmentFolderId = (int?)folderId;
+                documentUploaded.ProjectAttachmentFolderId = folderId;
                 documentUploaded.ProjectAttachmentFolderIdSpecified = true;
 
                 try
@@ -851,9 +849,6 @@ namespace GarneLin.ElsaLix
             // File path                        
             string file = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\" + "Repository.json";
             
-            // Ne sb
-            StringBuilder sb = new StringBuilder();
-
             // The main object
             JsonObject jo = new JsonObject();
             
@@ -879,9 +874,6 @@ namespace GarneLin.ElsaLix
         /// <param name="files"></param>
         public static bool SaveEntriesJSON(string path, List<string> files, int projectId)
         {           
-            // Ne sb
-            StringBuilder sb = new StringBuilder();
-
             // The main object
             JsonObject jo = new JsonObject();
 
@@ -911,9 +903,6 @@ namespace GarneLin.ElsaLix
         /// <param name="files"></param>
         public static bool SaveEntriesJSON(string path, List<FileVersion> files, int projectId)
         {
-            // Ne sb
-            StringBuilder sb = new StringBuilder();
-
             // The main object
             JsonObject jo = new JsonObject();
 
@@ -984,18 +973,15 @@ namespace GarneLin.ElsaLix
 
         public static List<FileVersion> ReadEntriesJSON(string path)
         {           
-            // File path
-            string fileName = path;
-
             List<FileVersion> files = new List<FileVersion>();
 
             // File not there 
-            if (!File.Exists(fileName))
+            if (!File.Exists(path))
             {
                 return files;
             }
 
-            string text = File.ReadAllText(fileName);
+            string text = File.ReadAllText(path);
 
             using (StringReader reader = new StringReader(text))
             {
