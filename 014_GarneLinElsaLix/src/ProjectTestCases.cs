@@ -322,13 +322,13 @@ namespace GarneLin.ElsaLix
                 // Get ProjectID
 
                 this.projectId = int.Parse(this.ultraComboProjects.Value.ToString());
-                bool administrator;
-                bool projectAdministrator;
+                bool connected;
+                bool connectedSpecified;
                 try
                 {
                     // Runs before the retrievals below, none of which pass the project id. On
                     // failure the connection is reset and both trees stay empty.
-                    SpiraHelper.SpiraService.Connection_ConnectToProject(this.projectId, true, out administrator, out projectAdministrator);
+                    SpiraHelper.SpiraService.Connection_ConnectToProject(this.projectId, true, out connected, out connectedSpecified);
                 }
                 catch (Exception exception1)
                 {

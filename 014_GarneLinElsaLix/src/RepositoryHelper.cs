@@ -25,11 +25,11 @@ namespace GarneLin.ElsaLix
 
             // Connects to the project in Spira            
             bool authenticated;
-            bool projectValid;
+            bool authenticatedSpecified;
 
             try
             {
-                SpiraHelper.SpiraService.Connection_ConnectToProject(ProjectId, true, out authenticated, out projectValid);
+                SpiraHelper.SpiraService.Connection_ConnectToProject(ProjectId, true, out authenticated, out authenticatedSpecified);
             }
             catch (Exception ex)
             {
@@ -91,11 +91,11 @@ namespace GarneLin.ElsaLix
 
             // Connects to the project in Spira
             bool authenticated;
-            bool projectValid;
+            bool authenticatedSpecified;
 
             try
             {
-                SpiraHelper.SpiraService.Connection_ConnectToProject(ProjectId, true, out authenticated, out projectValid);
+                SpiraHelper.SpiraService.Connection_ConnectToProject(ProjectId, true, out authenticated, out authenticatedSpecified);
             }
             catch (Exception)
             {
@@ -168,19 +168,19 @@ namespace GarneLin.ElsaLix
                 return null;
             }
 
-            RepositoryFolder localpathF;
+            RepositoryFolder repository;
 
             foreach (RemoteDocumentFolder f in folders)
             {
                 if (f.Name == Name)
                 { 
-                     localpathF = new RepositoryFolder();  
+                     repository = new RepositoryFolder();  
 
                     // Checks if the folder in Spira is a repository
-                    if (CheckIfFolderIsRepository((int)f.ProjectAttachmentFolderId, localpathF))
+                    if (CheckIfFolderIsRepository((int)f.ProjectAttachmentFolderId, repository))
                     {
-                        localpathF.SpiraFolder = f;
-                        return localpathF;
+                        repository.SpiraFolder = f;
+                        return repository;
                     }                   
                 }
             }
@@ -1112,9 +1112,9 @@ namespace GarneLin.ElsaLix
                     return di;
                 }
             }
-            DirectoryInfo fi = new DirectoryInfo(folderPath);
-            if (fi.Parent != null)
-                return CheckIfFolderInRepository(fi.Parent.FullName);
+            DirectoryInfo directory = new DirectoryInfo(folderPath);
+            if (directory.Parent != null)
+                return CheckIfFolderInRepository(directory.Parent.FullName);
 
             return null;
         }
