@@ -200,10 +200,10 @@ namespace GarneLin.ElsaLix
             {
                 projects = SpiraHelper.SpiraService.Project_Retrieve();
             }
-            catch (System.Exception exception1)
+            catch (System.Exception exception)
             {
                 MessageBox.Show(Resource.SQMErrorProjectRetrieve, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                log.Debug(Resource.SQMErrorProjectRetrieve, exception1);
+                log.Debug(Resource.SQMErrorProjectRetrieve, exception);
             }
             // If the retrieval failed, projects is null and the combo ends up empty.
             this.ultraComboProjects.DataSource = projects;
@@ -330,10 +330,10 @@ namespace GarneLin.ElsaLix
                     // failure the connection is reset and both trees stay empty.
                     SpiraHelper.SpiraService.Connection_ConnectToProject(this.projectId, true, out connected, out connectedSpecified);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
                     MessageBox.Show(Resource.SQMErrorConnectToProject, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    log.Debug(Resource.SQMErrorConnectToProject, exception1);
+                    log.Debug(Resource.SQMErrorConnectToProject, exception);
                     TryToReconnect();
                     return;
                 }
@@ -344,20 +344,20 @@ namespace GarneLin.ElsaLix
                 {
                     this.rtc = SpiraHelper.SpiraService.TestCase_Retrieve(null, 1, true, 100000, true);
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     MessageBox.Show(Resource.SQMErrorTestCaseRetrieve, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    log.Debug(Resource.SQMErrorTestCaseRetrieve, exception2);
+                    log.Debug(Resource.SQMErrorTestCaseRetrieve, exception);
                 }
                 RemoteProject project = null;
                 try
                 {
                     project = SpiraHelper.SpiraService.Project_RetrieveById(this.projectId, true);
                 }
-                catch (Exception exception3)
+                catch (Exception exception)
                 {
                     MessageBox.Show(Resource.SQMErrorProjectRetrieve, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    log.Debug(Resource.SQMErrorProjectRetrieve, exception3);
+                    log.Debug(Resource.SQMErrorProjectRetrieve, exception);
 
                 }
                 UltraTreeNode rootNode = AddTestCaseNode(ultraTreeTestFolders.Nodes, "A", project.Name);
@@ -706,12 +706,12 @@ namespace GarneLin.ElsaLix
                         {
                             document = SpiraHelper.SpiraService.Document_RetrieveById(rtc.AutomationAttachmentId.Value, true);
                         }
-                        catch (Exception exception1)
+                        catch (Exception exception)
                         {
                             // A failed fetch shows a message for this case and the loop goes on
                             // with the next one.
                             MessageBox.Show(Resource.SQMErrorDocumentRetrieve,GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            log.Debug(Resource.SQMErrorDocumentRetrieve, exception1);
+                            log.Debug(Resource.SQMErrorDocumentRetrieve, exception);
 
                         }
                         if (document != null)
@@ -847,17 +847,17 @@ namespace GarneLin.ElsaLix
                 return false;
             }
             //
-            string path1 = RepositoryHelper.GetPathFromRepository(attachmentNode);
+            string basePath = RepositoryHelper.GetPathFromRepository(attachmentNode);
             // For an absolute repository the base is the parent directory of its path; otherwise
             // it is the configured default repository path. DoSelectTestCaseNode computes the same
             // base, so the shown local path and the sync target agree.
             if (attachmentNode.IsPathAbsolute)
             {
-                path1 = path1.Remove(path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                basePath = basePath.Remove(basePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             }
             else
             {
-                path1 = SpiraConfig.Load().DefaultRepositoryPath;
+                basePath = SpiraConfig.Load().DefaultRepositoryPath;
             }
             int folderId = attachmentNode.SpiraFolder.ProjectAttachmentFolderId.Value;
             // Get Files List server
@@ -866,7 +866,7 @@ namespace GarneLin.ElsaLix
             // Server file names come back as base\folderName\document, so they compare equal to
             // local full paths: base "C:\Repo", folder "Scripts" and document "a.txt" give
             // "C:\Repo\Scripts\a.txt".
-            List<FileVersion> serverFiles = GetFilesList(path1, folderId);
+            List<FileVersion> serverFiles = GetFilesList(basePath, folderId);
             log.Debug("Getting Files From Server Completed");
             // Folder path
             string filepath2;
@@ -878,7 +878,7 @@ namespace GarneLin.ElsaLix
             }
             else
             {
-                loadPath = System.IO.Path.Combine(path1, attachmentNode.SpiraFolder.Name);
+                loadPath = System.IO.Path.Combine(basePath, attachmentNode.SpiraFolder.Name);
                 filepath2 = loadPath;
             }
             // Make sure the local directory exists
@@ -932,7 +932,7 @@ namespace GarneLin.ElsaLix
                 // Downloads run before uploads.
                 if (fc.FilesToDownload.Count > 0)
                 {
-                    RepositoryHelper.SaveToFolder(path1, folderId, fc.FilesToDownload);
+                    RepositoryHelper.SaveToFolder(basePath, folderId, fc.FilesToDownload);
                 }
                 if (fc.FilesToUpload.Count > 0)
                 {
@@ -992,10 +992,10 @@ namespace GarneLin.ElsaLix
                 return files;
             }
             //
-            string path1 = RepositoryHelper.GetPathFromRepository(attachmentNode);
-            path1 = path1.Remove(path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+            string basePath = RepositoryHelper.GetPathFromRepository(attachmentNode);
+            basePath = basePath.Remove(basePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             int folderId = int.Parse(targetNode.Key);
-            return GetFilesList(path1, folderId);
+            return GetFilesList(basePath, folderId);
         }
         
         /// <summary>
@@ -1159,18 +1159,18 @@ namespace GarneLin.ElsaLix
             {
                 return;
             }
-            string path1 = RepositoryHelper.GetPathFromRepository(attachmentNode);
+            string basePath = RepositoryHelper.GetPathFromRepository(attachmentNode);
             if (attachmentNode.IsPathAbsolute)
             {
-                path1 = path1.Remove(path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                basePath = basePath.Remove(basePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             }
             else
             {
-                path1 = SpiraConfig.Load().DefaultRepositoryPath;
+                basePath = SpiraConfig.Load().DefaultRepositoryPath;
             }
  
                 // The path shown is base + "\" + FileUrl, and it also becomes LoadedTestPath.
-                this.ultraTextEditorFolderPath.Text = (path1 + System.IO.Path.DirectorySeparatorChar + path);
+                this.ultraTextEditorFolderPath.Text = (basePath + System.IO.Path.DirectorySeparatorChar + path);
                 this.LoadedTestPath = this.ultraTextEditorFolderPath.Text;
                 IsTestCaseSelected = true;
                 OnSelectionChanged();
