@@ -339,7 +339,6 @@ namespace GarneLin.ElsaLix
                 }
                // Populate the folders tree
 
-                RemoteFilter filter = new RemoteFilter();
                 try
                 {
                     this.rtc = SpiraHelper.SpiraService.TestCase_Retrieve(null, 1, true, 100000, true);
@@ -667,7 +666,6 @@ namespace GarneLin.ElsaLix
                 }
                 else
                 {
-                    RemoteFilter filter = new RemoteFilter();
                     tCases = SpiraHelper.SpiraService.TestCase_Retrieve(null, 1, true, 99999,true);
                 }
             }
@@ -827,9 +825,8 @@ namespace GarneLin.ElsaLix
 
             this.TestCaseId = int.Parse(targetNode.Cells["ID"].Text);
             string path = targetNode.Cells["FileUrl"].Text;
-            string snapShot = path;
             // Split into folders
-            List<string> pathList = new List<string>(snapShot.Split('\\'));
+            List<string> pathList = new List<string>(path.Split('\\'));
             RepositoryFolder documentsNode = null;
             // Getting folder that has repository
             foreach (KeyValuePair<string, RepositoryFolder> rp in this.treeDocuments.Children)
@@ -869,25 +866,22 @@ namespace GarneLin.ElsaLix
             List<FileVersion> serverFiles = GetFilesList(basePath, folderId);
             log.Debug("Getting Files From Server Completed");
             // Folder path
-            string filepath2;
             string loadPath;
             if (attachmentNode.IsPathAbsolute)
             {
-                filepath2 = attachmentNode.LocalPath;
                 loadPath = attachmentNode.LocalPath;
             }
             else
             {
                 loadPath = System.IO.Path.Combine(basePath, attachmentNode.SpiraFolder.Name);
-                filepath2 = loadPath;
             }
             // Make sure the local directory exists
-            if (!System.IO.Directory.Exists(filepath2))
+            if (!System.IO.Directory.Exists(loadPath))
             {
-                System.IO.Directory.CreateDirectory(filepath2);
+                System.IO.Directory.CreateDirectory(loadPath);
             }
             // Get Files List local
-            List<string> localFiles = RepositoryHelper.GetLocalFiles(filepath2);
+            List<string> localFiles = RepositoryHelper.GetLocalFiles(loadPath);
             // Read Local Repository File to determine which files available locally
 
             string entriesJSONPath = RepositoryHelper.GetEntriesJsonPath(attachmentNode);
@@ -982,9 +976,8 @@ namespace GarneLin.ElsaLix
             }
             // Obtained Data
             string path = targetNode.Cells["FileUrl"].Text;
-            string snapShot = path;
             // Split into folders
-            List<String> pathList = new List<string>(snapShot.Split('\\'));
+            List<String> pathList = new List<string>(path.Split('\\'));
             // Getting Node
             RepositoryFolder attachmentNode = GetNodeByTestCaseAttachmentPath(treeDocuments, pathList);
             if (attachmentNode == null)
@@ -1130,8 +1123,7 @@ namespace GarneLin.ElsaLix
         private void DoSelectTestCaseNode(UltraTreeNode node)
         {
             string path = node.Cells["FileUrl"].Text;
-            string snapShot = path;
-            List<string> pathList = new List<string>(snapShot.Split('\\'));
+            List<string> pathList = new List<string>(path.Split('\\'));
             this.TestCaseId = int.Parse(node.Cells["ID"].Text);
             RepositoryFolder documentsNode=null;
             // Getting folder that has repository
