@@ -45,9 +45,9 @@ namespace GarneLin.ElsaLix
             System.Drawing.Image img = global::GarneLin.Branding.Brand.I("RepositoryLoad.ico");
             if (img != null)
             {
-                System.Drawing.Bitmap bmpGame = new System.Drawing.Bitmap(img);
-                IntPtr pBmp = bmpGame.GetHicon();
-                this.Icon = System.Drawing.Icon.FromHandle(pBmp);
+                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(img);
+                IntPtr hicon = bmp.GetHicon();
+                this.Icon = System.Drawing.Icon.FromHandle(hicon);
             }
         }
 
