@@ -200,10 +200,10 @@ namespace GarneLin.ElsaLix
             {
                 projects = SpiraHelper.SpiraService.Project_Retrieve();
             }
-            catch (System.Exception exception1)
+            catch (System.Exception exception)
             {
                 MessageBox.Show(Resource.SQMErrorProjectRetrieve, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                log.Debug(Resource.SQMErrorProjectRetrieve, exception1);
+                log.Debug(Resource.SQMErrorProjectRetrieve, exception);
             }
             // If the retrieval failed, projects is null and the combo ends up empty.
             this.ultraComboProjects.DataSource = projects;
@@ -322,42 +322,41 @@ namespace GarneLin.ElsaLix
                 // Get ProjectID
 
                 this.projectId = int.Parse(this.ultraComboProjects.Value.ToString());
-                bool administrator;
-                bool projectAdministrator;
+                bool connected;
+                bool connectedSpecified;
                 try
                 {
                     // Runs before the retrievals below, none of which pass the project id. On
                     // failure the connection is reset and both trees stay empty.
-                    SpiraHelper.SpiraService.Connection_ConnectToProject(this.projectId, true, out administrator, out projectAdministrator);
+                    SpiraHelper.SpiraService.Connection_ConnectToProject(this.projectId, true, out connected, out connectedSpecified);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
                     MessageBox.Show(Resource.SQMErrorConnectToProject, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    log.Debug(Resource.SQMErrorConnectToProject, exception1);
+                    log.Debug(Resource.SQMErrorConnectToProject, exception);
                     TryToReconnect();
                     return;
                 }
                // Populate the folders tree
 
-                RemoteFilter filter = new RemoteFilter();
                 try
                 {
                     this.rtc = SpiraHelper.SpiraService.TestCase_Retrieve(null, 1, true, 100000, true);
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     MessageBox.Show(Resource.SQMErrorTestCaseRetrieve, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    log.Debug(Resource.SQMErrorTestCaseRetrieve, exception2);
+                    log.Debug(Resource.SQMErrorTestCaseRetrieve, exception);
                 }
                 RemoteProject project = null;
                 try
                 {
                     project = SpiraHelper.SpiraService.Project_RetrieveById(this.projectId, true);
                 }
-                catch (Exception exception3)
+                catch (Exception exception)
                 {
                     MessageBox.Show(Resource.SQMErrorProjectRetrieve, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    log.Debug(Resource.SQMErrorProjectRetrieve, exception3);
+                    log.Debug(Resource.SQMErrorProjectRetrieve, exception);
 
                 }
                 UltraTreeNode rootNode = AddTestCaseNode(ultraTreeTestFolders.Nodes, "A", project.Name);
@@ -667,7 +666,6 @@ namespace GarneLin.ElsaLix
                 }
                 else
                 {
-                    RemoteFilter filter = new RemoteFilter();
                     tCases = SpiraHelper.SpiraService.TestCase_Retrieve(null, 1, true, 99999,true);
                 }
             }
@@ -706,12 +704,12 @@ namespace GarneLin.ElsaLix
                         {
                             document = SpiraHelper.SpiraService.Document_RetrieveById(rtc.AutomationAttachmentId.Value, true);
                         }
-                        catch (Exception exception1)
+                        catch (Exception exception)
                         {
                             // A failed fetch shows a message for this case and the loop goes on
                             // with the next one.
                             MessageBox.Show(Resource.SQMErrorDocumentRetrieve,GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            log.Debug(Resource.SQMErrorDocumentRetrieve, exception1);
+                            log.Debug(Resource.SQMErrorDocumentRetrieve, exception);
 
                         }
                         if (document != null)
@@ -827,9 +825,8 @@ namespace GarneLin.ElsaLix
 
             this.TestCaseId = int.Parse(targetNode.Cells["ID"].Text);
             string path = targetNode.Cells["FileUrl"].Text;
-            string snapShot = path;
             // Split into folders
-            List<string> pathList = new List<string>(snapShot.Split('\\'));
+            List<string> pathList = new List<string>(path.Split('\\'));
             RepositoryFolder documentsNode = null;
             // Getting folder that has repository
             foreach (KeyValuePair<string, RepositoryFolder> rp in this.treeDocuments.Children)
@@ -847,17 +844,17 @@ namespace GarneLin.ElsaLix
                 return false;
             }
             //
-            string path1 = RepositoryHelper.GetPathFromRepository(attachmentNode);
+            string basePath = RepositoryHelper.GetPathFromRepository(attachmentNode);
             // For an absolute repository the base is the parent directory of its path; otherwise
             // it is the configured default repository path. DoSelectTestCaseNode computes the same
             // base, so the shown local path and the sync target agree.
             if (attachmentNode.IsPathAbsolute)
             {
-                path1 = path1.Remove(path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                basePath = basePath.Remove(basePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             }
             else
             {
-                path1 = SpiraConfig.Load().DefaultRepositoryPath;
+                basePath = SpiraConfig.Load().DefaultRepositoryPath;
             }
             int folderId = attachmentNode.SpiraFolder.ProjectAttachmentFolderId.Value;
             // Get Files List server
@@ -866,28 +863,25 @@ namespace GarneLin.ElsaLix
             // Server file names come back as base\folderName\document, so they compare equal to
             // local full paths: base "C:\Repo", folder "Scripts" and document "a.txt" give
             // "C:\Repo\Scripts\a.txt".
-            List<FileVersion> serverFiles = GetFilesList(path1, folderId);
+            List<FileVersion> serverFiles = GetFilesList(basePath, folderId);
             log.Debug("Getting Files From Server Completed");
             // Folder path
-            string filepath2;
             string loadPath;
             if (attachmentNode.IsPathAbsolute)
             {
-                filepath2 = attachmentNode.LocalPath;
                 loadPath = attachmentNode.LocalPath;
             }
             else
             {
-                loadPath = System.IO.Path.Combine(path1, attachmentNode.SpiraFolder.Name);
-                filepath2 = loadPath;
+                loadPath = System.IO.Path.Combine(basePath, attachmentNode.SpiraFolder.Name);
             }
             // Make sure the local directory exists
-            if (!System.IO.Directory.Exists(filepath2))
+            if (!System.IO.Directory.Exists(loadPath))
             {
-                System.IO.Directory.CreateDirectory(filepath2);
+                System.IO.Directory.CreateDirectory(loadPath);
             }
             // Get Files List local
-            List<string> localFiles = RepositoryHelper.GetLocalFiles(filepath2);
+            List<string> localFiles = RepositoryHelper.GetLocalFiles(loadPath);
             // Read Local Repository File to determine which files available locally
 
             string entriesJSONPath = RepositoryHelper.GetEntriesJsonPath(attachmentNode);
@@ -932,7 +926,7 @@ namespace GarneLin.ElsaLix
                 // Downloads run before uploads.
                 if (fc.FilesToDownload.Count > 0)
                 {
-                    RepositoryHelper.SaveToFolder(path1, folderId, fc.FilesToDownload);
+                    RepositoryHelper.SaveToFolder(basePath, folderId, fc.FilesToDownload);
                 }
                 if (fc.FilesToUpload.Count > 0)
                 {
@@ -982,9 +976,8 @@ namespace GarneLin.ElsaLix
             }
             // Obtained Data
             string path = targetNode.Cells["FileUrl"].Text;
-            string snapShot = path;
             // Split into folders
-            List<String> pathList = new List<string>(snapShot.Split('\\'));
+            List<String> pathList = new List<string>(path.Split('\\'));
             // Getting Node
             RepositoryFolder attachmentNode = GetNodeByTestCaseAttachmentPath(treeDocuments, pathList);
             if (attachmentNode == null)
@@ -992,10 +985,10 @@ namespace GarneLin.ElsaLix
                 return files;
             }
             //
-            string path1 = RepositoryHelper.GetPathFromRepository(attachmentNode);
-            path1 = path1.Remove(path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+            string basePath = RepositoryHelper.GetPathFromRepository(attachmentNode);
+            basePath = basePath.Remove(basePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             int folderId = int.Parse(targetNode.Key);
-            return GetFilesList(path1, folderId);
+            return GetFilesList(basePath, folderId);
         }
         
         /// <summary>
@@ -1130,8 +1123,7 @@ namespace GarneLin.ElsaLix
         private void DoSelectTestCaseNode(UltraTreeNode node)
         {
             string path = node.Cells["FileUrl"].Text;
-            string snapShot = path;
-            List<string> pathList = new List<string>(snapShot.Split('\\'));
+            List<string> pathList = new List<string>(path.Split('\\'));
             this.TestCaseId = int.Parse(node.Cells["ID"].Text);
             RepositoryFolder documentsNode=null;
             // Getting folder that has repository
@@ -1159,18 +1151,18 @@ namespace GarneLin.ElsaLix
             {
                 return;
             }
-            string path1 = RepositoryHelper.GetPathFromRepository(attachmentNode);
+            string basePath = RepositoryHelper.GetPathFromRepository(attachmentNode);
             if (attachmentNode.IsPathAbsolute)
             {
-                path1 = path1.Remove(path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                basePath = basePath.Remove(basePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             }
             else
             {
-                path1 = SpiraConfig.Load().DefaultRepositoryPath;
+                basePath = SpiraConfig.Load().DefaultRepositoryPath;
             }
  
                 // The path shown is base + "\" + FileUrl, and it also becomes LoadedTestPath.
-                this.ultraTextEditorFolderPath.Text = (path1 + System.IO.Path.DirectorySeparatorChar + path);
+                this.ultraTextEditorFolderPath.Text = (basePath + System.IO.Path.DirectorySeparatorChar + path);
                 this.LoadedTestPath = this.ultraTextEditorFolderPath.Text;
                 IsTestCaseSelected = true;
                 OnSelectionChanged();

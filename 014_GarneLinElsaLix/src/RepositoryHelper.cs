@@ -25,11 +25,11 @@ namespace GarneLin.ElsaLix
 
             // Connects to the project in Spira            
             bool authenticated;
-            bool projectValid;
+            bool authenticatedSpecified;
 
             try
             {
-                SpiraHelper.SpiraService.Connection_ConnectToProject(ProjectId, true, out authenticated, out projectValid);
+                SpiraHelper.SpiraService.Connection_ConnectToProject(ProjectId, true, out authenticated, out authenticatedSpecified);
             }
             catch (Exception ex)
             {
@@ -91,11 +91,11 @@ namespace GarneLin.ElsaLix
 
             // Connects to the project in Spira
             bool authenticated;
-            bool projectValid;
+            bool authenticatedSpecified;
 
             try
             {
-                SpiraHelper.SpiraService.Connection_ConnectToProject(ProjectId, true, out authenticated, out projectValid);
+                SpiraHelper.SpiraService.Connection_ConnectToProject(ProjectId, true, out authenticated, out authenticatedSpecified);
             }
             catch (Exception)
             {
@@ -168,19 +168,19 @@ namespace GarneLin.ElsaLix
                 return null;
             }
 
-            RepositoryFolder localpathF;
+            RepositoryFolder repository;
 
             foreach (RemoteDocumentFolder f in folders)
             {
                 if (f.Name == Name)
                 { 
-                     localpathF = new RepositoryFolder();  
+                     repository = new RepositoryFolder();  
 
                     // Checks if the folder in Spira is a repository
-                    if (CheckIfFolderIsRepository((int)f.ProjectAttachmentFolderId, localpathF))
+                    if (CheckIfFolderIsRepository((int)f.ProjectAttachmentFolderId, repository))
                     {
-                        localpathF.SpiraFolder = f;
-                        return localpathF;
+                        repository.SpiraFolder = f;
+                        return repository;
                     }                   
                 }
             }
@@ -207,7 +207,7 @@ namespace GarneLin.ElsaLix
             
             try
             {                
-                rdocs = SpiraHelper.SpiraService.Document_RetrieveForFolder((int)folderId, true, new RemoteFilter[1] { filter }, sort, 1, true, 19999, true);
+                rdocs = SpiraHelper.SpiraService.Document_RetrieveForFolder(folderId, true, new RemoteFilter[1] { filter }, sort, 1, true, 19999, true);
             }
             catch (Exception ex)
             {
@@ -507,11 +507,9 @@ namespace GarneLin.ElsaLix
         /// <returns></returns>
         public static RepositoryFolder GetRepositoryFromJSONFile(string path)
         {
-            string fileName = path;
-
             RepositoryFolder r = new RepositoryFolder();
 
-            string text = File.ReadAllText(fileName);
+            string text = File.ReadAllText(path);
 
             using (StringReader reader = new StringReader(text))
             {
@@ -767,7 +765,7 @@ namespace GarneLin.ElsaLix
                 documentUploaded.AttachmentTypeIdSpecified = true;
                 documentUploaded.AttachmentTypeId = 1;
                 documentUploaded.FilenameOrUrl = fi.Name;
-                documentUploaded.ProjectAttachmentFolderId = (int?)folderId;
+                documentUploaded.ProjectAttachmentFolderId = folderId;
                 documentUploaded.ProjectAttachmentFolderIdSpecified = true;
 
                 try
@@ -851,9 +849,6 @@ namespace GarneLin.ElsaLix
             // File path                        
             string file = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\" + "Repository.json";
             
-            // Ne sb
-            StringBuilder sb = new StringBuilder();
-
             // The main object
             JsonObject jo = new JsonObject();
             
@@ -879,9 +874,6 @@ namespace GarneLin.ElsaLix
         /// <param name="files"></param>
         public static bool SaveEntriesJSON(string path, List<string> files, int projectId)
         {           
-            // Ne sb
-            StringBuilder sb = new StringBuilder();
-
             // The main object
             JsonObject jo = new JsonObject();
 
@@ -911,9 +903,6 @@ namespace GarneLin.ElsaLix
         /// <param name="files"></param>
         public static bool SaveEntriesJSON(string path, List<FileVersion> files, int projectId)
         {
-            // Ne sb
-            StringBuilder sb = new StringBuilder();
-
             // The main object
             JsonObject jo = new JsonObject();
 
@@ -984,18 +973,15 @@ namespace GarneLin.ElsaLix
 
         public static List<FileVersion> ReadEntriesJSON(string path)
         {           
-            // File path
-            string fileName = path;
-
             List<FileVersion> files = new List<FileVersion>();
 
             // File not there 
-            if (!File.Exists(fileName))
+            if (!File.Exists(path))
             {
                 return files;
             }
 
-            string text = File.ReadAllText(fileName);
+            string text = File.ReadAllText(path);
 
             using (StringReader reader = new StringReader(text))
             {
@@ -1126,9 +1112,9 @@ namespace GarneLin.ElsaLix
                     return di;
                 }
             }
-            DirectoryInfo fi = new DirectoryInfo(folderPath);
-            if (fi.Parent != null)
-                return CheckIfFolderInRepository(fi.Parent.FullName);
+            DirectoryInfo directory = new DirectoryInfo(folderPath);
+            if (directory.Parent != null)
+                return CheckIfFolderInRepository(directory.Parent.FullName);
 
             return null;
         }
