@@ -212,7 +212,7 @@ namespace GarneLin.Editor
                 // Ordinal comparisons, so "Match case" off means only a case-insensitive ordinal
                 // match, with no culture rules.
                 StringComparison stringComparison = this.ultraCheckMatchCase.Checked ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
-                int num2;
+                int matchIndex;
                 if (this.partsNumber == 1)
                 {
                     if (this.ultraCheckReplaceInSelection.Checked)
@@ -225,8 +225,8 @@ namespace GarneLin.Editor
                     {
                         count = text.Length - offset;
                     }
-                    num2 = text.IndexOf(searchText, offset, count, stringComparison);
-                    if (num2 >= 0)
+                    matchIndex = text.IndexOf(searchText, offset, count, stringComparison);
+                    if (matchIndex >= 0)
                     {
                         if (this.is_firstSearch)
                         {
@@ -237,20 +237,20 @@ namespace GarneLin.Editor
                         }
                         if (this.ultraCheckMatchWholeWord.Checked)
                         {
-                            if (!frmFind.WholeWordChecker(num2, searchText.Length, text))
+                            if (!frmFind.WholeWordChecker(matchIndex, searchText.Length, text))
                             {
                                 // Skips a hit that is not a whole word. It moves the caret past it
                                 // and searches again, one recursive call per rejected hit.
-                                this.WholeWordNotFounded(num2, searchText);
+                                this.WholeWordNotFounded(matchIndex, searchText);
                             }
                             else
                             {
-                                this.SelectFoundedWord(num2, searchText);
+                                this.SelectFoundedWord(matchIndex, searchText);
                             }
                         }
                         else
                         {
-                            this.SelectFoundedWord(num2, searchText);
+                            this.SelectFoundedWord(matchIndex, searchText);
                         }
                     }
                     else if ((this.startPosition != 0) && (this.startPosition >= searchText.Length))
@@ -280,8 +280,8 @@ namespace GarneLin.Editor
                         {
                             // Wrapped search covers [0, startPosition). A match must end at or
                             // before the start point to be found.
-                            num2 = text.IndexOf(searchText, 0, this.startPosition, stringComparison);
-                            if (num2 < 0)
+                            matchIndex = text.IndexOf(searchText, 0, this.startPosition, stringComparison);
+                            if (matchIndex < 0)
                             {
                                 if (!this.anyMatches)
                                 {
@@ -303,18 +303,18 @@ namespace GarneLin.Editor
                                 }
                                 if (this.ultraCheckMatchWholeWord.Checked)
                                 {
-                                    if (!frmFind.WholeWordChecker(num2, searchText.Length, text))
+                                    if (!frmFind.WholeWordChecker(matchIndex, searchText.Length, text))
                                     {
-                                        this.WholeWordNotFounded(num2, searchText);
+                                        this.WholeWordNotFounded(matchIndex, searchText);
                                     }
                                     else
                                     {
-                                        this.SelectFoundedWord(num2, searchText);
+                                        this.SelectFoundedWord(matchIndex, searchText);
                                     }
                                 }
                                 else
                                 {
-                                    this.SelectFoundedWord(num2, searchText);
+                                    this.SelectFoundedWord(matchIndex, searchText);
                                 }
                             }
                         }
@@ -346,28 +346,28 @@ namespace GarneLin.Editor
                     count = this.startPosition - offset;
                     if (count >= searchText.Length)
                     {
-                        num2 = text.IndexOf(searchText, offset, count, stringComparison);
+                        matchIndex = text.IndexOf(searchText, offset, count, stringComparison);
                     }
                     else
                     {
-                        num2 = -1;
+                        matchIndex = -1;
                     }
-                    if (num2 >= 0)
+                    if (matchIndex >= 0)
                     {
                         if (this.ultraCheckMatchWholeWord.Checked)
                         {
-                            if (!frmFind.WholeWordChecker(num2, searchText.Length, text))
+                            if (!frmFind.WholeWordChecker(matchIndex, searchText.Length, text))
                             {
-                                this.WholeWordNotFounded(num2, searchText);
+                                this.WholeWordNotFounded(matchIndex, searchText);
                             }
                             else
                             {
-                                this.SelectFoundedWord(num2, searchText);
+                                this.SelectFoundedWord(matchIndex, searchText);
                             }
                         }
                         else
                         {
-                            this.SelectFoundedWord(num2, searchText);
+                            this.SelectFoundedWord(matchIndex, searchText);
                         }
                     }
                     else
@@ -508,27 +508,27 @@ namespace GarneLin.Editor
         public void LoadHistory(string comboName)
         {
             string appDataPath = frmFind.GetAppDataPath();
-            string str2 = "";
+            string path = "";
             UltraComboEditor editor = new UltraComboEditor();
             if (comboName == this.ultraTextSearchTerm.Name)
             {
-                str2 = $"{appDataPath}\\{"PreviousReplaceSearches"}.txt";
+                path = $"{appDataPath}\\{"PreviousReplaceSearches"}.txt";
                 editor = this.ultraTextSearchTerm;
             }
             else if (comboName == this.ultraTextReplacementText.Name)
             {
-                str2 = $"{appDataPath}\\{"PreviousReplaces"}.txt";
+                path = $"{appDataPath}\\{"PreviousReplaces"}.txt";
                 editor = this.ultraTextReplacementText;
             }
-            if (File.Exists(str2))
+            if (File.Exists(path))
             {
-                string str3 = File.ReadAllText(str2);
+                string allEntries = File.ReadAllText(path);
                 char[] separator = new char[] { ';' };
-                foreach (string str4 in str3.Split(separator))
+                foreach (string part in allEntries.Split(separator))
                 {
-                    if (str4.Trim().Length != 0)
+                    if (part.Trim().Length != 0)
                     {
-                        ValueListItem item = new ValueListItem(str4, str4);
+                        ValueListItem item = new ValueListItem(part, part);
                         editor.Items.Add(item);
                     }
                 }
@@ -701,9 +701,9 @@ namespace GarneLin.Editor
                 }
             }
             this.textEditor.BeginUpdate();
-            foreach (int num6 in entryList)
+            foreach (int entryOffset in entryList)
             {
-                this.textEditor.Document.Replace(num6, this.ultraTextSearchTerm.Text.Length, this.ultraTextReplacementText.Text);
+                this.textEditor.Document.Replace(entryOffset, this.ultraTextSearchTerm.Text.Length, this.ultraTextReplacementText.Text);
             }
             if (this.ultraCheckReplaceInSelection.Checked)
             {
@@ -741,31 +741,31 @@ namespace GarneLin.Editor
             }
             string text = editor.Text;
             ValueListItem item = new ValueListItem(text, text);
-            bool flag = false;
+            bool found = false;
             foreach (ValueListItem current in editor.Items)
             {
                 if (current.DisplayText.ToUpper().Equals(text.ToUpper()))
                 {
-                    flag = true;
+                    found = true;
                     break;
                 }
             }
-            if (!flag && (item.DisplayText.Trim().Length > 0))
+            if (!found && (item.DisplayText.Trim().Length > 0))
             {
                 editor.Items.Insert(0, item);
             }
-            string str3 = "";
+            string allEntries = "";
             for (int i = 0; i < editor.Items.Count; i++)
             {
                 if (i > 0)
                 {
-                    str3 += ";";
+                    allEntries += ";";
                 }
-                str3 = str3 + editor.Items[i].DisplayText;
+                allEntries = allEntries + editor.Items[i].DisplayText;
             }
             using (StreamWriter writer = new StreamWriter(path, false))
             {
-                writer.Write(str3);
+                writer.Write(allEntries);
             }
         }
 
