@@ -38,7 +38,7 @@ namespace GarneLin
 
                 mru.ListToolItems.Clear();
                 string mruPath = GetMruPath();
-                int MaxMRUItems = (AltaTra.EngineSettings.GetInstance().Load() as AltaTra.EngineSettings).RecentTests;
+                int MaxMRUItems = AltaTra.EngineSettings.GetInstance().Load().RecentTests;
 
                 if (File.Exists(mruPath))
                 {
@@ -386,7 +386,7 @@ namespace GarneLin
             ultraDockManager.ControlPanes[watchView].Show();
             ultraDockManager.ControlPanes[localsView].Show();
 
-            if ((AltaTra.EngineSettings.GetInstance().Load() as AltaTra.EngineSettings).DebugLayout)
+            if (AltaTra.EngineSettings.GetInstance().Load().DebugLayout)
             {
                 SetUIMode("Debug");
             }
@@ -404,7 +404,7 @@ namespace GarneLin
         {
             this.BeginInvoke(new UIDelegate(delegate
                 {
-                    if ((AltaTra.EngineSettings.GetInstance().Load() as AltaTra.EngineSettings).DebugLayout)
+                    if (AltaTra.EngineSettings.GetInstance().Load().DebugLayout)
                     {
                         SetUIMode("");
                     }
