@@ -413,7 +413,7 @@ namespace GarneLin
             {
                 try {
                     // Unlike OnOpenTopic, the chm path is not combined with EnginePath here.
-                    Help.ShowHelp((Control)this, Path.Combine(Util.Settings.StudioHelpPath, Brand.S("PathToHelpChm")), HelpNavigator.Topic, path);
+                    Help.ShowHelp(this, Path.Combine(Util.Settings.StudioHelpPath, Brand.S("PathToHelpChm")), HelpNavigator.Topic, path);
                 }
                 catch (Exception ex)
                 {
@@ -626,16 +626,15 @@ namespace GarneLin
                     DockableControlPane p = (DockableControlPane) el.GetContext();
                     if (p != null)
                     {
-                        DockableControlPane dcp = (p as DockableControlPane);
                         // One shared context menu serves every pane. Item 0 is retagged with the
                         // pane under the mouse so the click acts on it. Checked shows auto-hide,
                         // which is the unpinned state.
-                        if (dcp != null && dcp.Element.Control.ContextMenuStrip == null)
+                        if (p.Element.Control.ContextMenuStrip == null)
                         {
-                            dcp.Element.Control.ContextMenuStrip = contextMenuDockablePane;
+                            p.Element.Control.ContextMenuStrip = contextMenuDockablePane;
                         }
-                        contextMenuDockablePane.Items[0].Tag = dcp;
-                        ((ToolStripMenuItem) contextMenuDockablePane.Items[0]).Checked = !dcp.Pinned;
+                        contextMenuDockablePane.Items[0].Tag = p;
+                        ((ToolStripMenuItem) contextMenuDockablePane.Items[0]).Checked = !p.Pinned;
                     }
                 }
             }
