@@ -42,11 +42,11 @@ namespace GarneLin
 
                 if (File.Exists(mruPath))
                 {
-                    string[] tab = File.ReadAllText(mruPath).Split(';');
+                    string[] recentPaths = File.ReadAllText(mruPath).Split(';');
 
                     int i = 1;
                     bool first = true;
-                    foreach (string path in tab)
+                    foreach (string path in recentPaths)
                     {
                         if (first)
                         {

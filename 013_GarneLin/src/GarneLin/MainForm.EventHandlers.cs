@@ -535,23 +535,23 @@ namespace GarneLin
 
             string commonParams = GetCommonCommandLineParams(CurrentTest);
 
-            System.Diagnostics.ProcessStartInfo flashProcess = new System.Diagnostics.ProcessStartInfo(Path.Combine(EnginePath, entryPoint));
+            System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(Path.Combine(EnginePath, entryPoint));
             // For example, mode ExternalDebugger, script C:\t\s.js and objName Btn give //X
             // "C:\t\s.js" followed by the common parameters and "-eval:g_flashObject='Btn'".
-            flashProcess.Arguments = debugParam + " \"" + CurrentTest.GetScriptPath() + "\" " + commonParams + args;
-            flashProcess.WorkingDirectory = System.IO.Path.GetDirectoryName(CurrentTest.GetScriptPath());
-            flashProcess.WindowStyle = System.Diagnostics.ProcessWindowStyle.Minimized;
+            startInfo.Arguments = debugParam + " \"" + CurrentTest.GetScriptPath() + "\" " + commonParams + args;
+            startInfo.WorkingDirectory = System.IO.Path.GetDirectoryName(CurrentTest.GetScriptPath());
+            startInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Minimized;
 
             
 
             FormWindowState formWindowState = this.WindowState;
             this.WindowState = FormWindowState.Minimized;
 
-            DumpStartInfo(flashProcess, cmdName);
+            DumpStartInfo(startInfo, cmdName);
             // WaitForExit blocks the UI thread until the engine ends. Meanwhile the form stays
             // minimized, and its earlier state is restored afterwards.
-            System.Diagnostics.Process p1 = System.Diagnostics.Process.Start(flashProcess);
-            p1.WaitForExit();
+            System.Diagnostics.Process engineProcess = System.Diagnostics.Process.Start(startInfo);
+            engineProcess.WaitForExit();
             
             // The engine writes out.log and err.log next to the script, which is also its working
             // directory. They are read only after it exits.
@@ -680,16 +680,16 @@ namespace GarneLin
         {
             try
             {
-                Array a = (Array)e.Data.GetData(DataFormats.FileDrop);
+                Array droppedFiles = (Array)e.Data.GetData(DataFormats.FileDrop);
 
-                if (null != a)
+                if (null != droppedFiles)
                 {
                     String path;
                     // Each dropped path is opened in the editor. An exception is logged at debug
                     // level and stops the remaining files.
-                    foreach (object d in a)
+                    foreach (object droppedFile in droppedFiles)
                     {
-                        path = "" + d;
+                        path = "" + droppedFile;
                         OpenFileInEditor(path);
                     }
                 }

@@ -303,8 +303,8 @@ namespace GarneLin
 			
 			try 
 			{
-				RegistryKey a = key.OpenSubKey(subKey, writeable);
-				a.Close();
+				RegistryKey openedKey = key.OpenSubKey(subKey, writeable);
+				openedKey.Close();
 				return true;
 			}
 			catch(System.Exception)
@@ -314,8 +314,8 @@ namespace GarneLin
 					try 
 					{
 						subKey = subKey.Replace(@"SOFTWARE\", @"SOFTWARE\Wow6432Node\");
-						RegistryKey a = key.OpenSubKey(subKey, writeable);
-						a.Close();
+						RegistryKey openedKey = key.OpenSubKey(subKey, writeable);
+						openedKey.Close();
 						return true;
 					}
 					catch (System.Exception)
