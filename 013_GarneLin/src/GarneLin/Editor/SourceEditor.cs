@@ -578,14 +578,14 @@ namespace GarneLin.Editor
             // document line.
             int realline = (mousePos.Y + ta.VirtualTop.Y) / ta.TextView.FontHeight;
 
-            int a = ta.Document.GetFirstLogicalLine(realline);
+            int logicalLine = ta.Document.GetFirstLogicalLine(realline);
             // A right click also moves the caret to the clicked line.
             if ((mouseButtons & MouseButtons.Right) == MouseButtons.Right)
             {
-                if (ta.Caret.Line != a)
-                    ta.Caret.Line = a;
+                if (ta.Caret.Line != logicalLine)
+                    ta.Caret.Line = logicalLine;
             }
-            AddBreakpoint(a);
+            AddBreakpoint(logicalLine);
 
             // Must call this sine the constant scrolling removed the refresh
             this.textEditorControl.Refresh();
