@@ -123,43 +123,43 @@ namespace ProcessDebugManagerLib
             }
         }
 
-        public void onInsertText(uint a, uint b)
+        public void onInsertText(uint cCharacterPosition, uint cNumToInsert)
         {
             if (this.m_onInsertTextDelegate != null)
             {
-                this.m_onInsertTextDelegate(a, b);
+                this.m_onInsertTextDelegate(cCharacterPosition, cNumToInsert);
             }
         }
 
-        public void onRemoveText(uint a, uint b)
+        public void onRemoveText(uint cCharacterPosition, uint cNumToRemove)
         {
             if (this.m_onRemoveTextDelegate != null)
             {
-                this.m_onRemoveTextDelegate(a, b);
+                this.m_onRemoveTextDelegate(cCharacterPosition, cNumToRemove);
             }
         }
 
-        public void onReplaceText(uint a, uint b)
+        public void onReplaceText(uint cCharacterPosition, uint cNumToReplace)
         {
             if (this.m_onReplaceTextDelegate != null)
             {
-                this.m_onReplaceTextDelegate(a, b);
+                this.m_onReplaceTextDelegate(cCharacterPosition, cNumToReplace);
             }
         }
 
-        public void onUpdateTextAttributes(uint a, uint b)
+        public void onUpdateTextAttributes(uint cCharacterPosition, uint cNumToUpdate)
         {
             if (this.m_onUpdateTextAttributesDelegate != null)
             {
-                this.m_onUpdateTextAttributesDelegate(a, b);
+                this.m_onUpdateTextAttributesDelegate(cCharacterPosition, cNumToUpdate);
             }
         }
 
-        public void onUpdateDocumentAttributes(uint a)
+        public void onUpdateDocumentAttributes(uint textdocattr)
         {
             if (this.m_onUpdateDocumentAttributesDelegate != null)
             {
-                this.m_onUpdateDocumentAttributesDelegate(a);
+                this.m_onUpdateDocumentAttributesDelegate(textdocattr);
             }
         }
 
