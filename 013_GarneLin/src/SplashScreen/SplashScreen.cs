@@ -376,12 +376,12 @@ namespace SplashScreen
 			string sPercents = RegistryAccess.GetStringRegistryValue(REGVALUE_PB_PERCENTS, "");
 			if (sPercents != "")
 			{
-				string[] a = sPercents.Split();
+				string[] fractions = sPercents.Split();
 				m_alPreviousCompletionFraction = new ArrayList();
-				for (int i = 0; i < a.Length; i++)
+				for (int i = 0; i < fractions.Length; i++)
 				{
 					double dd;
-					if (double.TryParse(a[i], NumberStyles.Float, NumberFormatInfo.InvariantInfo, out dd))
+					if (double.TryParse(fractions[i], NumberStyles.Float, NumberFormatInfo.InvariantInfo, out dd))
 					{
 						m_alPreviousCompletionFraction.Add(dd);
 					} 
