@@ -413,7 +413,7 @@ namespace GarneLin
             {
                 try {
                     // Unlike OnOpenTopic, the chm path is not combined with EnginePath here.
-                    Help.ShowHelp((Control)this, Path.Combine(Util.Settings.StudioHelpPath, Brand.S("PathToHelpChm")), HelpNavigator.Topic, path);
+                    Help.ShowHelp(this, Path.Combine(Util.Settings.StudioHelpPath, Brand.S("PathToHelpChm")), HelpNavigator.Topic, path);
                 }
                 catch (Exception ex)
                 {
@@ -535,23 +535,23 @@ namespace GarneLin
 
             string commonParams = GetCommonCommandLineParams(CurrentTest);
 
-            System.Diagnostics.ProcessStartInfo flashProcess = new System.Diagnostics.ProcessStartInfo(Path.Combine(EnginePath, entryPoint));
+            System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(Path.Combine(EnginePath, entryPoint));
             // For example, mode ExternalDebugger, script C:\t\s.js and objName Btn give //X
             // "C:\t\s.js" followed by the common parameters and "-eval:g_flashObject='Btn'".
-            flashProcess.Arguments = debugParam + " \"" + CurrentTest.GetScriptPath() + "\" " + commonParams + args;
-            flashProcess.WorkingDirectory = System.IO.Path.GetDirectoryName(CurrentTest.GetScriptPath());
-            flashProcess.WindowStyle = System.Diagnostics.ProcessWindowStyle.Minimized;
+            startInfo.Arguments = debugParam + " \"" + CurrentTest.GetScriptPath() + "\" " + commonParams + args;
+            startInfo.WorkingDirectory = System.IO.Path.GetDirectoryName(CurrentTest.GetScriptPath());
+            startInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Minimized;
 
             
 
             FormWindowState formWindowState = this.WindowState;
             this.WindowState = FormWindowState.Minimized;
 
-            DumpStartInfo(flashProcess, cmdName);
+            DumpStartInfo(startInfo, cmdName);
             // WaitForExit blocks the UI thread until the engine ends. Meanwhile the form stays
             // minimized, and its earlier state is restored afterwards.
-            System.Diagnostics.Process p1 = System.Diagnostics.Process.Start(flashProcess);
-            p1.WaitForExit();
+            System.Diagnostics.Process engineProcess = System.Diagnostics.Process.Start(startInfo);
+            engineProcess.WaitForExit();
             
             // The engine writes out.log and err.log next to the script, which is also its working
             // directory. They are read only after it exits.
@@ -626,16 +626,15 @@ namespace GarneLin
                     DockableControlPane p = (DockableControlPane) el.GetContext();
                     if (p != null)
                     {
-                        DockableControlPane dcp = (p as DockableControlPane);
                         // One shared context menu serves every pane. Item 0 is retagged with the
                         // pane under the mouse so the click acts on it. Checked shows auto-hide,
                         // which is the unpinned state.
-                        if (dcp != null && dcp.Element.Control.ContextMenuStrip == null)
+                        if (p.Element.Control.ContextMenuStrip == null)
                         {
-                            dcp.Element.Control.ContextMenuStrip = contextMenuDockablePane;
+                            p.Element.Control.ContextMenuStrip = contextMenuDockablePane;
                         }
-                        contextMenuDockablePane.Items[0].Tag = dcp;
-                        ((ToolStripMenuItem) contextMenuDockablePane.Items[0]).Checked = !dcp.Pinned;
+                        contextMenuDockablePane.Items[0].Tag = p;
+                        ((ToolStripMenuItem) contextMenuDockablePane.Items[0]).Checked = !p.Pinned;
                     }
                 }
             }
@@ -681,16 +680,16 @@ namespace GarneLin
         {
             try
             {
-                Array a = (Array)e.Data.GetData(DataFormats.FileDrop);
+                Array droppedFiles = (Array)e.Data.GetData(DataFormats.FileDrop);
 
-                if (null != a)
+                if (null != droppedFiles)
                 {
                     String path;
                     // Each dropped path is opened in the editor. An exception is logged at debug
                     // level and stops the remaining files.
-                    foreach (object d in a)
+                    foreach (object droppedFile in droppedFiles)
                     {
-                        path = "" + d;
+                        path = "" + droppedFile;
                         OpenFileInEditor(path);
                     }
                 }
