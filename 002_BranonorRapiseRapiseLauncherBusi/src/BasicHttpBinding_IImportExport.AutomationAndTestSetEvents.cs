@@ -14,133 +14,133 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// field. Otherwise remove never finds what add stored, and the handler stays subscribed.
         /// </summary>
         public event System_GetServerDateTimeCompletedEventHandler System_GetServerDateTimeCompleted {
-            add { CombineHandler(ref j, value); }
-            remove { RemoveHandler(ref j, value); }
+            add { CombineHandler(ref System_GetServerDateTimeCompletedEvent, value); }
+            remove { RemoveHandler(ref System_GetServerDateTimeCompletedEvent, value); }
         }
         
         public event System_GetWebServerUrlCompletedEventHandler System_GetWebServerUrlCompleted {
-            add { CombineHandler(ref k, value); }
-            remove { RemoveHandler(ref k, value); }
+            add { CombineHandler(ref System_GetWebServerUrlCompletedEvent, value); }
+            remove { RemoveHandler(ref System_GetWebServerUrlCompletedEvent, value); }
         }
         
         public event AutomationHost_RetrieveByIdCompletedEventHandler AutomationHost_RetrieveByIdCompleted {
-            add { CombineHandler(ref l, value); }
-            remove { RemoveHandler(ref l, value); }
+            add { CombineHandler(ref AutomationHost_RetrieveByIdCompletedEvent, value); }
+            remove { RemoveHandler(ref AutomationHost_RetrieveByIdCompletedEvent, value); }
         }
         
         public event AutomationHost_RetrieveByTokenCompletedEventHandler AutomationHost_RetrieveByTokenCompleted {
-            add { CombineHandler(ref m, value); }
-            remove { RemoveHandler(ref m, value); }
+            add { CombineHandler(ref AutomationHost_RetrieveByTokenCompletedEvent, value); }
+            remove { RemoveHandler(ref AutomationHost_RetrieveByTokenCompletedEvent, value); }
         }
         
         public event AutomationEngine_RetrieveByTokenCompletedEventHandler AutomationEngine_RetrieveByTokenCompleted {
-            add { CombineHandler(ref n, value); }
-            remove { RemoveHandler(ref n, value); }
+            add { CombineHandler(ref AutomationEngine_RetrieveByTokenCompletedEvent, value); }
+            remove { RemoveHandler(ref AutomationEngine_RetrieveByTokenCompletedEvent, value); }
         }
         
         public event AutomationEngine_RetrieveCompletedEventHandler AutomationEngine_RetrieveCompleted {
-            add { CombineHandler(ref o, value); }
-            remove { RemoveHandler(ref o, value); }
+            add { CombineHandler(ref AutomationEngine_RetrieveCompletedEvent, value); }
+            remove { RemoveHandler(ref AutomationEngine_RetrieveCompletedEvent, value); }
         }
         
         public event AutomationEngine_RetrieveByIdCompletedEventHandler AutomationEngine_RetrieveByIdCompleted {
-            add { CombineHandler(ref p, value); }
-            remove { RemoveHandler(ref p, value); }
+            add { CombineHandler(ref AutomationEngine_RetrieveByIdCompletedEvent, value); }
+            remove { RemoveHandler(ref AutomationEngine_RetrieveByIdCompletedEvent, value); }
         }
         
         public event AutomationHost_CreateCompletedEventHandler AutomationHost_CreateCompleted {
-            add { CombineHandler(ref q, value); }
-            remove { RemoveHandler(ref q, value); }
+            add { CombineHandler(ref AutomationHost_CreateCompletedEvent, value); }
+            remove { RemoveHandler(ref AutomationHost_CreateCompletedEvent, value); }
         }
         
         public event AutomationHost_UpdateCompletedEventHandler AutomationHost_UpdateCompleted {
-            add { CombineHandler(ref r, value); }
-            remove { RemoveHandler(ref r, value); }
+            add { CombineHandler(ref AutomationHost_UpdateCompletedEvent, value); }
+            remove { RemoveHandler(ref AutomationHost_UpdateCompletedEvent, value); }
         }
         
         public event AutomationHost_DeleteCompletedEventHandler AutomationHost_DeleteCompleted {
-            add { CombineHandler(ref s, value); }
-            remove { RemoveHandler(ref s, value); }
+            add { CombineHandler(ref AutomationHost_DeleteCompletedEvent, value); }
+            remove { RemoveHandler(ref AutomationHost_DeleteCompletedEvent, value); }
         }
         
         public event TestRun_SaveCompletedEventHandler TestRun_SaveCompleted {
-            add { CombineHandler(ref t, value); }
-            remove { RemoveHandler(ref t, value); }
+            add { CombineHandler(ref TestRun_SaveCompletedEvent, value); }
+            remove { RemoveHandler(ref TestRun_SaveCompletedEvent, value); }
         }
         
         public event TestSet_AddTestMappingCompletedEventHandler TestSet_AddTestMappingCompleted {
-            add { CombineHandler(ref u, value); }
-            remove { RemoveHandler(ref u, value); }
+            add { CombineHandler(ref TestSet_AddTestMappingCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_AddTestMappingCompletedEvent, value); }
         }
         
         public event TestSet_CreateCompletedEventHandler TestSet_CreateCompleted {
-            add { CombineHandler(ref v, value); }
-            remove { RemoveHandler(ref v, value); }
+            add { CombineHandler(ref TestSet_CreateCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_CreateCompletedEvent, value); }
         }
         
         public event TestSet_CreateFolderCompletedEventHandler TestSet_CreateFolderCompleted {
-            add { CombineHandler(ref w, value); }
-            remove { RemoveHandler(ref w, value); }
+            add { CombineHandler(ref TestSet_CreateFolderCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_CreateFolderCompletedEvent, value); }
         }
         
         public event TestSet_RemoveTestMappingCompletedEventHandler TestSet_RemoveTestMappingCompleted {
-            add { CombineHandler(ref x, value); }
-            remove { RemoveHandler(ref x, value); }
+            add { CombineHandler(ref TestSet_RemoveTestMappingCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_RemoveTestMappingCompletedEvent, value); }
         }
         
         public event TestSet_RetrieveTestCaseMappingCompletedEventHandler TestSet_RetrieveTestCaseMappingCompleted {
-            add { CombineHandler(ref y, value); }
-            remove { RemoveHandler(ref y, value); }
+            add { CombineHandler(ref TestSet_RetrieveTestCaseMappingCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_RetrieveTestCaseMappingCompletedEvent, value); }
         }
         
         public event TestSet_RetrieveCompletedEventHandler TestSet_RetrieveCompleted {
-            add { CombineHandler(ref z, value); }
-            remove { RemoveHandler(ref z, value); }
+            add { CombineHandler(ref TestSet_RetrieveCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_RetrieveCompletedEvent, value); }
         }
         
         public event TestSet_RetrieveByIdCompletedEventHandler TestSet_RetrieveByIdCompleted {
-            add { CombineHandler(ref aa, value); }
-            remove { RemoveHandler(ref aa, value); }
+            add { CombineHandler(ref TestSet_RetrieveByIdCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_RetrieveByIdCompletedEvent, value); }
         }
         
         public event TestSet_RetrieveForOwnerCompletedEventHandler TestSet_RetrieveForOwnerCompleted {
-            add { CombineHandler(ref ab, value); }
-            remove { RemoveHandler(ref ab, value); }
+            add { CombineHandler(ref TestSet_RetrieveForOwnerCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_RetrieveForOwnerCompletedEvent, value); }
         }
         
         public event TestSet_UpdateCompletedEventHandler TestSet_UpdateCompleted {
-            add { CombineHandler(ref ac, value); }
-            remove { RemoveHandler(ref ac, value); }
+            add { CombineHandler(ref TestSet_UpdateCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_UpdateCompletedEvent, value); }
         }
         
         public event TestSet_DeleteCompletedEventHandler TestSet_DeleteCompleted {
-            add { CombineHandler(ref ad, value); }
-            remove { RemoveHandler(ref ad, value); }
+            add { CombineHandler(ref TestSet_DeleteCompletedEvent, value); }
+            remove { RemoveHandler(ref TestSet_DeleteCompletedEvent, value); }
         }
         
         public event TestCase_AddStepCompletedEventHandler TestCase_AddStepCompleted {
-            add { CombineHandler(ref ae, value); }
-            remove { RemoveHandler(ref ae, value); }
+            add { CombineHandler(ref TestCase_AddStepCompletedEvent, value); }
+            remove { RemoveHandler(ref TestCase_AddStepCompletedEvent, value); }
         }
         
         public event TestCase_AddLinkCompletedEventHandler TestCase_AddLinkCompleted {
-            add { CombineHandler(ref af, value); }
-            remove { RemoveHandler(ref af, value); }
+            add { CombineHandler(ref TestCase_AddLinkCompletedEvent, value); }
+            remove { RemoveHandler(ref TestCase_AddLinkCompletedEvent, value); }
         }
         
         public event TestCase_AddUpdateAutomationScriptCompletedEventHandler TestCase_AddUpdateAutomationScriptCompleted {
-            add { CombineHandler(ref ag, value); }
-            remove { RemoveHandler(ref ag, value); }
+            add { CombineHandler(ref TestCase_AddUpdateAutomationScriptCompletedEvent, value); }
+            remove { RemoveHandler(ref TestCase_AddUpdateAutomationScriptCompletedEvent, value); }
         }
         
         public event User_CreateCompletedEventHandler User_CreateCompleted {
-            add { CombineHandler(ref ah, value); }
-            remove { RemoveHandler(ref ah, value); }
+            add { CombineHandler(ref User_CreateCompletedEvent, value); }
+            remove { RemoveHandler(ref User_CreateCompletedEvent, value); }
         }
         
         public event User_RetrieveByIdCompletedEventHandler User_RetrieveByIdCompleted {
-            add { CombineHandler(ref ai, value); }
-            remove { RemoveHandler(ref ai, value); }
+            add { CombineHandler(ref User_RetrieveByIdCompletedEvent, value); }
+            remove { RemoveHandler(ref User_RetrieveByIdCompletedEvent, value); }
         }
         
         /// <summary>

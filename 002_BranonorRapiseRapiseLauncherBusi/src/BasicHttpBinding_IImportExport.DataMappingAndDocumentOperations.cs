@@ -25,9 +25,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
 
         private void OnDataMapping_RetrieveCustomPropertyMappingOperationCompleted(object arg) {
-            if ((this.ej != null)) {
+            if ((this.DataMapping_RetrieveCustomPropertyMappingCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ej(this, new DataMapping_RetrieveCustomPropertyMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveCustomPropertyMappingCompletedEvent(this, new DataMapping_RetrieveCustomPropertyMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -67,9 +67,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDataMapping_RetrieveCustomPropertyValueMappingsOperationCompleted(object arg) {
-            if ((this.ek != null)) {
+            if ((this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ek(this, new DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent(this, new DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -105,9 +105,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                         artifactFieldIdSpecified}, this.DataMapping_RetrieveFieldValueMappingsOperationCompleted, userState);
         }
         private void OnDataMapping_RetrieveFieldValueMappingsOperationCompleted(object arg) {
-            if ((this.el != null)) {
+            if ((this.DataMapping_RetrieveFieldValueMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.el(this, new DataMapping_RetrieveFieldValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveFieldValueMappingsCompletedEvent(this, new DataMapping_RetrieveFieldValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -140,9 +140,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDataMapping_RetrieveProjectMappingsOperationCompleted(object arg) {
-            if ((this.em != null)) {
+            if ((this.DataMapping_RetrieveProjectMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.em(this, new DataMapping_RetrieveProjectMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveProjectMappingsCompletedEvent(this, new DataMapping_RetrieveProjectMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -174,9 +174,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                         dataSyncSystemIdSpecified}, this.DataMapping_RetrieveUserMappingsOperationCompleted, userState);
         }
         private void OnDataMapping_RetrieveUserMappingsOperationCompleted(object arg) {
-            if ((this.en != null)) {
+            if ((this.DataMapping_RetrieveUserMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.en(this, new DataMapping_RetrieveUserMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveUserMappingsCompletedEvent(this, new DataMapping_RetrieveUserMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -207,9 +207,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_OpenFileOperationCompleted(object arg) {
-            if ((this.eo != null)) {
+            if ((this.Document_OpenFileCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eo(this, new Document_OpenFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_OpenFileCompletedEvent(this, new Document_OpenFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -240,9 +240,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddFileOperationCompleted(object arg) {
-            if ((this.ep != null)) {
+            if ((this.Document_AddFileCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ep(this, new Document_AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddFileCompletedEvent(this, new Document_AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,9 +270,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                         remoteDocument}, this.Document_AddUrlOperationCompleted, userState);
         }
         private void OnDocument_AddUrlOperationCompleted(object arg) {
-            if ((this.eq != null)) {
+            if ((this.Document_AddUrlCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eq(this, new Document_AddUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddUrlCompletedEvent(this, new Document_AddUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -307,9 +307,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddFileVersionOperationCompleted(object arg) {
-            if ((this.er != null)) {
+            if ((this.Document_AddFileVersionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.er(this, new Document_AddFileVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddFileVersionCompletedEvent(this, new Document_AddFileVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddUrlVersionOperationCompleted(object arg) {
-            if ((this.es != null)) {
+            if ((this.Document_AddUrlVersionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.es(this, new Document_AddUrlVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddUrlVersionCompletedEvent(this, new Document_AddUrlVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -380,9 +380,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_DeleteFromArtifactOperationCompleted(object arg) {
-            if ((this.et != null)) {
+            if ((this.Document_DeleteFromArtifactCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.et(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_DeleteFromArtifactCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

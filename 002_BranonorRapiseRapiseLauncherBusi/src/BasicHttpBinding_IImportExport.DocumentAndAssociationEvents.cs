@@ -8,199 +8,199 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         
         public event DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventHandler DataMapping_RetrieveCustomPropertyValueMappingsCompleted {
             add {
-                this.ek += value;
+                this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent += value;
             }
             remove {
-                this.ek -= value;
+                this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent -= value;
             }
         }
         
         public event DataMapping_RetrieveFieldValueMappingsCompletedEventHandler DataMapping_RetrieveFieldValueMappingsCompleted {
             add {
-                this.el += value;
+                this.DataMapping_RetrieveFieldValueMappingsCompletedEvent += value;
             }
             remove {
-                this.el -= value;
+                this.DataMapping_RetrieveFieldValueMappingsCompletedEvent -= value;
             }
         }
         
         public event DataMapping_RetrieveProjectMappingsCompletedEventHandler DataMapping_RetrieveProjectMappingsCompleted {
             add {
-                this.em += value;
+                this.DataMapping_RetrieveProjectMappingsCompletedEvent += value;
             }
             remove {
-                this.em -= value;
+                this.DataMapping_RetrieveProjectMappingsCompletedEvent -= value;
             }
         }
         
         public event DataMapping_RetrieveUserMappingsCompletedEventHandler DataMapping_RetrieveUserMappingsCompleted {
             add {
-                this.en += value;
+                this.DataMapping_RetrieveUserMappingsCompletedEvent += value;
             }
             remove {
-                this.en -= value;
+                this.DataMapping_RetrieveUserMappingsCompletedEvent -= value;
             }
         }
         
         public event Document_OpenFileCompletedEventHandler Document_OpenFileCompleted {
             add {
-                this.eo += value;
+                this.Document_OpenFileCompletedEvent += value;
             }
             remove {
-                this.eo -= value;
+                this.Document_OpenFileCompletedEvent -= value;
             }
         }
         
         public event Document_AddFileCompletedEventHandler Document_AddFileCompleted {
             add {
-                this.ep += value;
+                this.Document_AddFileCompletedEvent += value;
             }
             remove {
-                this.ep -= value;
+                this.Document_AddFileCompletedEvent -= value;
             }
         }
         
         public event Document_AddUrlCompletedEventHandler Document_AddUrlCompleted {
             add {
-                this.eq += value;
+                this.Document_AddUrlCompletedEvent += value;
             }
             remove {
-                this.eq -= value;
+                this.Document_AddUrlCompletedEvent -= value;
             }
         }
         
         public event Document_AddFileVersionCompletedEventHandler Document_AddFileVersionCompleted {
             add {
-                this.er += value;
+                this.Document_AddFileVersionCompletedEvent += value;
             }
             remove {
-                this.er -= value;
+                this.Document_AddFileVersionCompletedEvent -= value;
             }
         }
         
         public event Document_AddUrlVersionCompletedEventHandler Document_AddUrlVersionCompleted {
             add {
-                this.es += value;
+                this.Document_AddUrlVersionCompletedEvent += value;
             }
             remove {
-                this.es -= value;
+                this.Document_AddUrlVersionCompletedEvent -= value;
             }
         }
         
         public event Document_DeleteFromArtifactCompletedEventHandler Document_DeleteFromArtifactCompleted {
             add {
-                this.et += value;
+                this.Document_DeleteFromArtifactCompletedEvent += value;
             }
             remove {
-                this.et -= value;
+                this.Document_DeleteFromArtifactCompletedEvent -= value;
             }
         }
         
         public event Document_DeleteCompletedEventHandler Document_DeleteCompleted {
             add {
-                this.eu += value;
+                this.Document_DeleteCompletedEvent += value;
             }
             remove {
-                this.eu -= value;
+                this.Document_DeleteCompletedEvent -= value;
             }
         }
         
         public event Document_RetrieveForFolderCompletedEventHandler Document_RetrieveForFolderCompleted {
             add {
-                this.ev += value;
+                this.Document_RetrieveForFolderCompletedEvent += value;
             }
             remove {
-                this.ev -= value;
+                this.Document_RetrieveForFolderCompletedEvent -= value;
             }
         }
         
         public event Document_RetrieveForArtifactCompletedEventHandler Document_RetrieveForArtifactCompleted {
             add {
-                this.ew += value;
+                this.Document_RetrieveForArtifactCompletedEvent += value;
             }
             remove {
-                this.ew -= value;
+                this.Document_RetrieveForArtifactCompletedEvent -= value;
             }
         }
         
         public event Document_RetrieveByIdCompletedEventHandler Document_RetrieveByIdCompleted {
             add {
-                this.ey += value;
+                this.Document_RetrieveByIdCompletedEvent += value;
             }
             remove {
-                this.ey -= value;
+                this.Document_RetrieveByIdCompletedEvent -= value;
             }
         }
         
         public event Document_RetrieveTypesCompletedEventHandler Document_RetrieveTypesCompleted {
             add {
-                this.ez += value;
+                this.Document_RetrieveTypesCompletedEvent += value;
             }
             remove {
-                this.ez -= value;
+                this.Document_RetrieveTypesCompletedEvent -= value;
             }
         }
         
         public event Document_RetrieveFoldersCompletedEventHandler Document_RetrieveFoldersCompleted {
             add {
-                this.fa += value;
+                this.Document_RetrieveFoldersCompletedEvent += value;
             }
             remove {
-                this.fa -= value;
+                this.Document_RetrieveFoldersCompletedEvent -= value;
             }
         }
         
         public event Document_RetrieveFolderByIdCompletedEventHandler Document_RetrieveFolderByIdCompleted {
             add {
-                this.fb += value;
+                this.Document_RetrieveFolderByIdCompletedEvent += value;
             }
             remove {
-                this.fb -= value;
+                this.Document_RetrieveFolderByIdCompletedEvent -= value;
             }
         }
         
         public event Document_AddFolderCompletedEventHandler Document_AddFolderCompleted {
             add {
-                this.fc += value;
+                this.Document_AddFolderCompletedEvent += value;
             }
             remove {
-                this.fc -= value;
+                this.Document_AddFolderCompletedEvent -= value;
             }
         }
         
         public event Document_DeleteFolderCompletedEventHandler Document_DeleteFolderCompleted {
             add {
-                this.fd += value;
+                this.Document_DeleteFolderCompletedEvent += value;
             }
             remove {
-                this.fd -= value;
+                this.Document_DeleteFolderCompletedEvent -= value;
             }
         }
         
         public event Document_UpdateFolderCompletedEventHandler Document_UpdateFolderCompleted {
             add {
-                this.fe += value;
+                this.Document_UpdateFolderCompletedEvent += value;
             }
             remove {
-                this.fe -= value;
+                this.Document_UpdateFolderCompletedEvent -= value;
             }
         }
         
         public event Association_CreateCompletedEventHandler Association_CreateCompleted {
             add {
-                this.ff += value;
+                this.Association_CreateCompletedEvent += value;
             }
             remove {
-                this.ff -= value;
+                this.Association_CreateCompletedEvent -= value;
             }
         }
         
         public event Association_UpdateCompletedEventHandler Association_UpdateCompleted {
             add {
-                this.fg += value;
+                this.Association_UpdateCompletedEvent += value;
             }
             remove {
-                this.fg -= value;
+                this.Association_UpdateCompletedEvent -= value;
             }
         }
     }

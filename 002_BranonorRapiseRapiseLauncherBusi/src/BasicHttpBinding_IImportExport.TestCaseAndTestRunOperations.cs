@@ -10,10 +10,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
     {
         private void OnTestCase_RetrieveByReleaseIdOperationCompleted(object arg)
         {
-            if (this.bh != null)
+            if (this.TestCase_RetrieveByReleaseIdCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bh(this, new TestCase_RetrieveByReleaseIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveByReleaseIdCompletedEvent(this, new TestCase_RetrieveByReleaseIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -42,10 +42,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestCase_RetrieveByTestSetIdOperationCompleted(object arg)
         {
-            if (this.bi != null)
+            if (this.TestCase_RetrieveByTestSetIdCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bi(this, new TestCase_RetrieveByTestSetIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveByTestSetIdCompletedEvent(this, new TestCase_RetrieveByTestSetIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -74,10 +74,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestCase_RetrieveForOwnerOperationCompleted(object arg)
         {
-            if (this.bj != null)
+            if (this.TestCase_RetrieveForOwnerCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bj(this, new TestCase_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveForOwnerCompletedEvent(this, new TestCase_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -106,10 +106,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestCase_RetrieveByFolderOperationCompleted(object arg)
         {
-            if (this.bk != null)
+            if (this.TestCase_RetrieveByFolderCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bk(this, new TestCase_RetrieveByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveByFolderCompletedEvent(this, new TestCase_RetrieveByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -135,10 +135,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestCase_UpdateOperationCompleted(object arg)
         {
-            if (this.bl != null)
+            if (this.TestCase_UpdateCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bl(this, new AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_UpdateCompletedEvent(this, new AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -164,10 +164,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestCase_DeleteOperationCompleted(object arg)
         {
-            if (this.bm != null)
+            if (this.TestCase_DeleteCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bm(this, new AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_DeleteCompletedEvent(this, new AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -196,10 +196,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestRun_CreateFromTestCasesOperationCompleted(object arg)
         {
-            if (this.bn != null)
+            if (this.TestRun_CreateFromTestCasesCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bn(this, new TestRun_CreateFromTestCasesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateFromTestCasesCompletedEvent(this, new TestRun_CreateFromTestCasesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -228,10 +228,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestRun_CreateFromTestSetOperationCompleted(object arg)
         {
-            if (this.bo != null)
+            if (this.TestRun_CreateFromTestSetCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bo(this, new TestRun_CreateFromTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateFromTestSetCompletedEvent(this, new TestRun_CreateFromTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -260,10 +260,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestRun_CreateForAutomationHostOperationCompleted(object arg)
         {
-            if (this.bp != null)
+            if (this.TestRun_CreateForAutomationHostCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bp(this, new TestRun_CreateForAutomationHostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateForAutomationHostCompletedEvent(this, new TestRun_CreateForAutomationHostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -292,10 +292,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestRun_CreateForAutomatedTestSetOperationCompleted(object arg)
         {
-            if (this.bq != null)
+            if (this.TestRun_CreateForAutomatedTestSetCompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.bq(this, new TestRun_CreateForAutomatedTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateForAutomatedTestSetCompletedEvent(this, new TestRun_CreateForAutomatedTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -323,10 +323,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         private void OnTestRun_RecordAutomated1OperationCompleted(object arg)
         {
-            if (this.br != null)
+            if (this.TestRun_RecordAutomated1CompletedEvent != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.br(this, new TestRun_RecordAutomated1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_RecordAutomated1CompletedEvent(this, new TestRun_RecordAutomated1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -5,9 +5,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
     public partial class BasicHttpBinding_IImportExport : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         private void OnTestSet_AddTestMappingOperationCompleted(object arg) {
-            if ((this.u != null)) {
+            if ((this.TestSet_AddTestMappingCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.u(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_AddTestMappingCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -36,9 +36,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestSet_CreateOperationCompleted(object arg) {
-            if ((this.v != null)) {
+            if ((this.TestSet_CreateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.v(this, new TestSet_CreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_CreateCompletedEvent(this, new TestSet_CreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -67,9 +67,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestSet_CreateFolderOperationCompleted(object arg) {
-            if ((this.w != null)) {
+            if ((this.TestSet_CreateFolderCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.w(this, new TestSet_CreateFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_CreateFolderCompletedEvent(this, new TestSet_CreateFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -93,9 +93,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestSet_RemoveTestMappingOperationCompleted(object arg) {
-            if ((this.x != null)) {
+            if ((this.TestSet_RemoveTestMappingCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.x(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RemoveTestMappingCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -125,9 +125,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestSet_RetrieveTestCaseMappingOperationCompleted(object arg) {
-            if ((this.y != null)) {
+            if ((this.TestSet_RetrieveTestCaseMappingCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.y(this, new TestSet_RetrieveTestCaseMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RetrieveTestCaseMappingCompletedEvent(this, new TestSet_RetrieveTestCaseMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -163,9 +163,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestSet_RetrieveOperationCompleted(object arg) {
-            if ((this.z != null)) {
+            if ((this.TestSet_RetrieveCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.z(this, new TestSet_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RetrieveCompletedEvent(this, new TestSet_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -192,9 +192,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestSet_RetrieveByIdOperationCompleted(object arg) {
-            if ((this.aa != null)) {
+            if ((this.TestSet_RetrieveByIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aa(this, new TestSet_RetrieveByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RetrieveByIdCompletedEvent(this, new TestSet_RetrieveByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -220,9 +220,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestSet_RetrieveForOwnerOperationCompleted(object arg) {
-            if ((this.ab != null)) {
+            if ((this.TestSet_RetrieveForOwnerCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ab(this, new TestSet_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_RetrieveForOwnerCompletedEvent(this, new TestSet_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -245,9 +245,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestSet_UpdateOperationCompleted(object arg) {
-            if ((this.ac != null)) {
+            if ((this.TestSet_UpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ac(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_UpdateCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -272,9 +272,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestSet_DeleteOperationCompleted(object arg) {
-            if ((this.ad != null)) {
+            if ((this.TestSet_DeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ad(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestSet_DeleteCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -303,9 +303,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestCase_AddStepOperationCompleted(object arg) {
-            if ((this.ae != null)) {
+            if ((this.TestCase_AddStepCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ae(this, new TestCase_AddStepCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_AddStepCompletedEvent(this, new TestCase_AddStepCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -343,9 +343,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestCase_AddLinkOperationCompleted(object arg) {
-            if ((this.af != null)) {
+            if ((this.TestCase_AddLinkCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new TestCase_AddLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_AddLinkCompletedEvent(this, new TestCase_AddLinkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
