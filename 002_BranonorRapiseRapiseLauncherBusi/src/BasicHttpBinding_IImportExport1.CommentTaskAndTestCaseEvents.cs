@@ -19,7 +19,7 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
             add {
                 // The field is read once before the loop. Later passes reuse the value
                 // CompareExchange returns instead of reading the field again.
-                User_RetrieveByIdCompletedEventHandler handler1 = this.gl;
+                User_RetrieveByIdCompletedEventHandler handler1 = this.User_RetrieveByIdCompletedEvent;
                 User_RetrieveByIdCompletedEventHandler handler2;
                 // The cast to object in the loop condition forces a reference comparison. Delegate
                 // equality compares invocation lists by value, so another thread's list that is
@@ -40,14 +40,14 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                     // thread 1 adds C while thread 2 adds D. Thread 1 swaps in A+B+C. Thread 2
                     // gets A+B+C back instead of A+B, loops, and installs A+B+C+D. Without the
                     // retry, D would be lost.
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gl, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.User_RetrieveByIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             // Removal uses the same retry loop, so a stale snapshot can never undo a concurrent
             // add.
             remove {
-                User_RetrieveByIdCompletedEventHandler handler1 = this.gl;
+                User_RetrieveByIdCompletedEventHandler handler1 = this.User_RetrieveByIdCompletedEvent;
                 User_RetrieveByIdCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
@@ -59,7 +59,7 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                     User_RetrieveByIdCompletedEventHandler handler3 = ((User_RetrieveByIdCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
                     // If the swap fails, handler1 now holds the list another thread installed, and
                     // the next pass removes value from that list.
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gl, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.User_RetrieveByIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -71,7 +71,7 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event User_RetrieveByUserNameCompletedEventHandler User_RetrieveByUserNameCompleted {
             add {
-                User_RetrieveByUserNameCompletedEventHandler handler1 = this.gm;
+                User_RetrieveByUserNameCompletedEventHandler handler1 = this.User_RetrieveByUserNameCompletedEvent;
                 User_RetrieveByUserNameCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
@@ -79,19 +79,19 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                     // ArgumentException when the two delegate types differ, but both operands here
                     // have the same delegate type.
                     User_RetrieveByUserNameCompletedEventHandler handler3 = ((User_RetrieveByUserNameCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gm, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.User_RetrieveByUserNameCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                User_RetrieveByUserNameCompletedEventHandler handler1 = this.gm;
+                User_RetrieveByUserNameCompletedEventHandler handler1 = this.User_RetrieveByUserNameCompletedEvent;
                 User_RetrieveByUserNameCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     // A handler that was added twice loses only one copy here. It must be removed
                     // once per subscription before it stops running.
                     User_RetrieveByUserNameCompletedEventHandler handler3 = ((User_RetrieveByUserNameCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gm, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.User_RetrieveByUserNameCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -103,17 +103,17 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event TestCase_RetrieveCommentsCompletedEventHandler TestCase_RetrieveCommentsCompleted {
             add {
-                TestCase_RetrieveCommentsCompletedEventHandler handler1 = this.gn;
+                TestCase_RetrieveCommentsCompletedEventHandler handler1 = this.TestCase_RetrieveCommentsCompletedEvent;
                 TestCase_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_RetrieveCommentsCompletedEventHandler handler3 = ((TestCase_RetrieveCommentsCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gn, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_RetrieveCommentsCompletedEventHandler handler1 = this.gn;
+                TestCase_RetrieveCommentsCompletedEventHandler handler1 = this.TestCase_RetrieveCommentsCompletedEvent;
                 TestCase_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
@@ -121,7 +121,7 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                     // Remove matches handlers by target object and method. A newly created
                     // delegate for the same instance method on the same object therefore removes
                     // the earlier subscription.
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gn, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -133,17 +133,17 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Release_RetrieveCommentsCompletedEventHandler Release_RetrieveCommentsCompleted {
             add {
-                Release_RetrieveCommentsCompletedEventHandler handler1 = this.go;
+                Release_RetrieveCommentsCompletedEventHandler handler1 = this.Release_RetrieveCommentsCompletedEvent;
                 Release_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Release_RetrieveCommentsCompletedEventHandler handler3 = ((Release_RetrieveCommentsCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.go, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Release_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Release_RetrieveCommentsCompletedEventHandler handler1 = this.go;
+                Release_RetrieveCommentsCompletedEventHandler handler1 = this.Release_RetrieveCommentsCompletedEvent;
                 Release_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
@@ -151,7 +151,7 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                     // from A+B+C+A+B+C leaves A+B+C+A, but removing C+B from A+B+C leaves A+B+C
                     // unchanged.
                     Release_RetrieveCommentsCompletedEventHandler handler3 = ((Release_RetrieveCommentsCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.go, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Release_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -163,22 +163,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Requirement_RetrieveCommentsCompletedEventHandler Requirement_RetrieveCommentsCompleted {
             add {
-                Requirement_RetrieveCommentsCompletedEventHandler handler1 = this.gp;
+                Requirement_RetrieveCommentsCompletedEventHandler handler1 = this.Requirement_RetrieveCommentsCompletedEvent;
                 Requirement_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Requirement_RetrieveCommentsCompletedEventHandler handler3 = ((Requirement_RetrieveCommentsCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gp, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Requirement_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Requirement_RetrieveCommentsCompletedEventHandler handler1 = this.gp;
+                Requirement_RetrieveCommentsCompletedEventHandler handler1 = this.Requirement_RetrieveCommentsCompletedEvent;
                 Requirement_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Requirement_RetrieveCommentsCompletedEventHandler handler3 = ((Requirement_RetrieveCommentsCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gp, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Requirement_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -190,22 +190,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event TestSet_RetrieveCommentsCompletedEventHandler TestSet_RetrieveCommentsCompleted {
             add {
-                TestSet_RetrieveCommentsCompletedEventHandler handler1 = this.gq;
+                TestSet_RetrieveCommentsCompletedEventHandler handler1 = this.TestSet_RetrieveCommentsCompletedEvent;
                 TestSet_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestSet_RetrieveCommentsCompletedEventHandler handler3 = ((TestSet_RetrieveCommentsCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gq, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestSet_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestSet_RetrieveCommentsCompletedEventHandler handler1 = this.gq;
+                TestSet_RetrieveCommentsCompletedEventHandler handler1 = this.TestSet_RetrieveCommentsCompletedEvent;
                 TestSet_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestSet_RetrieveCommentsCompletedEventHandler handler3 = ((TestSet_RetrieveCommentsCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gq, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestSet_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -216,22 +216,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Task_RetrieveCommentsCompletedEventHandler Task_RetrieveCommentsCompleted {
             add {
-                Task_RetrieveCommentsCompletedEventHandler handler1 = this.gr;
+                Task_RetrieveCommentsCompletedEventHandler handler1 = this.Task_RetrieveCommentsCompletedEvent;
                 Task_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_RetrieveCommentsCompletedEventHandler handler3 = ((Task_RetrieveCommentsCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gr, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Task_RetrieveCommentsCompletedEventHandler handler1 = this.gr;
+                Task_RetrieveCommentsCompletedEventHandler handler1 = this.Task_RetrieveCommentsCompletedEvent;
                 Task_RetrieveCommentsCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_RetrieveCommentsCompletedEventHandler handler3 = ((Task_RetrieveCommentsCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gr, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_RetrieveCommentsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -243,22 +243,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Release_CreateCommentCompletedEventHandler Release_CreateCommentCompleted {
             add {
-                Release_CreateCommentCompletedEventHandler handler1 = this.gs;
+                Release_CreateCommentCompletedEventHandler handler1 = this.Release_CreateCommentCompletedEvent;
                 Release_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Release_CreateCommentCompletedEventHandler handler3 = ((Release_CreateCommentCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gs, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Release_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Release_CreateCommentCompletedEventHandler handler1 = this.gs;
+                Release_CreateCommentCompletedEventHandler handler1 = this.Release_CreateCommentCompletedEvent;
                 Release_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Release_CreateCommentCompletedEventHandler handler3 = ((Release_CreateCommentCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gs, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Release_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -270,22 +270,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Requirement_CreateCommentCompletedEventHandler Requirement_CreateCommentCompleted {
             add {
-                Requirement_CreateCommentCompletedEventHandler handler1 = this.gt;
+                Requirement_CreateCommentCompletedEventHandler handler1 = this.Requirement_CreateCommentCompletedEvent;
                 Requirement_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Requirement_CreateCommentCompletedEventHandler handler3 = ((Requirement_CreateCommentCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gt, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Requirement_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Requirement_CreateCommentCompletedEventHandler handler1 = this.gt;
+                Requirement_CreateCommentCompletedEventHandler handler1 = this.Requirement_CreateCommentCompletedEvent;
                 Requirement_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Requirement_CreateCommentCompletedEventHandler handler3 = ((Requirement_CreateCommentCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gt, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Requirement_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -297,22 +297,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Task_CreateCommentCompletedEventHandler Task_CreateCommentCompleted {
             add {
-                Task_CreateCommentCompletedEventHandler handler1 = this.gu;
+                Task_CreateCommentCompletedEventHandler handler1 = this.Task_CreateCommentCompletedEvent;
                 Task_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_CreateCommentCompletedEventHandler handler3 = ((Task_CreateCommentCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gu, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Task_CreateCommentCompletedEventHandler handler1 = this.gu;
+                Task_CreateCommentCompletedEventHandler handler1 = this.Task_CreateCommentCompletedEvent;
                 Task_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_CreateCommentCompletedEventHandler handler3 = ((Task_CreateCommentCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gu, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -324,22 +324,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event TestCase_CreateCommentCompletedEventHandler TestCase_CreateCommentCompleted {
             add {
-                TestCase_CreateCommentCompletedEventHandler handler1 = this.gv;
+                TestCase_CreateCommentCompletedEventHandler handler1 = this.TestCase_CreateCommentCompletedEvent;
                 TestCase_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_CreateCommentCompletedEventHandler handler3 = ((TestCase_CreateCommentCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gv, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_CreateCommentCompletedEventHandler handler1 = this.gv;
+                TestCase_CreateCommentCompletedEventHandler handler1 = this.TestCase_CreateCommentCompletedEvent;
                 TestCase_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_CreateCommentCompletedEventHandler handler3 = ((TestCase_CreateCommentCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gv, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -351,22 +351,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event TestSet_CreateCommentCompletedEventHandler TestSet_CreateCommentCompleted {
             add {
-                TestSet_CreateCommentCompletedEventHandler handler1 = this.gw;
+                TestSet_CreateCommentCompletedEventHandler handler1 = this.TestSet_CreateCommentCompletedEvent;
                 TestSet_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestSet_CreateCommentCompletedEventHandler handler3 = ((TestSet_CreateCommentCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gw, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestSet_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestSet_CreateCommentCompletedEventHandler handler1 = this.gw;
+                TestSet_CreateCommentCompletedEventHandler handler1 = this.TestSet_CreateCommentCompletedEvent;
                 TestSet_CreateCommentCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestSet_CreateCommentCompletedEventHandler handler3 = ((TestSet_CreateCommentCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gw, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestSet_CreateCommentCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -378,22 +378,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event AutomationHost_RetrieveCompletedEventHandler AutomationHost_RetrieveCompleted {
             add {
-                AutomationHost_RetrieveCompletedEventHandler handler1 = this.gx;
+                AutomationHost_RetrieveCompletedEventHandler handler1 = this.AutomationHost_RetrieveCompletedEvent;
                 AutomationHost_RetrieveCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     AutomationHost_RetrieveCompletedEventHandler handler3 = ((AutomationHost_RetrieveCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gx, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.AutomationHost_RetrieveCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                AutomationHost_RetrieveCompletedEventHandler handler1 = this.gx;
+                AutomationHost_RetrieveCompletedEventHandler handler1 = this.AutomationHost_RetrieveCompletedEvent;
                 AutomationHost_RetrieveCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     AutomationHost_RetrieveCompletedEventHandler handler3 = ((AutomationHost_RetrieveCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gx, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.AutomationHost_RetrieveCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -405,22 +405,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Task_RetrieveByIdCompletedEventHandler Task_RetrieveByIdCompleted {
             add {
-                Task_RetrieveByIdCompletedEventHandler handler1 = this.gy;
+                Task_RetrieveByIdCompletedEventHandler handler1 = this.Task_RetrieveByIdCompletedEvent;
                 Task_RetrieveByIdCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_RetrieveByIdCompletedEventHandler handler3 = ((Task_RetrieveByIdCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gy, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_RetrieveByIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Task_RetrieveByIdCompletedEventHandler handler1 = this.gy;
+                Task_RetrieveByIdCompletedEventHandler handler1 = this.Task_RetrieveByIdCompletedEvent;
                 Task_RetrieveByIdCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_RetrieveByIdCompletedEventHandler handler3 = ((Task_RetrieveByIdCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gy, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_RetrieveByIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -432,22 +432,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Task_RetrieveForOwnerCompletedEventHandler Task_RetrieveForOwnerCompleted {
             add {
-                Task_RetrieveForOwnerCompletedEventHandler handler1 = this.gz;
+                Task_RetrieveForOwnerCompletedEventHandler handler1 = this.Task_RetrieveForOwnerCompletedEvent;
                 Task_RetrieveForOwnerCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_RetrieveForOwnerCompletedEventHandler handler3 = ((Task_RetrieveForOwnerCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gz, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_RetrieveForOwnerCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Task_RetrieveForOwnerCompletedEventHandler handler1 = this.gz;
+                Task_RetrieveForOwnerCompletedEventHandler handler1 = this.Task_RetrieveForOwnerCompletedEvent;
                 Task_RetrieveForOwnerCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_RetrieveForOwnerCompletedEventHandler handler3 = ((Task_RetrieveForOwnerCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.gz, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_RetrieveForOwnerCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -458,22 +458,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Task_RetrieveNewCompletedEventHandler Task_RetrieveNewCompleted {
             add {
-                Task_RetrieveNewCompletedEventHandler handler1 = this.ha;
+                Task_RetrieveNewCompletedEventHandler handler1 = this.Task_RetrieveNewCompletedEvent;
                 Task_RetrieveNewCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_RetrieveNewCompletedEventHandler handler3 = ((Task_RetrieveNewCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.ha, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_RetrieveNewCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Task_RetrieveNewCompletedEventHandler handler1 = this.ha;
+                Task_RetrieveNewCompletedEventHandler handler1 = this.Task_RetrieveNewCompletedEvent;
                 Task_RetrieveNewCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_RetrieveNewCompletedEventHandler handler3 = ((Task_RetrieveNewCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.ha, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_RetrieveNewCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -485,22 +485,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Task_UpdateCompletedEventHandler Task_UpdateCompleted {
             add {
-                Task_UpdateCompletedEventHandler handler1 = this.hb;
+                Task_UpdateCompletedEventHandler handler1 = this.Task_UpdateCompletedEvent;
                 Task_UpdateCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_UpdateCompletedEventHandler handler3 = ((Task_UpdateCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hb, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_UpdateCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Task_UpdateCompletedEventHandler handler1 = this.hb;
+                Task_UpdateCompletedEventHandler handler1 = this.Task_UpdateCompletedEvent;
                 Task_UpdateCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_UpdateCompletedEventHandler handler3 = ((Task_UpdateCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hb, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_UpdateCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -512,22 +512,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event Task_DeleteCompletedEventHandler Task_DeleteCompleted {
             add {
-                Task_DeleteCompletedEventHandler handler1 = this.hc;
+                Task_DeleteCompletedEventHandler handler1 = this.Task_DeleteCompletedEvent;
                 Task_DeleteCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_DeleteCompletedEventHandler handler3 = ((Task_DeleteCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hc, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_DeleteCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                Task_DeleteCompletedEventHandler handler1 = this.hc;
+                Task_DeleteCompletedEventHandler handler1 = this.Task_DeleteCompletedEvent;
                 Task_DeleteCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     Task_DeleteCompletedEventHandler handler3 = ((Task_DeleteCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hc, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.Task_DeleteCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -535,22 +535,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         
         public event TestCase_AddParameterCompletedEventHandler TestCase_AddParameterCompleted {
             add {
-                TestCase_AddParameterCompletedEventHandler handler1 = this.hd;
+                TestCase_AddParameterCompletedEventHandler handler1 = this.TestCase_AddParameterCompletedEvent;
                 TestCase_AddParameterCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_AddParameterCompletedEventHandler handler3 = ((TestCase_AddParameterCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hd, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_AddParameterCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_AddParameterCompletedEventHandler handler1 = this.hd;
+                TestCase_AddParameterCompletedEventHandler handler1 = this.TestCase_AddParameterCompletedEvent;
                 TestCase_AddParameterCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_AddParameterCompletedEventHandler handler3 = ((TestCase_AddParameterCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hd, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_AddParameterCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -562,22 +562,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event TestCase_CreateCompletedEventHandler TestCase_CreateCompleted {
             add {
-                TestCase_CreateCompletedEventHandler handler1 = this.he;
+                TestCase_CreateCompletedEventHandler handler1 = this.TestCase_CreateCompletedEvent;
                 TestCase_CreateCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_CreateCompletedEventHandler handler3 = ((TestCase_CreateCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.he, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_CreateCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_CreateCompletedEventHandler handler1 = this.he;
+                TestCase_CreateCompletedEventHandler handler1 = this.TestCase_CreateCompletedEvent;
                 TestCase_CreateCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_CreateCompletedEventHandler handler3 = ((TestCase_CreateCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.he, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_CreateCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -585,22 +585,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         
         public event TestCase_CreateFolderCompletedEventHandler TestCase_CreateFolderCompleted {
             add {
-                TestCase_CreateFolderCompletedEventHandler handler1 = this.hf;
+                TestCase_CreateFolderCompletedEventHandler handler1 = this.TestCase_CreateFolderCompletedEvent;
                 TestCase_CreateFolderCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_CreateFolderCompletedEventHandler handler3 = ((TestCase_CreateFolderCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hf, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_CreateFolderCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_CreateFolderCompletedEventHandler handler1 = this.hf;
+                TestCase_CreateFolderCompletedEventHandler handler1 = this.TestCase_CreateFolderCompletedEvent;
                 TestCase_CreateFolderCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_CreateFolderCompletedEventHandler handler3 = ((TestCase_CreateFolderCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hf, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_CreateFolderCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -608,22 +608,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         
         public event TestCase_CreateParameterTokenCompletedEventHandler TestCase_CreateParameterTokenCompleted {
             add {
-                TestCase_CreateParameterTokenCompletedEventHandler handler1 = this.hg;
+                TestCase_CreateParameterTokenCompletedEventHandler handler1 = this.TestCase_CreateParameterTokenCompletedEvent;
                 TestCase_CreateParameterTokenCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_CreateParameterTokenCompletedEventHandler handler3 = ((TestCase_CreateParameterTokenCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hg, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_CreateParameterTokenCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_CreateParameterTokenCompletedEventHandler handler1 = this.hg;
+                TestCase_CreateParameterTokenCompletedEventHandler handler1 = this.TestCase_CreateParameterTokenCompletedEvent;
                 TestCase_CreateParameterTokenCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_CreateParameterTokenCompletedEventHandler handler3 = ((TestCase_CreateParameterTokenCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hg, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_CreateParameterTokenCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -635,22 +635,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event TestCase_RetrieveCompletedEventHandler TestCase_RetrieveCompleted {
             add {
-                TestCase_RetrieveCompletedEventHandler handler1 = this.hh;
+                TestCase_RetrieveCompletedEventHandler handler1 = this.TestCase_RetrieveCompletedEvent;
                 TestCase_RetrieveCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_RetrieveCompletedEventHandler handler3 = ((TestCase_RetrieveCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hh, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_RetrieveCompletedEventHandler handler1 = this.hh;
+                TestCase_RetrieveCompletedEventHandler handler1 = this.TestCase_RetrieveCompletedEvent;
                 TestCase_RetrieveCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_RetrieveCompletedEventHandler handler3 = ((TestCase_RetrieveCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hh, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -658,22 +658,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         
         public event TestCase_RetrieveByIdCompletedEventHandler TestCase_RetrieveByIdCompleted {
             add {
-                TestCase_RetrieveByIdCompletedEventHandler handler1 = this.hi;
+                TestCase_RetrieveByIdCompletedEventHandler handler1 = this.TestCase_RetrieveByIdCompletedEvent;
                 TestCase_RetrieveByIdCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_RetrieveByIdCompletedEventHandler handler3 = ((TestCase_RetrieveByIdCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hi, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveByIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_RetrieveByIdCompletedEventHandler handler1 = this.hi;
+                TestCase_RetrieveByIdCompletedEventHandler handler1 = this.TestCase_RetrieveByIdCompletedEvent;
                 TestCase_RetrieveByIdCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_RetrieveByIdCompletedEventHandler handler3 = ((TestCase_RetrieveByIdCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hi, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveByIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -681,22 +681,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         
         public event TestCase_RetrieveByReleaseIdCompletedEventHandler TestCase_RetrieveByReleaseIdCompleted {
             add {
-                TestCase_RetrieveByReleaseIdCompletedEventHandler handler1 = this.hj;
+                TestCase_RetrieveByReleaseIdCompletedEventHandler handler1 = this.TestCase_RetrieveByReleaseIdCompletedEvent;
                 TestCase_RetrieveByReleaseIdCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_RetrieveByReleaseIdCompletedEventHandler handler3 = ((TestCase_RetrieveByReleaseIdCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hj, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveByReleaseIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_RetrieveByReleaseIdCompletedEventHandler handler1 = this.hj;
+                TestCase_RetrieveByReleaseIdCompletedEventHandler handler1 = this.TestCase_RetrieveByReleaseIdCompletedEvent;
                 TestCase_RetrieveByReleaseIdCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_RetrieveByReleaseIdCompletedEventHandler handler3 = ((TestCase_RetrieveByReleaseIdCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hj, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveByReleaseIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
@@ -708,22 +708,22 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// </summary>
         public event TestCase_RetrieveByTestSetIdCompletedEventHandler TestCase_RetrieveByTestSetIdCompleted {
             add {
-                TestCase_RetrieveByTestSetIdCompletedEventHandler handler1 = this.hk;
+                TestCase_RetrieveByTestSetIdCompletedEventHandler handler1 = this.TestCase_RetrieveByTestSetIdCompletedEvent;
                 TestCase_RetrieveByTestSetIdCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_RetrieveByTestSetIdCompletedEventHandler handler3 = ((TestCase_RetrieveByTestSetIdCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hk, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveByTestSetIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }
             remove {
-                TestCase_RetrieveByTestSetIdCompletedEventHandler handler1 = this.hk;
+                TestCase_RetrieveByTestSetIdCompletedEventHandler handler1 = this.TestCase_RetrieveByTestSetIdCompletedEvent;
                 TestCase_RetrieveByTestSetIdCompletedEventHandler handler2;
                 do {
                     handler2 = handler1;
                     TestCase_RetrieveByTestSetIdCompletedEventHandler handler3 = ((TestCase_RetrieveByTestSetIdCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.hk, handler3, handler2);
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.TestCase_RetrieveByTestSetIdCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler1 != (object)handler2);
             }

@@ -29,9 +29,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDataMapping_RetrieveCustomPropertyMappingOperationCompleted(object arg) {
-            if ((this.km != null)) {
+            if ((this.DataMapping_RetrieveCustomPropertyMappingCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.km(this, new DataMapping_RetrieveCustomPropertyMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveCustomPropertyMappingCompletedEvent(this, new DataMapping_RetrieveCustomPropertyMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -72,9 +72,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDataMapping_RetrieveCustomPropertyValueMappingsOperationCompleted(object arg) {
-            if ((this.kn != null)) {
+            if ((this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kn(this, new DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent(this, new DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -111,9 +111,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDataMapping_RetrieveFieldValueMappingsOperationCompleted(object arg) {
-            if ((this.ko != null)) {
+            if ((this.DataMapping_RetrieveFieldValueMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ko(this, new DataMapping_RetrieveFieldValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveFieldValueMappingsCompletedEvent(this, new DataMapping_RetrieveFieldValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -146,9 +146,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDataMapping_RetrieveProjectMappingsOperationCompleted(object arg) {
-            if ((this.kp != null)) {
+            if ((this.DataMapping_RetrieveProjectMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kp(this, new DataMapping_RetrieveProjectMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveProjectMappingsCompletedEvent(this, new DataMapping_RetrieveProjectMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -181,9 +181,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDataMapping_RetrieveUserMappingsOperationCompleted(object arg) {
-            if ((this.kq != null)) {
+            if ((this.DataMapping_RetrieveUserMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kq(this, new DataMapping_RetrieveUserMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveUserMappingsCompletedEvent(this, new DataMapping_RetrieveUserMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -214,9 +214,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_OpenFileOperationCompleted(object arg) {
-            if ((this.kr != null)) {
+            if ((this.Document_OpenFileCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kr(this, new Document_OpenFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_OpenFileCompletedEvent(this, new Document_OpenFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -247,9 +247,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddFileOperationCompleted(object arg) {
-            if ((this.ks != null)) {
+            if ((this.Document_AddFileCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ks(this, new Document_AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddFileCompletedEvent(this, new Document_AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -277,9 +277,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddUrlOperationCompleted(object arg) {
-            if ((this.kt != null)) {
+            if ((this.Document_AddUrlCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kt(this, new Document_AddUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddUrlCompletedEvent(this, new Document_AddUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -314,9 +314,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddFileVersionOperationCompleted(object arg) {
-            if ((this.ku != null)) {
+            if ((this.Document_AddFileVersionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ku(this, new Document_AddFileVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddFileVersionCompletedEvent(this, new Document_AddFileVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -349,9 +349,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddUrlVersionOperationCompleted(object arg) {
-            if ((this.kv != null)) {
+            if ((this.Document_AddUrlVersionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kv(this, new Document_AddUrlVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddUrlVersionCompletedEvent(this, new Document_AddUrlVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -388,9 +388,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_DeleteFromArtifactOperationCompleted(object arg) {
-            if ((this.kw != null)) {
+            if ((this.Document_DeleteFromArtifactCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kw(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_DeleteFromArtifactCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_DeleteOperationCompleted(object arg) {
-            if ((this.kx != null)) {
+            if ((this.Document_DeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kx(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_DeleteCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -8,140 +8,140 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
 
         /// <remarks/>
         public event DataMapping_RetrieveCustomPropertyMappingCompletedEventHandler DataMapping_RetrieveCustomPropertyMappingCompleted {
-            add { this.km += value; }
-            remove { this.km -= value; }
+            add { this.DataMapping_RetrieveCustomPropertyMappingCompletedEvent += value; }
+            remove { this.DataMapping_RetrieveCustomPropertyMappingCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventHandler DataMapping_RetrieveCustomPropertyValueMappingsCompleted {
-            add { this.kn += value; }
-            remove { this.kn -= value; }
+            add { this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent += value; }
+            remove { this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event DataMapping_RetrieveFieldValueMappingsCompletedEventHandler DataMapping_RetrieveFieldValueMappingsCompleted {
-            add { this.ko += value; }
-            remove { this.ko -= value; }
+            add { this.DataMapping_RetrieveFieldValueMappingsCompletedEvent += value; }
+            remove { this.DataMapping_RetrieveFieldValueMappingsCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event DataMapping_RetrieveProjectMappingsCompletedEventHandler DataMapping_RetrieveProjectMappingsCompleted {
-            add { this.kp += value; }
-            remove { this.kp -= value; }
+            add { this.DataMapping_RetrieveProjectMappingsCompletedEvent += value; }
+            remove { this.DataMapping_RetrieveProjectMappingsCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event DataMapping_RetrieveUserMappingsCompletedEventHandler DataMapping_RetrieveUserMappingsCompleted {
-            add { this.kq += value; }
-            remove { this.kq -= value; }
+            add { this.DataMapping_RetrieveUserMappingsCompletedEvent += value; }
+            remove { this.DataMapping_RetrieveUserMappingsCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_OpenFileCompletedEventHandler Document_OpenFileCompleted {
-            add { this.kr += value; }
-            remove { this.kr -= value; }
+            add { this.Document_OpenFileCompletedEvent += value; }
+            remove { this.Document_OpenFileCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_AddFileCompletedEventHandler Document_AddFileCompleted {
-            add { this.ks += value; }
-            remove { this.ks -= value; }
+            add { this.Document_AddFileCompletedEvent += value; }
+            remove { this.Document_AddFileCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_AddUrlCompletedEventHandler Document_AddUrlCompleted {
-            add { this.kt += value; }
-            remove { this.kt -= value; }
+            add { this.Document_AddUrlCompletedEvent += value; }
+            remove { this.Document_AddUrlCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_AddFileVersionCompletedEventHandler Document_AddFileVersionCompleted {
-            add { this.ku += value; }
-            remove { this.ku -= value; }
+            add { this.Document_AddFileVersionCompletedEvent += value; }
+            remove { this.Document_AddFileVersionCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_AddUrlVersionCompletedEventHandler Document_AddUrlVersionCompleted {
-            add { this.kv += value; }
-            remove { this.kv -= value; }
+            add { this.Document_AddUrlVersionCompletedEvent += value; }
+            remove { this.Document_AddUrlVersionCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_DeleteFromArtifactCompletedEventHandler Document_DeleteFromArtifactCompleted {
-            add { this.kw += value; }
-            remove { this.kw -= value; }
+            add { this.Document_DeleteFromArtifactCompletedEvent += value; }
+            remove { this.Document_DeleteFromArtifactCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_DeleteCompletedEventHandler Document_DeleteCompleted {
-            add { this.kx += value; }
-            remove { this.kx -= value; }
+            add { this.Document_DeleteCompletedEvent += value; }
+            remove { this.Document_DeleteCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_RetrieveForFolderCompletedEventHandler Document_RetrieveForFolderCompleted {
-            add { this.ky += value; }
-            remove { this.ky -= value; }
+            add { this.Document_RetrieveForFolderCompletedEvent += value; }
+            remove { this.Document_RetrieveForFolderCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_RetrieveForArtifactCompletedEventHandler Document_RetrieveForArtifactCompleted {
-            add { this.kz += value; }
-            remove { this.kz -= value; }
+            add { this.Document_RetrieveForArtifactCompletedEvent += value; }
+            remove { this.Document_RetrieveForArtifactCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_RetrieveByIdCompletedEventHandler Document_RetrieveByIdCompleted {
-            add { this.la += value; }
-            remove { this.la -= value; }
+            add { this.Document_RetrieveByIdCompletedEvent += value; }
+            remove { this.Document_RetrieveByIdCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_RetrieveTypesCompletedEventHandler Document_RetrieveTypesCompleted {
-            add { this.lb += value; }
-            remove { this.lb -= value; }
+            add { this.Document_RetrieveTypesCompletedEvent += value; }
+            remove { this.Document_RetrieveTypesCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_RetrieveFoldersCompletedEventHandler Document_RetrieveFoldersCompleted {
-            add { this.lc += value; }
-            remove { this.lc -= value; }
+            add { this.Document_RetrieveFoldersCompletedEvent += value; }
+            remove { this.Document_RetrieveFoldersCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_RetrieveFolderByIdCompletedEventHandler Document_RetrieveFolderByIdCompleted {
-            add { this.ld += value; }
-            remove { this.ld -= value; }
+            add { this.Document_RetrieveFolderByIdCompletedEvent += value; }
+            remove { this.Document_RetrieveFolderByIdCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_AddFolderCompletedEventHandler Document_AddFolderCompleted {
-            add { this.le += value; }
-            remove { this.le -= value; }
+            add { this.Document_AddFolderCompletedEvent += value; }
+            remove { this.Document_AddFolderCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_DeleteFolderCompletedEventHandler Document_DeleteFolderCompleted {
-            add { this.lf += value; }
-            remove { this.lf -= value; }
+            add { this.Document_DeleteFolderCompletedEvent += value; }
+            remove { this.Document_DeleteFolderCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Document_UpdateFolderCompletedEventHandler Document_UpdateFolderCompleted {
-            add { this.lg += value; }
-            remove { this.lg -= value; }
+            add { this.Document_UpdateFolderCompletedEvent += value; }
+            remove { this.Document_UpdateFolderCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Association_CreateCompletedEventHandler Association_CreateCompleted {
-            add { this.lh += value; }
-            remove { this.lh -= value; }
+            add { this.Association_CreateCompletedEvent += value; }
+            remove { this.Association_CreateCompletedEvent -= value; }
         }
 
         /// <remarks/>
         public event Association_UpdateCompletedEventHandler Association_UpdateCompleted {
-            add { this.li += value; }
-            remove { this.li -= value; }
+            add { this.Association_UpdateCompletedEvent += value; }
+            remove { this.Association_UpdateCompletedEvent -= value; }
         }
         
         /// <remarks/>
@@ -170,9 +170,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport
         }
         
         private void OnConnection_AuthenticateOperationCompleted(object arg) {
-            if ((this.fh != null)) {
+            if ((this.Connection_AuthenticateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fh(this, new Connection_AuthenticateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Connection_AuthenticateCompletedEvent(this, new Connection_AuthenticateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -14,13 +14,13 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
             // This runs on the synchronization context captured when InvokeAsync was called, such
             // as the UI thread in a forms app, not on the I/O thread. When the field is null the
             // completion is dropped silently, including any Error.
-            if ((this.hj != null)) {
+            if ((this.TestCase_RetrieveByReleaseIdCompletedEvent != null)) {
                 // The cast holds because InvokeAsync always hands the callback passed to it an
                 // InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged, so a handler can
                 // tell a failed or cancelled call apart from one that returned null.
-                this.hj(this, new TestCase_RetrieveByReleaseIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveByReleaseIdCompletedEvent(this, new TestCase_RetrieveByReleaseIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -68,9 +68,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestCase_RetrieveByTestSetIdOperationCompleted(object arg) {
-            if ((this.hk != null)) {
+            if ((this.TestCase_RetrieveByTestSetIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hk(this, new TestCase_RetrieveByTestSetIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveByTestSetIdCompletedEvent(this, new TestCase_RetrieveByTestSetIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -98,9 +98,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestCase_RetrieveForOwnerOperationCompleted(object arg) {
-            if ((this.hl != null)) {
+            if ((this.TestCase_RetrieveForOwnerCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hl(this, new TestCase_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveForOwnerCompletedEvent(this, new TestCase_RetrieveForOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -130,9 +130,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestCase_RetrieveByFolderOperationCompleted(object arg) {
-            if ((this.hm != null)) {
+            if ((this.TestCase_RetrieveByFolderCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hm(this, new TestCase_RetrieveByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_RetrieveByFolderCompletedEvent(this, new TestCase_RetrieveByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -157,11 +157,11 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestCase_UpdateOperationCompleted(object arg) {
-            if ((this.hn != null)) {
+            if ((this.TestCase_UpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // A void operation has no Results to wrap, so plain AsyncCompletedEventArgs is
                 // raised. Error is the only sign that the update failed.
-                this.hn(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_UpdateCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -188,10 +188,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestCase_DeleteOperationCompleted(object arg) {
-            if ((this.ho != null)) {
+            if ((this.TestCase_DeleteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // As with update, only Error tells a failed delete apart from a successful one.
-                this.ho(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestCase_DeleteCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -230,9 +230,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestRun_CreateFromTestCasesOperationCompleted(object arg) {
-            if ((this.hp != null)) {
+            if ((this.TestRun_CreateFromTestCasesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hp(this, new TestRun_CreateFromTestCasesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateFromTestCasesCompletedEvent(this, new TestRun_CreateFromTestCasesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -263,9 +263,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestRun_CreateFromTestSetOperationCompleted(object arg) {
-            if ((this.hq != null)) {
+            if ((this.TestRun_CreateFromTestSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hq(this, new TestRun_CreateFromTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateFromTestSetCompletedEvent(this, new TestRun_CreateFromTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -298,9 +298,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestRun_CreateForAutomationHostOperationCompleted(object arg) {
-            if ((this.hr != null)) {
+            if ((this.TestRun_CreateForAutomationHostCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hr(this, new TestRun_CreateForAutomationHostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateForAutomationHostCompletedEvent(this, new TestRun_CreateForAutomationHostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -336,9 +336,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestRun_CreateForAutomatedTestSetOperationCompleted(object arg) {
-            if ((this.hs != null)) {
+            if ((this.TestRun_CreateForAutomatedTestSetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hs(this, new TestRun_CreateForAutomatedTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_CreateForAutomatedTestSetCompletedEvent(this, new TestRun_CreateForAutomatedTestSetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -367,9 +367,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestRun_RecordAutomated1OperationCompleted(object arg) {
-            if ((this.ht != null)) {
+            if ((this.TestRun_RecordAutomated1CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ht(this, new TestRun_RecordAutomated1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_RecordAutomated1CompletedEvent(this, new TestRun_RecordAutomated1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

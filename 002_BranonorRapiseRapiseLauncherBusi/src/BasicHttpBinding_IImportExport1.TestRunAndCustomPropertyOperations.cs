@@ -14,9 +14,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
             // When hu is null the completion arguments, including any Error from the call, are
             // passed nowhere. An asynchronous call never throws a server fault back to its caller,
             // so this Error is the only place one appears.
-            if ((this.hu != null)) {
+            if ((this.TestRun_RecordAutomated2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hu(this, new TestRun_RecordAutomated2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_RecordAutomated2CompletedEvent(this, new TestRun_RecordAutomated2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -65,9 +65,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         
         private void OnTestRun_RecordAutomated3OperationCompleted(object arg) {
             // When hv is null the result and any Error of the call are passed nowhere.
-            if ((this.hv != null)) {
+            if ((this.TestRun_RecordAutomated3CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hv(this, new TestRun_RecordAutomated3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_RecordAutomated3CompletedEvent(this, new TestRun_RecordAutomated3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -76,9 +76,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         /// holds for every completion of this operation.
         /// </summary>
         private void OnTestRun_RetrieveOperationCompleted(object arg) {
-            if ((this.hw != null)) {
+            if ((this.TestRun_RetrieveCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hw(this, new TestRun_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_RetrieveCompletedEvent(this, new TestRun_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -163,9 +163,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestRun_RetrieveByIdOperationCompleted(object arg) {
-            if ((this.hx != null)) {
+            if ((this.TestRun_RetrieveByIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hx(this, new TestRun_RetrieveByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_RetrieveByIdCompletedEvent(this, new TestRun_RetrieveByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -197,9 +197,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestRun_RetrieveAutomatedByIdOperationCompleted(object arg) {
-            if ((this.hy != null)) {
+            if ((this.TestRun_RetrieveAutomatedByIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hy(this, new TestRun_RetrieveAutomatedByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_RetrieveAutomatedByIdCompletedEvent(this, new TestRun_RetrieveAutomatedByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -231,9 +231,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnTestRun_RetrieveManualByIdOperationCompleted(object arg) {
-            if ((this.hz != null)) {
+            if ((this.TestRun_RetrieveManualByIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.hz(this, new TestRun_RetrieveManualByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.TestRun_RetrieveManualByIdCompletedEvent(this, new TestRun_RetrieveManualByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,12 +270,12 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         
         private void OnCustomProperty_UpdateCustomPropertiesOperationCompleted(object arg) {
             // When ia is null the outcome of the call, including any Error, is passed nowhere.
-            if ((this.ia != null)) {
+            if ((this.CustomProperty_UpdateCustomPropertiesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Plain AsyncCompletedEventArgs are used because this operation has no return
                 // value. Only Error, Cancelled and UserState carry over, and invokeArgs.Results is
                 // ignored.
-                this.ia(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CustomProperty_UpdateCustomPropertiesCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnCustomProperty_RetrieveCustomListByIdOperationCompleted(object arg) {
-            if ((this.ib != null)) {
+            if ((this.CustomProperty_RetrieveCustomListByIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ib(this, new CustomProperty_RetrieveCustomListByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CustomProperty_RetrieveCustomListByIdCompletedEvent(this, new CustomProperty_RetrieveCustomListByIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -344,9 +344,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnCustomProperty_RetrieveCustomListsOperationCompleted(object arg) {
-            if ((this.ic != null)) {
+            if ((this.CustomProperty_RetrieveCustomListsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ic(this, new CustomProperty_RetrieveCustomListsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CustomProperty_RetrieveCustomListsCompletedEvent(this, new CustomProperty_RetrieveCustomListsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -375,10 +375,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnCustomProperty_UpdateCustomListOperationCompleted(object arg) {
-            if ((this.id != null)) {
+            if ((this.CustomProperty_UpdateCustomListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // No return value exists, so only Error, Cancelled and UserState are passed on.
-                this.id(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CustomProperty_UpdateCustomListCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -409,9 +409,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnProjectRole_RetrieveOperationCompleted(object arg) {
-            if ((this.ie != null)) {
+            if ((this.ProjectRole_RetrieveCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ie(this, new ProjectRole_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProjectRole_RetrieveCompletedEvent(this, new ProjectRole_RetrieveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -439,10 +439,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnRelease_AddTestMappingOperationCompleted(object arg) {
-            if ((this.ig != null)) {
+            if ((this.Release_AddTestMappingCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // No return value exists, so only Error, Cancelled and UserState are passed on.
-                this.ig(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Release_AddTestMappingCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -472,10 +472,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnRelease_AddTestMapping2OperationCompleted(object arg) {
-            if ((this.ih != null)) {
+            if ((this.Release_AddTestMapping2CompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // No return value exists, so only Error, Cancelled and UserState are passed on.
-                this.ih(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Release_AddTestMapping2CompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -513,11 +513,11 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnRelease_CreateOperationCompleted(object arg) {
-            if ((this.ii != null)) {
+            if ((this.Release_CreateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // invokeArgs.Results is the same array that results[0] comes from in the
                 // synchronous Release_Create.
-                this.ii(this, new Release_CreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Release_CreateCompletedEvent(this, new Release_CreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
