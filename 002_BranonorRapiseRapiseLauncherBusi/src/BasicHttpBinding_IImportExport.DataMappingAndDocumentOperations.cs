@@ -1,19 +1,15 @@
+using System;
 namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
-    using System;
-    using System.Web.Services;
-    using System.Web.Services.Protocols;
     using System.Xml.Serialization;
-    using System.ComponentModel;
-    using Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport;
 
-
-    public partial class BasicHttpBinding_IImportExport1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    /// <remarks/>
+    public partial class BasicHttpBinding_IImportExport : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <remarks/>
         public void DataMapping_RetrieveCustomPropertyMappingAsync(int dataSyncSystemId, bool dataSyncSystemIdSpecified, int artifactTypeId, bool artifactTypeIdSpecified, int customPropertyId, bool customPropertyIdSpecified) {
             this.DataMapping_RetrieveCustomPropertyMappingAsync(dataSyncSystemId, dataSyncSystemIdSpecified, artifactTypeId, artifactTypeIdSpecified, customPropertyId, customPropertyIdSpecified, null);
         }
-        
+
         /// <remarks/>
         public void DataMapping_RetrieveCustomPropertyMappingAsync(int dataSyncSystemId, bool dataSyncSystemIdSpecified, int artifactTypeId, bool artifactTypeIdSpecified, int customPropertyId, bool customPropertyIdSpecified, object userState) {
             if ((this.DataMapping_RetrieveCustomPropertyMappingOperationCompleted == null)) {
@@ -27,20 +23,19 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                         customPropertyId,
                         customPropertyIdSpecified}, this.DataMapping_RetrieveCustomPropertyMappingOperationCompleted, userState);
         }
-        
+
         private void OnDataMapping_RetrieveCustomPropertyMappingOperationCompleted(object arg) {
-            if ((this.km != null)) {
+            if ((this.DataMapping_RetrieveCustomPropertyMappingCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.km(this, new DataMapping_RetrieveCustomPropertyMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveCustomPropertyMappingCompletedEvent(this, new DataMapping_RetrieveCustomPropertyMappingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/DataMapping_Retrieve" +
-            "CustomPropertyValueMappings", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Branonor.ElsaLix.Web.Services.v3_0.D" +
-            "ataObjects")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/DataMapping_Retr" +
+            "ieveCustomPropertyValueMappings", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Branonor.ElsaLix.Web.Services.v3_0.Da" +
+            "taObjects")]
+        [return: System.Xml.Serialization.XmlArray(IsNullable=true)]
         public RemoteDataMapping[] DataMapping_RetrieveCustomPropertyValueMappings(int dataSyncSystemId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool dataSyncSystemIdSpecified, int artifactTypeId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool artifactTypeIdSpecified, int customPropertyId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool customPropertyIdSpecified) {
             object[] results = this.Invoke("DataMapping_RetrieveCustomPropertyValueMappings", new object[] {
                         dataSyncSystemId,
@@ -56,7 +51,7 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         public void DataMapping_RetrieveCustomPropertyValueMappingsAsync(int dataSyncSystemId, bool dataSyncSystemIdSpecified, int artifactTypeId, bool artifactTypeIdSpecified, int customPropertyId, bool customPropertyIdSpecified) {
             this.DataMapping_RetrieveCustomPropertyValueMappingsAsync(dataSyncSystemId, dataSyncSystemIdSpecified, artifactTypeId, artifactTypeIdSpecified, customPropertyId, customPropertyIdSpecified, null);
         }
-        
+
         /// <remarks/>
         public void DataMapping_RetrieveCustomPropertyValueMappingsAsync(int dataSyncSystemId, bool dataSyncSystemIdSpecified, int artifactTypeId, bool artifactTypeIdSpecified, int customPropertyId, bool customPropertyIdSpecified, object userState) {
             if ((this.DataMapping_RetrieveCustomPropertyValueMappingsOperationCompleted == null)) {
@@ -72,18 +67,18 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDataMapping_RetrieveCustomPropertyValueMappingsOperationCompleted(object arg) {
-            if ((this.kn != null)) {
+            if ((this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kn(this, new DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveCustomPropertyValueMappingsCompletedEvent(this, new DataMapping_RetrieveCustomPropertyValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
-        
+
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/DataMapping_Retrieve" +
-            "FieldValueMappings", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Branonor.ElsaLix.Web.Services.v3_0.D" +
-            "ataObjects")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/DataMapping_Retr" +
+            "ieveFieldValueMappings", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlArrayItem(Namespace="http://schemas.datacontract.org/2004/07/Branonor.ElsaLix.Web.Services.v3_0.Da" +
+            "taObjects")]
+        [return: System.Xml.Serialization.XmlArray(IsNullable=true)]
         public RemoteDataMapping[] DataMapping_RetrieveFieldValueMappings(int dataSyncSystemId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool dataSyncSystemIdSpecified, int artifactFieldId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool artifactFieldIdSpecified) {
             object[] results = this.Invoke("DataMapping_RetrieveFieldValueMappings", new object[] {
                         dataSyncSystemId,
@@ -97,7 +92,7 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         public void DataMapping_RetrieveFieldValueMappingsAsync(int dataSyncSystemId, bool dataSyncSystemIdSpecified, int artifactFieldId, bool artifactFieldIdSpecified) {
             this.DataMapping_RetrieveFieldValueMappingsAsync(dataSyncSystemId, dataSyncSystemIdSpecified, artifactFieldId, artifactFieldIdSpecified, null);
         }
-        
+
         /// <remarks/>
         public void DataMapping_RetrieveFieldValueMappingsAsync(int dataSyncSystemId, bool dataSyncSystemIdSpecified, int artifactFieldId, bool artifactFieldIdSpecified, object userState) {
             if ((this.DataMapping_RetrieveFieldValueMappingsOperationCompleted == null)) {
@@ -109,20 +104,19 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                         artifactFieldId,
                         artifactFieldIdSpecified}, this.DataMapping_RetrieveFieldValueMappingsOperationCompleted, userState);
         }
-        
         private void OnDataMapping_RetrieveFieldValueMappingsOperationCompleted(object arg) {
-            if ((this.ko != null)) {
+            if ((this.DataMapping_RetrieveFieldValueMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ko(this, new DataMapping_RetrieveFieldValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveFieldValueMappingsCompletedEvent(this, new DataMapping_RetrieveFieldValueMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/DataMapping_Retrieve" +
-            "ProjectMappings", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Branonor.ElsaLix.Web.Services.v3_0.D" +
-            "ataObjects")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/DataMapping_Retr" +
+            "ieveProjectMappings", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Branonor.ElsaLix.Web.Services.v3_0.Da" +
+            "taObjects")]
+        [return: System.Xml.Serialization.XmlArray(IsNullable=true)]
         public RemoteDataMapping[] DataMapping_RetrieveProjectMappings(int dataSyncSystemId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool dataSyncSystemIdSpecified) {
             object[] results = this.Invoke("DataMapping_RetrieveProjectMappings", new object[] {
                         dataSyncSystemId,
@@ -134,7 +128,7 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         public void DataMapping_RetrieveProjectMappingsAsync(int dataSyncSystemId, bool dataSyncSystemIdSpecified) {
             this.DataMapping_RetrieveProjectMappingsAsync(dataSyncSystemId, dataSyncSystemIdSpecified, null);
         }
-        
+
         /// <remarks/>
         public void DataMapping_RetrieveProjectMappingsAsync(int dataSyncSystemId, bool dataSyncSystemIdSpecified, object userState) {
             if ((this.DataMapping_RetrieveProjectMappingsOperationCompleted == null)) {
@@ -146,18 +140,18 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDataMapping_RetrieveProjectMappingsOperationCompleted(object arg) {
-            if ((this.kp != null)) {
+            if ((this.DataMapping_RetrieveProjectMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kp(this, new DataMapping_RetrieveProjectMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveProjectMappingsCompletedEvent(this, new DataMapping_RetrieveProjectMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
-        
+
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/DataMapping_Retrieve" +
-            "UserMappings", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Branonor.ElsaLix.Web.Services.v3_0.D" +
-            "ataObjects")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/DataMapping_Retr" +
+            "ieveUserMappings", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Branonor.ElsaLix.Web.Services.v3_0.Da" +
+            "taObjects")]
+        [return: System.Xml.Serialization.XmlArray(IsNullable=true)]
         public RemoteDataMapping[] DataMapping_RetrieveUserMappings(int dataSyncSystemId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool dataSyncSystemIdSpecified) {
             object[] results = this.Invoke("DataMapping_RetrieveUserMappings", new object[] {
                         dataSyncSystemId,
@@ -179,17 +173,16 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
                         dataSyncSystemId,
                         dataSyncSystemIdSpecified}, this.DataMapping_RetrieveUserMappingsOperationCompleted, userState);
         }
-        
         private void OnDataMapping_RetrieveUserMappingsOperationCompleted(object arg) {
-            if ((this.kq != null)) {
+            if ((this.DataMapping_RetrieveUserMappingsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kq(this, new DataMapping_RetrieveUserMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DataMapping_RetrieveUserMappingsCompletedEvent(this, new DataMapping_RetrieveUserMappingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
-        
+
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/Document_OpenF" +
-            "ile", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/Document_OpenFil" +
+            "e", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary", IsNullable=true)]
         public byte[] Document_OpenFile(int attachmentId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool attachmentIdSpecified) {
             object[] results = this.Invoke("Document_OpenFile", new object[] {
@@ -214,12 +207,12 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_OpenFileOperationCompleted(object arg) {
-            if ((this.kr != null)) {
+            if ((this.Document_OpenFileCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kr(this, new Document_OpenFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_OpenFileCompletedEvent(this, new Document_OpenFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
-        
+
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/Document_AddFil" +
             "e", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -247,14 +240,15 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddFileOperationCompleted(object arg) {
-            if ((this.ks != null)) {
+            if ((this.Document_AddFileCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ks(this, new Document_AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddFileCompletedEvent(this, new Document_AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/Document_AddUrl", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/Document_AddUrl"+
+            "", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public RemoteDocument Document_AddUrl([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] RemoteDocument remoteDocument) {
             object[] results = this.Invoke("Document_AddUrl", new object[] {
@@ -275,11 +269,10 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
             this.InvokeAsync("Document_AddUrl", new object[] {
                         remoteDocument}, this.Document_AddUrlOperationCompleted, userState);
         }
-        
         private void OnDocument_AddUrlOperationCompleted(object arg) {
-            if ((this.kt != null)) {
+            if ((this.Document_AddUrlCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kt(this, new Document_AddUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddUrlCompletedEvent(this, new Document_AddUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -314,9 +307,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddFileVersionOperationCompleted(object arg) {
-            if ((this.ku != null)) {
+            if ((this.Document_AddFileVersionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ku(this, new Document_AddFileVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddFileVersionCompletedEvent(this, new Document_AddFileVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -336,7 +329,6 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         public void Document_AddUrlVersionAsync(RemoteDocumentVersion remoteDocumentVersion, bool makeCurrent, bool makeCurrentSpecified) {
             this.Document_AddUrlVersionAsync(remoteDocumentVersion, makeCurrent, makeCurrentSpecified, null);
         }
-        
         /// <remarks/>
         public void Document_AddUrlVersionAsync(RemoteDocumentVersion remoteDocumentVersion, bool makeCurrent, bool makeCurrentSpecified, object userState) {
             if ((this.Document_AddUrlVersionOperationCompleted == null)) {
@@ -349,9 +341,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_AddUrlVersionOperationCompleted(object arg) {
-            if ((this.kv != null)) {
+            if ((this.Document_AddUrlVersionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kv(this, new Document_AddUrlVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_AddUrlVersionCompletedEvent(this, new Document_AddUrlVersionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -388,39 +380,9 @@ namespace Branonor.Rapise.RapiseLauncher.Business.SpiraImportExport {
         }
         
         private void OnDocument_DeleteFromArtifactOperationCompleted(object arg) {
-            if ((this.kw != null)) {
+            if ((this.Document_DeleteFromArtifactCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kw(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.branonor.com/ElsaLix/Services/v3.0/IImportExport/Document_Delete", RequestNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", ResponseNamespace="http://www.branonor.com/ElsaLix/Services/v3.0/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void Document_Delete(int attachmentId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool attachmentIdSpecified) {
-            this.Invoke("Document_Delete", new object[] {
-                        attachmentId,
-                        attachmentIdSpecified});
-        }
-        
-        /// <remarks/>
-        public void Document_DeleteAsync(int attachmentId, bool attachmentIdSpecified) {
-            this.Document_DeleteAsync(attachmentId, attachmentIdSpecified, null);
-        }
-        
-        /// <remarks/>
-        public void Document_DeleteAsync(int attachmentId, bool attachmentIdSpecified, object userState) {
-            if ((this.Document_DeleteOperationCompleted == null)) {
-                this.Document_DeleteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDocument_DeleteOperationCompleted);
-            }
-            this.InvokeAsync("Document_Delete", new object[] {
-                        attachmentId,
-                        attachmentIdSpecified}, this.Document_DeleteOperationCompleted, userState);
-        }
-        
-        private void OnDocument_DeleteOperationCompleted(object arg) {
-            if ((this.kx != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kx(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.Document_DeleteFromArtifactCompletedEvent(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
