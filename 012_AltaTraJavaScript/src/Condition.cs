@@ -143,14 +143,13 @@ namespace AltaTra.JavaScript
                         start = i + 1;
                         // Each condition stores the operator before it, not after it. In the
                         // example the results are "a<1 " (undefined), " b>2 " (AND) and " c" (OR).
-                        // The values 90 and 89 equal the OR and AND constants.
-                        op = 90;//||
+                        op = OR;//||
                     }
                     else if (c == '\t')
                     {
                         Condition.AddConditionToLinear(linearConditions, t.Substring(start, i - start), op);
                         start = i + 1;
-                        op = 89;//&&
+                        op = AND;//&&
                     }
                 }
                 Condition.AddConditionToLinear(linearConditions, t.Substring(start, t.Length - start), op);
