@@ -123,7 +123,7 @@ namespace AltaTra.JavaScript
             while (index >= 0)
             {
                 IToken t = cts.Get(index);
-                if (t.Channel != 99)
+                if (t.Channel != TokenChannels.Hidden)
                 {
                     return String.Empty;
                 }
@@ -146,7 +146,7 @@ namespace AltaTra.JavaScript
             while (cts.Get(index).Type != TokenTypes.EndOfFile)
             {
                 IToken t = cts.Get(index);
-                if (t.Channel != 99)
+                if (t.Channel != TokenChannels.Hidden)
                 {
                     return String.Empty;
                 }
