@@ -215,7 +215,7 @@ namespace GarneLin.Test
 		}
 
 
-		private string scriptPath = "script.js";
+		private string scriptPath = DEFAULT_SCRIPT_PATH;
 		/// <summary>
 		/// Script file. Input for JS Engine
 		/// </summary>
@@ -271,7 +271,7 @@ namespace GarneLin.Test
 			}
 		}
 
-		private string userFunctionsPath = "user.js";
+		private string userFunctionsPath = DEFAULT_USER_PATH;
 		/// <summary>
 		/// Path for extra script commands defined in user.js
 		/// </summary>
@@ -301,7 +301,7 @@ namespace GarneLin.Test
 		/// <summary>
 		/// By default, objects.js is input for JS Core
 		/// </summary>
-		private string objectsPath = "objects.js";
+		private string objectsPath = DEFAULT_OBJECTS_PATH;
 		public string GetObjectsPath()
 		{
 			return GetAbsolutePath(objectsPath);
