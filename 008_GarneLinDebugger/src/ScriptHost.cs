@@ -811,7 +811,7 @@ namespace GarneLin.Debugger
           
           
 
-                SourceDocInfo oothdoc;
+                SourceDocInfo docInfo;
 
                 string prefix = "WScript.Include(\"";
                 string include = "";
@@ -829,13 +829,13 @@ namespace GarneLin.Debugger
                     }
                 }
 
-                oothdoc = new SourceDocInfo(ddt, docName, (int)nmChars, (int)nmLines, include, resStr, posFirstLine);
+                docInfo = new SourceDocInfo(ddt, docName, (int)nmChars, (int)nmLines, include, resStr, posFirstLine);
 
 
-                AddDoc(oothdoc);
+                AddDoc(docInfo);
 
 
-                return oothdoc;
+                return docInfo;
 
         }
 
@@ -1215,11 +1215,11 @@ namespace GarneLin.Debugger
                 log.Debug("BreakpointCallBackFn: " + docName + ": " + bpLine);
                 ScriptIsBusy = false;
 
-                SourceDocInfo oothdoc = FindDoc(docName, (int)docLines, (int)docSize);
+                SourceDocInfo docInfo = FindDoc(docName, (int)docLines, (int)docSize);
 
-                if (oothdoc == null)
+                if (docInfo == null)
                 {
-                    oothdoc = CreateDocInfo(docText, dtptr, docName, (uint)docSize, (uint)docLines);
+                    docInfo = CreateDocInfo(docText, dtptr, docName, (uint)docSize, (uint)docLines);
 
                     
                 }
@@ -1227,9 +1227,9 @@ namespace GarneLin.Debugger
                 string errStr = null;
                 if (br == tagBREAKREASON.BREAKREASON_ERROR && !shouldStop_)
                 {
-                    if(oothdoc != null)
+                    if(docInfo != null)
                     {
-                        errStr = string.Format("{0}({1},{2}): {3}", oothdoc.path, bpLine, bpCol, errDescription);
+                        errStr = string.Format("{0}({1},{2}): {3}", docInfo.path, bpLine, bpCol, errDescription);
                     } else
                     {
                         errStr = string.Format("Error ({0}): {1}", errCode, errDescription);
@@ -1237,7 +1237,7 @@ namespace GarneLin.Debugger
                     
                 }
 
-                if ((!shouldStop_) && OnDebugStoppedEvt != null) OnDebugStoppedEvt(oothdoc, (uint)bpPosition, (uint)bpChars, errStr);
+                if ((!shouldStop_) && OnDebugStoppedEvt != null) OnDebugStoppedEvt(docInfo, (uint)bpPosition, (uint)bpChars, errStr);
 
 
                 if (shouldStop_)
