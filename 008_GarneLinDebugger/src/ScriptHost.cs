@@ -688,7 +688,7 @@ namespace GarneLin.Debugger
 
                     if (proxyAttached)
                     {
-                        SetBreakpoint(doc.codeContext, (uint)(doc.firstLineLength > 0 ? bp.line + 1 : bp.line), (uint)((long)bp.offset + doc.firstLineLength), (uint)bp.length, bp.enabled?1:0);
+                        SetBreakpoint(doc.codeContext, (uint)(doc.firstLineLength > 0 ? bp.line + 1 : bp.line), (uint)((long)bp.offset + doc.firstLineLength), bp.length, bp.enabled?1:0);
                         continue;
                     }
                     else
@@ -698,7 +698,7 @@ namespace GarneLin.Debugger
 
                         IDebugDocumentContext idd2;
 
-                        doct2.GetContextOfPosition((uint)((long)bp.offset + doc.firstLineLength), (uint)bp.length, out idd2);
+                        doct2.GetContextOfPosition((uint)((long)bp.offset + doc.firstLineLength), bp.length, out idd2);
 
                         IEnumDebugCodeContexts codeContexts;
                         idd2.EnumCodeContexts(out codeContexts);
@@ -1140,7 +1140,7 @@ namespace GarneLin.Debugger
                 {
                     uint line, col, position, nmChars;
                     SourceDocInfo docInfo;
-                    GetLineNumberByStackFrame((IDebugStackFrame)stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
+                    GetLineNumberByStackFrame(stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
 
                     log.Debug("Included doc:" + docInfo.name + " " + docInfo.path);
                 }
@@ -1215,7 +1215,7 @@ namespace GarneLin.Debugger
                 log.Debug("BreakpointCallBackFn: " + docName + ": " + bpLine);
                 ScriptIsBusy = false;
 
-                SourceDocInfo docInfo = FindDoc(docName, (int)docLines, (int)docSize);
+                SourceDocInfo docInfo = FindDoc(docName, docLines, docSize);
 
                 if (docInfo == null)
                 {
@@ -1282,7 +1282,7 @@ namespace GarneLin.Debugger
 
                         uint line, col, position, nmChars;
                         SourceDocInfo docInfo;
-                        GetLineNumberByStackFrame((IDebugStackFrame)stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
+                        GetLineNumberByStackFrame(stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
 
                         string msg = string.Format("Breakpoint hit on line {0}:{1} in script!", line+1, position+1);
 
@@ -1846,7 +1846,7 @@ namespace GarneLin.Debugger
                     stackFrame.pdsf.GetDescriptionString(1, out name);
                     uint line, col, position, nmChars;
                     SourceDocInfo docInfo;
-                    GetLineNumberByStackFrame((IDebugStackFrame)stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
+                    GetLineNumberByStackFrame(stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
                     int linenum = (int)line;
 
                     if (docInfo.firstLineLength == 0)
