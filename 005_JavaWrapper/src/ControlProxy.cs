@@ -119,8 +119,7 @@ namespace JavaWrapper
 				return null;
 			else
 			{
-				ControlProxy cp = new ControlProxy(vmID, hwnd, targetObject, jw);
-				return cp;
+				return new ControlProxy(vmID, hwnd, targetObject, jw);
 			}
 
 		}
