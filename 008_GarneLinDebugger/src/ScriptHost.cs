@@ -604,8 +604,7 @@ namespace GarneLin.Debugger
         {
             object obj;
             scriptEngine.GetScriptDispatch(null, out obj);
-            IExpando ex =(IExpando)obj;
-            return ex;
+            return (IExpando)obj;
         }
 
         /// <summary>
