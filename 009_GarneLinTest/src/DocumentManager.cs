@@ -217,8 +217,7 @@ namespace GarneLin.Test
                 ConstructorInfo cinfo = dt.ActionsType.GetConstructor(new Type[] { });
                 if (cinfo != null)
                 {
-                     DocumentTemplateActions dta = cinfo.Invoke(new object[] { }) as DocumentTemplateActions;
-                     return dta;
+                     return cinfo.Invoke(new object[] { }) as DocumentTemplateActions;
                 }
             }
             return null;

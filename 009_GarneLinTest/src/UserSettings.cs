@@ -83,8 +83,7 @@ namespace GarneLin.Test {
                 if (fi.Exists) {
                     fs = fi.OpenRead();
                     object obj = ser.Deserialize(fs);
-                    UserSettings _settings = (UserSettings)obj;
-                    return _settings;
+                    return (UserSettings)obj;
                 }
             }
             catch (Exception exc) {

@@ -140,8 +140,7 @@ namespace GarneLin.Test.Metadata
 
         public override string ToString()
         {
-            var sb = Name + "()";
-            return sb;
+            return Name + "()";
         }
     }
 
