@@ -113,8 +113,7 @@ namespace AltaTra.JavaScript
         /// </summary>
         public JavaScriptNode GetContext(string fileName, int lineNo)
         {
-            JavaScriptNode result = Root.FindChildByLocation(SourceLocation.GetInstance(fileName, lineNo));
-            return result;
+            return Root.FindChildByLocation(SourceLocation.GetInstance(fileName, lineNo));
         }
 
         internal static string GetPreComment(int index, CommonTokenStream cts)

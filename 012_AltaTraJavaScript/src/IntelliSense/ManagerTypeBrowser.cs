@@ -218,7 +218,6 @@ namespace AltaTra.JavaScript.IntelliSense
             {
                 return "";
             }
-            string ret = "";
 
             string paramstr = "";
             string para = "";
@@ -234,8 +233,7 @@ namespace AltaTra.JavaScript.IntelliSense
                 paramstr = "(" + paramstr + ")";
             }
 
-            ret = DocForTypeMember(xmlDocument, methodInfo.DeclaringType, 'M', methodInfo.Name + paramstr);
-            return ret;
+            return DocForTypeMember(xmlDocument, methodInfo.DeclaringType, 'M', methodInfo.Name + paramstr);
         }
 
         /// <summary>
