@@ -47,8 +47,7 @@ namespace GarneLin.Test.JSON
 			JsonParser jsonParser = new JsonParser(new System.IO.StringReader(workStr), true);
 			jsonParser.MaximumDepth = 100;
 
-			JsonObject result = jsonParser.ParseObject();
-			return result;
+			return jsonParser.ParseObject();
 		}
 
 		public static String WriteJS(JsonObject jo)

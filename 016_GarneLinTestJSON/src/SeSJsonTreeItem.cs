@@ -635,8 +635,7 @@ namespace GarneLin.Test.JSON
         {
             get
             {
-                SeSJsonEditorType et = editorField.GetTypeForFieldValue(jsonObject);
-                return et;
+                return editorField.GetTypeForFieldValue(jsonObject);
             }
         }
 
