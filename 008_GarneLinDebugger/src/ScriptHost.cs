@@ -768,7 +768,7 @@ namespace GarneLin.Debugger
             doc.GetDocument(out ddoc);
             ProcessDebugManagerLib.IDebugDocumentText ddt2 = ddoc as ProcessDebugManagerLib.IDebugDocumentText;
             ddt2.GetPositionOfContext(doc, out position, out numChars);
-            ddt2.GetLineOfPosition((uint)position, out line, out col);
+            ddt2.GetLineOfPosition(position, out line, out col);
             IDebugDocumentText ddt = ddt2 as IDebugDocumentText;
 
 
@@ -1161,7 +1161,7 @@ namespace GarneLin.Debugger
         void IDebugSessionProvider.StartDebugSession(IRemoteDebugApplication pda)
         {
             log.Debug(MethodBase.GetCurrentMethod().Name + ".");
-            pda.ConnectDebugger((IApplicationDebugger)this);
+            pda.ConnectDebugger(this);
         }
 
         void IApplicationDebugger.CreateInstanceAtDebugger(ref System.Guid rclsid, object pUnkOuter, uint dwClsContext, ref System.Guid riid, out object ppvObject)
