@@ -325,7 +325,7 @@ namespace AltaTra.JavaScript
                 isDifficult = true;
                 return;
             }
-            baseTree = (BaseTree)(jsw.conditionBuilder.tree);
+            baseTree = jsw.conditionBuilder.tree;
             IsDifficult();
         }
 
