@@ -604,8 +604,7 @@ namespace GarneLin.Debugger
         {
             object obj;
             scriptEngine.GetScriptDispatch(null, out obj);
-            IExpando ex =(IExpando)obj;
-            return ex;
+            return (IExpando)obj;
         }
 
         /// <summary>
@@ -688,7 +687,7 @@ namespace GarneLin.Debugger
 
                     if (proxyAttached)
                     {
-                        SetBreakpoint(doc.codeContext, (uint)(doc.firstLineLength > 0 ? bp.line + 1 : bp.line), (uint)((long)bp.offset + doc.firstLineLength), (uint)bp.length, bp.enabled?1:0);
+                        SetBreakpoint(doc.codeContext, (uint)(doc.firstLineLength > 0 ? bp.line + 1 : bp.line), (uint)((long)bp.offset + doc.firstLineLength), bp.length, bp.enabled?1:0);
                         continue;
                     }
                     else
@@ -698,7 +697,7 @@ namespace GarneLin.Debugger
 
                         IDebugDocumentContext idd2;
 
-                        doct2.GetContextOfPosition((uint)((long)bp.offset + doc.firstLineLength), (uint)bp.length, out idd2);
+                        doct2.GetContextOfPosition((uint)((long)bp.offset + doc.firstLineLength), bp.length, out idd2);
 
                         IEnumDebugCodeContexts codeContexts;
                         idd2.EnumCodeContexts(out codeContexts);
@@ -769,7 +768,7 @@ namespace GarneLin.Debugger
             doc.GetDocument(out ddoc);
             ProcessDebugManagerLib.IDebugDocumentText ddt2 = ddoc as ProcessDebugManagerLib.IDebugDocumentText;
             ddt2.GetPositionOfContext(doc, out position, out numChars);
-            ddt2.GetLineOfPosition((uint)position, out line, out col);
+            ddt2.GetLineOfPosition(position, out line, out col);
             IDebugDocumentText ddt = ddt2 as IDebugDocumentText;
 
 
@@ -811,7 +810,7 @@ namespace GarneLin.Debugger
           
           
 
-                SourceDocInfo oothdoc;
+                SourceDocInfo docInfo;
 
                 string prefix = "WScript.Include(\"";
                 string include = "";
@@ -829,13 +828,13 @@ namespace GarneLin.Debugger
                     }
                 }
 
-                oothdoc = new SourceDocInfo(ddt, docName, (int)nmChars, (int)nmLines, include, resStr, posFirstLine);
+                docInfo = new SourceDocInfo(ddt, docName, (int)nmChars, (int)nmLines, include, resStr, posFirstLine);
 
 
-                AddDoc(oothdoc);
+                AddDoc(docInfo);
 
 
-                return oothdoc;
+                return docInfo;
 
         }
 
@@ -1140,7 +1139,7 @@ namespace GarneLin.Debugger
                 {
                     uint line, col, position, nmChars;
                     SourceDocInfo docInfo;
-                    GetLineNumberByStackFrame((IDebugStackFrame)stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
+                    GetLineNumberByStackFrame(stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
 
                     log.Debug("Included doc:" + docInfo.name + " " + docInfo.path);
                 }
@@ -1162,7 +1161,7 @@ namespace GarneLin.Debugger
         void IDebugSessionProvider.StartDebugSession(IRemoteDebugApplication pda)
         {
             log.Debug(MethodBase.GetCurrentMethod().Name + ".");
-            pda.ConnectDebugger((IApplicationDebugger)this);
+            pda.ConnectDebugger(this);
         }
 
         void IApplicationDebugger.CreateInstanceAtDebugger(ref System.Guid rclsid, object pUnkOuter, uint dwClsContext, ref System.Guid riid, out object ppvObject)
@@ -1215,11 +1214,11 @@ namespace GarneLin.Debugger
                 log.Debug("BreakpointCallBackFn: " + docName + ": " + bpLine);
                 ScriptIsBusy = false;
 
-                SourceDocInfo oothdoc = FindDoc(docName, (int)docLines, (int)docSize);
+                SourceDocInfo docInfo = FindDoc(docName, docLines, docSize);
 
-                if (oothdoc == null)
+                if (docInfo == null)
                 {
-                    oothdoc = CreateDocInfo(docText, dtptr, docName, (uint)docSize, (uint)docLines);
+                    docInfo = CreateDocInfo(docText, dtptr, docName, (uint)docSize, (uint)docLines);
 
                     
                 }
@@ -1227,9 +1226,9 @@ namespace GarneLin.Debugger
                 string errStr = null;
                 if (br == tagBREAKREASON.BREAKREASON_ERROR && !shouldStop_)
                 {
-                    if(oothdoc != null)
+                    if(docInfo != null)
                     {
-                        errStr = string.Format("{0}({1},{2}): {3}", oothdoc.path, bpLine, bpCol, errDescription);
+                        errStr = string.Format("{0}({1},{2}): {3}", docInfo.path, bpLine, bpCol, errDescription);
                     } else
                     {
                         errStr = string.Format("Error ({0}): {1}", errCode, errDescription);
@@ -1237,7 +1236,7 @@ namespace GarneLin.Debugger
                     
                 }
 
-                if ((!shouldStop_) && OnDebugStoppedEvt != null) OnDebugStoppedEvt(oothdoc, (uint)bpPosition, (uint)bpChars, errStr);
+                if ((!shouldStop_) && OnDebugStoppedEvt != null) OnDebugStoppedEvt(docInfo, (uint)bpPosition, (uint)bpChars, errStr);
 
 
                 if (shouldStop_)
@@ -1282,7 +1281,7 @@ namespace GarneLin.Debugger
 
                         uint line, col, position, nmChars;
                         SourceDocInfo docInfo;
-                        GetLineNumberByStackFrame((IDebugStackFrame)stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
+                        GetLineNumberByStackFrame(stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
 
                         string msg = string.Format("Breakpoint hit on line {0}:{1} in script!", line+1, position+1);
 
@@ -1846,7 +1845,7 @@ namespace GarneLin.Debugger
                     stackFrame.pdsf.GetDescriptionString(1, out name);
                     uint line, col, position, nmChars;
                     SourceDocInfo docInfo;
-                    GetLineNumberByStackFrame((IDebugStackFrame)stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
+                    GetLineNumberByStackFrame(stackFrame.pdsf, out line, out col, out position, out nmChars, out docInfo);
                     int linenum = (int)line;
 
                     if (docInfo.firstLineLength == 0)

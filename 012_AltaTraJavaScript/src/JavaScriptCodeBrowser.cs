@@ -113,8 +113,7 @@ namespace AltaTra.JavaScript
         /// </summary>
         public JavaScriptNode GetContext(string fileName, int lineNo)
         {
-            JavaScriptNode result = Root.FindChildByLocation(SourceLocation.GetInstance(fileName, lineNo));
-            return result;
+            return Root.FindChildByLocation(SourceLocation.GetInstance(fileName, lineNo));
         }
 
         internal static string GetPreComment(int index, CommonTokenStream cts)
@@ -123,7 +122,7 @@ namespace AltaTra.JavaScript
             while (index >= 0)
             {
                 IToken t = cts.Get(index);
-                if (t.Channel != 99)
+                if (t.Channel != TokenChannels.Hidden)
                 {
                     return String.Empty;
                 }
@@ -146,7 +145,7 @@ namespace AltaTra.JavaScript
             while (cts.Get(index).Type != TokenTypes.EndOfFile)
             {
                 IToken t = cts.Get(index);
-                if (t.Channel != 99)
+                if (t.Channel != TokenChannels.Hidden)
                 {
                     return String.Empty;
                 }
