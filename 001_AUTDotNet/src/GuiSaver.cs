@@ -127,7 +127,7 @@ namespace AUTDotNet
                 recurse = true;
                 child = xml.CreateElement("context_menu_parent");
                 ContextMenuStrip cms = (ContextMenuStrip)ObjAttr(ctrl, "ContextMenuStrip");
-                foreach (ToolStripMenuItem tsmi in cms.Items)
+                foreach (ToolStripItem tsmi in cms.Items)
                 {
                     AppendControl(xml, child, tsmi);
                 }

@@ -5,7 +5,7 @@ namespace ProcessDebugManagerLib
 {
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [Guid("51973C3D-CB0C-11D0-B5C9-00A0244A0E7A")]
+    [Guid("51973C05-CB0C-11D0-B5C9-00A0244A0E7A")]
     public interface IDebugFormatter
     {
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -696,7 +696,7 @@ namespace LogData
             }
             string comm2 = "" + logUltraGrid.ActiveCell.Value;
             string test2 = "" + logUltraGrid.ActiveCell.Row.Cells["FullName"].Value;
-            LogSession session2 = ((LogSession)this.logUltraGrid.DataSource);
+            LogSession session2 = ((LogEntry)logUltraGrid.ActiveCell.Row.ListObject).GetParentSession();
             session2.SetRemark(test2, comm2);
             session2.SaveAllRemarks(session2.GetAttr("commentPath"));
         }

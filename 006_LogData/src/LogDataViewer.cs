@@ -603,7 +603,7 @@ namespace LogData
                 UltraDataRow trow = row.GetChildRows(band).Add();
                 if (showImages)
                 {
-                    row.Tag = entry;
+                    trow.Tag = entry;
                     AltaTra.Utils.ImageWrapper iw = new AltaTra.Utils.ImageWrapper();
                     iw.FromBase64Bitmap(entry.EData);
                     trow[0] = iw.Img;

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Xml.Serialization;
 using log4net;
 using System.Xml;
@@ -105,11 +106,23 @@ namespace GarneLin.Test
             return null;
         }
 
+        // A saved value is read only as a type of the core library or of the application's own assemblies, beside this one.
+        static bool IsApplicationType(Type type)
+        {
+            foreach (Type argument in type.GetGenericArguments())
+                if (!IsApplicationType(argument))
+                    return false;
+            return type.Assembly == typeof(object).Assembly
+                || (!type.Assembly.IsDynamic && Path.GetDirectoryName(type.Assembly.Location) == Path.GetDirectoryName(typeof(FlexDictionaryEntry).Assembly.Location));
+        }
+
         public void ReadXml(System.Xml.XmlReader reader)
         {
             name = reader.GetAttribute("name");
             string typeName = reader.GetAttribute("type");
             Type type_ = GetType(typeName);
+            if (type_ != null && !IsApplicationType(type_))
+                type_ = null;
             reader.ReadStartElement();
             if (type_ != null)
             {

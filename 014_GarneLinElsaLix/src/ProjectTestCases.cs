@@ -347,6 +347,7 @@ namespace GarneLin.ElsaLix
                 {
                     MessageBox.Show(Resource.SQMErrorTestCaseRetrieve, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     log.Debug(Resource.SQMErrorTestCaseRetrieve, exception);
+                    return;
                 }
                 RemoteProject project = null;
                 try
@@ -357,7 +358,7 @@ namespace GarneLin.ElsaLix
                 {
                     MessageBox.Show(Resource.SQMErrorProjectRetrieve, GarneLin.Branding.Brand.S("ApplicationKey"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     log.Debug(Resource.SQMErrorProjectRetrieve, exception);
-
+                    return;
                 }
                 UltraTreeNode rootNode = AddTestCaseNode(ultraTreeTestFolders.Nodes, "A", project.Name);
                 rootNode.Override.NodeAppearance.Image = this.ultraTreeTestFolders.ImageList.Images[0];
@@ -978,8 +979,13 @@ namespace GarneLin.ElsaLix
             string path = targetNode.Cells["FileUrl"].Text;
             // Split into folders
             List<String> pathList = new List<string>(path.Split('\\'));
-            // Getting Node
-            RepositoryFolder attachmentNode = GetNodeByTestCaseAttachmentPath(treeDocuments, pathList);
+            // Getting Node, below the documents' root folder
+            RepositoryFolder attachmentNode = null;
+            foreach (RepositoryFolder documentsNode in treeDocuments.Children.Values)
+            {
+                attachmentNode = GetNodeByTestCaseAttachmentPath(documentsNode, pathList);
+                break;
+            }
             if (attachmentNode == null)
             {
                 return files;
@@ -987,7 +993,7 @@ namespace GarneLin.ElsaLix
             //
             string basePath = RepositoryHelper.GetPathFromRepository(attachmentNode);
             basePath = basePath.Remove(basePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-            int folderId = int.Parse(targetNode.Key);
+            int folderId = attachmentNode.SpiraFolder.ProjectAttachmentFolderId.Value;
             return GetFilesList(basePath, folderId);
         }
         

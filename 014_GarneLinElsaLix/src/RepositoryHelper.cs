@@ -693,6 +693,7 @@ namespace GarneLin.ElsaLix
             {              
                 MessageBox.Show(Resource.SQMErrorDocumentFolderAdd, applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 log.Debug(Resource.SQMErrorDocumentFolderAdd,ex);               
+                return -1;
             }
 
             return newFolder.ProjectAttachmentFolderId.Value;

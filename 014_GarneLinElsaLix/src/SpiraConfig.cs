@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml.Serialization;
 using log4net;
 using AltaTra;
@@ -31,10 +33,24 @@ namespace GarneLin.ElsaLix
 
         private string spiraPassword;
 
+        /// <summary>
+        /// Written protected for the current user, as SpiraPasswordProtected; the plain SpiraPassword of an older file is still read.
+        /// </summary>
         public string SpiraPassword
         {
             get { return this.spiraPassword; }
             set { this.spiraPassword = value; }
+        }
+
+        public bool ShouldSerializeSpiraPassword()
+        {
+            return false;
+        }
+
+        public string SpiraPasswordProtected
+        {
+            get { return this.spiraPassword == null ? null : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.spiraPassword), null, DataProtectionScope.CurrentUser)); }
+            set { this.spiraPassword = value == null ? null : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser)); }
         }
 
 		/// <summary>

@@ -31,6 +31,7 @@ namespace GarneLin.Tests
         {
             using (MainForm form = CreateForm(7))
             {
+                form.Controls.Find("textBox", true)[0].ContextMenuStrip.Items.Add(new ToolStripSeparator());
                 ToolStripMenuItem file = (ToolStripMenuItem)form.MainMenuStrip.Items[0];
                 file.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Save").PerformClick();
             }
@@ -40,7 +41,7 @@ namespace GarneLin.Tests
             XmlElement menu = (XmlElement)xml.SelectSingleNode("/root/main_menu_parent");
             Assert.Equal(new[] { "File", "Edit" }, menu.SelectNodes("menu").Cast<XmlElement>().Select(m => m.GetAttribute("text")));
             Assert.NotNull(menu.SelectSingleNode("menu[@text='File']/menu[@text='Save']"));
-            Assert.Equal(2, xml.SelectNodes("//context_menu_parent[@name='textBox']/menu").Count);
+            Assert.Equal(3, xml.SelectNodes("//context_menu_parent[@name='textBox']/menu").Count);
             Assert.Equal(7, xml.SelectNodes("//control[@name='listBox']/item").Count);
             Assert.Equal("Combo item 7", ((XmlElement)xml.SelectNodes("//control[@name='comboBox']/item")[6]).GetAttribute("text"));
             Assert.Equal("Node 3.1", ((XmlElement)xml.SelectSingleNode("//control[@name='treeView']/node[@text='Node 3']/node")).GetAttribute("text"));

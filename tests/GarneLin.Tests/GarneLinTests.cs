@@ -244,6 +244,10 @@ namespace GarneLin.Tests
 			finder.ReplaceInFiles(new[] { a, b }, "alpha", "gamma", StringComparison.Ordinal, true);
 			Assert.Equal(Script.Replace("alpha", "gamma"), File.ReadAllText(a).Replace("\r\n", "\n"));
 			Assert.Equal("var none = 0;\n", File.ReadAllText(b));
+
+			// An empty search text finds and replaces nothing, and ends.
+			System.Threading.Tasks.Task<int> empty = System.Threading.Tasks.Task.Run(() => finder.FindInFiles(new[] { b }, "", StringComparison.Ordinal, false).Count + finder.ReplaceInFiles(new[] { b }, "", "", StringComparison.Ordinal, false).Count);
+			Assert.True(empty.Wait(5000) && empty.Result == 0);
 		}
 
 		[Fact]
@@ -315,6 +319,13 @@ namespace GarneLin.Tests
 			IdeTests.Command("SaveAll");
 			List<GarneLin.Debugger.BreakPointInfo> kept = (List<GarneLin.Debugger.BreakPointInfo>)GarneLin.Test.Test.Load(t.TestPath).UserSettings.Files.D(script).Get("Breakpoints", (object)null);
 			Assert.Equal(new[] { 1 }, kept.Select(b => b.line));
+
+			// A right click in the icon bar on that line toggles it off, and the debugger hears of it.
+			int told = 0;
+			((GarneLin.Debugger.DebugDocument)se).OnBreakPointAdded += delegate { told++; };
+			typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(area, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 1, area.TextView.FontHeight + 1, 0) });
+			Assert.Empty(area.Document.BookmarkManager.Marks);
+			Assert.Equal(1, told);
 		}
 
 		[Fact]

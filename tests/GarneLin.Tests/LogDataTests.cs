@@ -111,6 +111,26 @@ namespace GarneLin.Tests
         }
 
         [Fact]
+        public void TestWithAnImageKeepsItsChildrenAfterANestedRequirement()
+        {
+            LogDataViewer v = new LogDataViewer();
+            v.ReportLayout = LogDataViewer.ReportLayoutType.Hierarchical;
+            form.Controls.Add(v);
+            form.Show();
+            Assert.True(v.LoadLogFile(Write("nested.xml",
+                "<log type=\"Test\" name=\"Outer\" at=\"2026-12-14 10:00:01\"><data type=\"image\">" + Png() + "</data></log>\n" +
+                "<log type=\"Req\" name=\"Inner\" at=\"2026-12-14 10:00:02\"/>\n" +
+                "<log type=\"Assert\" name=\"A1\" status=\"Pass\" at=\"2026-12-14 10:00:03\"/>\n" +
+                "<log type=\"Req\" closed=\"1\" status=\"Pass\"/>\n" +
+                "<log type=\"Assert\" name=\"A2\" status=\"Pass\" at=\"2026-12-14 10:00:04\"/>\n" +
+                "<log type=\"Test\" closed=\"1\" status=\"Pass\"/>\n")));
+            UltraGrid g = v.logUltraGrid;
+            Assert.Equal(1, g.Rows.Count);
+            RowsCollection children = g.Rows[0].GetChildRows(g.DisplayLayout.Bands["Level1"]);
+            Assert.Equal(new object[] { "Inner", "A2" }, children.Cast<UltraGridRow>().Select(r => r.Cells["name"].Value));
+        }
+
+        [Fact]
         public void ColumnHiddenInTheChooserHidesInChildRowsToo()
         {
             LogDataViewer v = Viewer(LogDataViewer.ReportLayoutType.Hierarchical);
@@ -180,6 +200,25 @@ namespace GarneLin.Tests
             foreach (UltraGridRow r in g.Rows)
                 result += r.Cells["Item"].Value + ":" + r.Cells["Progress"].Value + "/" + r.Cells["New"].Value + " ";
             Assert.Equal("Login:Improved/Same Login.Button:Improved/Same Login.Note:Damaged/Lost Login.Title:Damaged/Lost Logout:Fail/Added Search:Damaged/Same Search.Results:Damaged/Same ", result);
+        }
+
+        [Fact]
+        public void RemarkEditedInTheExecutionLogIsSaved()
+        {
+            LogCompareViewer v = new LogCompareViewer();
+            form.Controls.Add(v);
+            form.Show();
+            string log = Write("ses.log", "1|~^~|x|~^~|12/14/2026|~^~|10:00:01.000|~^~|Pass|~^~|x|~^~|Login|~^~|ok\n");
+            // As LoadExecutionLog binds it (whose summary on a second band finds no Status column there).
+            UltraGrid g = Field<UltraGrid>(v, "logUltraGrid");
+            g.DataSource = LogDataLoader.LoadSESSession(log).entries;
+            g.Refresh();
+            DataGridView view = (DataGridView)g.Controls[0];
+            view.CurrentCell = view.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Remark");
+            Assert.True(view.BeginEdit(true));
+            view.EditingControl.Text = "seen";
+            view.EndEdit();
+            Assert.Equal("Login=seen", File.ReadAllText(log + ".comments.txt").Trim());
         }
 
         [Fact]

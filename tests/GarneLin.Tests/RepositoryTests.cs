@@ -160,6 +160,7 @@ namespace GarneLin.Tests
             SpiraConfig saved = SpiraConfig.Load();
             Assert.Equal(url, saved.SpiraServer);
             Assert.Equal(Password, saved.SpiraPassword);
+            Assert.DoesNotContain(Password, File.ReadAllText(SpiraConfig.SpiraSettingsPath));
             Assert.True(Directory.Exists(saved.DefaultRepositoryPath));
         }
 
@@ -241,6 +242,28 @@ namespace GarneLin.Tests
                 Assert.Equal(File.ReadAllBytes(file), service.Document_OpenFile(document.AttachmentId.Value, true));
             }
             Assert.NotNull(service.TestCase_RetrieveById(2, true).AutomationAttachmentId);
+
+            ProjectTestCases browser = new ProjectTestCases();
+            browser.Init(false);
+            browser.SelectProjectByID(1);
+            browser.SelectTestCaseFolderByID(1);
+            browser.SelectTestCaseByID(2);
+            Assert.Equal(new[] { "Login.js", "Login.objects.js", "Login.sstest", "Login.user.js", "Repository.json" }, browser.GetFilesListFromServer().Select(f => Path.GetFileName(f.fileName)).OrderBy(f => f));
+            browser.Dispose();
+        }
+
+        [Fact]
+        public void FolderTheServerRefusesIsNotCreated()
+        {
+            SaveConnection(Path.Combine(dir, "Repository"));
+            Assert.True(SpiraHelper.Connect());
+            bool connected, connectedSpecified;
+            SpiraHelper.SpiraService.Connection_ConnectToProject(1, true, out connected, out connectedSpecified);
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Assert.Equal(-1, RepositoryHelper.CreateFolder("New", 999));
+                Assert.Single(dialogs.Messages);
+            }
         }
     
         [Fact]

@@ -94,6 +94,17 @@ namespace GarneLin.Tests
         }
 
         [Fact]
+        public void UserSettingsReadNoValueOfAForeignType()
+        {
+            TestDoc t = NewTest(Path.Combine(TempDir(), "Login"));
+            t.UserSettings.Debugger["Watches"] = new StringList { "x" };
+            Assert.True(t.SaveUserSettings());
+            string user = t.TestPath + ".user";
+            File.WriteAllText(user, File.ReadAllText(user).Replace("<ArrayOfFlexDictionaryEntry>", "<ArrayOfFlexDictionaryEntry><FlexDictionaryEntry name=\"Where\" type=\"System.Drawing.Point\"><Point><X>1</X><Y>2</Y></Point></FlexDictionaryEntry>"));
+            Assert.False(TestDoc.Load(t.TestPath).UserSettings.Debugger.ContainsKey("Where"));
+        }
+
+        [Fact]
         public void SaveAsMovesNewTestAndRenamesItsFiles()
         {
             string dir = TempDir();

@@ -39,6 +39,8 @@ namespace FindInFiles
         {
             List<FileLine> results = new List<FileLine>();
             List<string> prevPaths = new List<string>();
+            if (searchText.Length == 0)
+                return results;
 
             foreach (string path in pathsArray)
             {
@@ -123,6 +125,8 @@ namespace FindInFiles
         {
             List<FileLine> results = new List<FileLine>();
             List<string> prevPaths = new List<string>();
+            if (searchText.Length == 0)
+                return results;
 
             foreach (string path in pathsArray)
             {

@@ -585,11 +585,13 @@ namespace GarneLin.Editor
                 if (ta.Caret.Line != logicalLine)
                     ta.Caret.Line = logicalLine;
             }
-            AddBreakpoint(logicalLine);
+            ToggleBreakpoint(logicalLine);
 
             // Must call this sine the constant scrolling removed the refresh
             this.textEditorControl.Refresh();
             SaveBreakpoints();
+            if (OnBreakpointChanged_ != null)
+                OnBreakpointChanged_(this);
         }
 
         bool alreadyNotified = false;
@@ -1222,6 +1224,8 @@ namespace GarneLin.Editor
         private void AfterRemoveBookmark()
         {
             SaveBreakpoints();
+            if (OnBreakpointChanged_ != null)
+                OnBreakpointChanged_(this);
         }
 
         private bool RemoveBreakpoint(int lineNumber)
